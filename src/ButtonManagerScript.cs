@@ -1,0 +1,65 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class ButtonManagerScript : MonoBehaviour
+{
+	public UIButtonTween Current;
+
+	public UIButtonTween Previous;
+
+	public bool PreviousOpen;
+
+	public ButtonManagerScript()
+	{
+	}
+
+	/// <summary>
+	/// Tracks which tweened panel is open; clicking a different button plays the open one in
+	/// reverse before marking the new one open.
+	/// </summary>
+	public virtual void ClosePrevious()
+	{
+		bool flag = true;
+		if (Previous != null)
+		{
+			if (Current == Previous)
+			{
+				if (PreviousOpen == flag)
+				{
+					PreviousOpen = false;
+				}
+				else
+				{
+					if (!PreviousOpen)
+					{
+						PreviousOpen = true;
+					}
+				}
+			}
+			else
+			{
+				if (PreviousOpen == flag)
+				{
+					Previous.Play(true);
+				}
+				PreviousOpen = true;
+			}
+		}
+		else
+		{
+			PreviousOpen = true;
+			Previous = Current;
+		}
+	}
+
+	public virtual void SwitchPrevious()
+	{
+		Previous = Current;
+		Current = null;
+	}
+
+	public virtual void Main()
+	{
+	}
+}

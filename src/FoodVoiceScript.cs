@@ -1,0 +1,32 @@
+using System;
+using UnityEngine;
+[Serializable]
+public class FoodVoiceScript : MonoBehaviour
+{
+	public AudioClip ChocolateChipCookie;
+	public FoodVoiceScript()
+	{
+	}
+	public virtual void Start()
+	{
+		// The stored SFXVolume integer is used directly as the volume, so 0 mutes and 1 is full
+		// volume.
+		audio.volume = (float)PlayerPrefs.GetInt("SFXVolume");
+		return;
+	}
+	
+	/// <summary>
+	/// ID is ignored; every call plays the same clip.
+	/// </summary>
+	public virtual void PlaySound(int ID)
+	{
+		audio.clip = ChocolateChipCookie;
+		audio.Play();
+		return;
+	}
+	
+	public virtual void Main()
+	{
+		return;
+	}
+}

@@ -1,0 +1,36 @@
+using System;
+using UnityEngine;
+[Serializable]
+public class FragmentScript : MonoBehaviour
+{
+	public int Spin;
+	public FragmentScript()
+	{
+	}
+	public virtual void Start()
+	{
+		Vector3 _this = transform.eulerAngles;
+		// Random.Range with int bounds excludes the upper bound, so the tilt is between -15 and
+		// +15 degrees.
+		float value = transform.eulerAngles.z + UnityEngine.Random.Range(-15, 16);
+		_this.z = value;
+		transform.eulerAngles = _this;
+		// The push is applied once, at spawn, in the fragment's own tilted up direction.
+		rigidbody.AddRelativeForce(Vector3.up * (float)300);
+		return;
+	}
+	
+	public virtual void Update()
+	{
+		// Spin grows by 10 degrees per frame, not per second, so the spin speed follows the frame
+		// rate.
+		this.Spin += 10;
+		transform.eulerAngles = new Vector3((float)this.Spin, (float)this.Spin, (float)this.Spin);
+		return;
+	}
+	
+	public virtual void Main()
+	{
+		return;
+	}
+}

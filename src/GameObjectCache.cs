@@ -1,0 +1,56 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Generic;
+using UnityEngine;
+[Serializable]
+public class GameObjectCache : MonoBehaviour
+{
+	public GameObjectCache()
+	{
+	}
+	[NonSerialized]
+	public static Dictionary<string, GameObject> objectCache = new Dictionary<string, GameObject>();
+	
+	public static void Initialize()
+	{
+		objectCache.Clear();
+		return;
+	}
+	
+	public static GameObject Get(string name)
+	{
+		// A destroyed GameObject compares equal to null under Unity's overload, so a stale entry
+		// is caught here.
+		if (objectCache.ContainsKey(name) && objectCache[name] != null) 
+		{
+			return objectCache[name];
+		}
+		else if (objectCache.ContainsKey(name) && objectCache[name] == null)
+		{
+			// The stale entry is dropped and null is returned without a fresh Find; the next call
+			// performs the search.
+			objectCache.Remove(name);
+			return null;
+		}
+		else 
+		{
+			// Only successful lookups are cached; a missing object is searched for again on every
+			// call.
+			GameObject gameObject = GameObject.Find(name);
+			if (gameObject != null) 
+			{
+				objectCache.Add(name, gameObject);
+				return gameObject;
+			}
+			else 
+			{
+				return null;
+			}
+		}
+	}
+	
+	public virtual void Main()
+	{
+		return;
+	}
+}

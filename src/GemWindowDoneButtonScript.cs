@@ -1,0 +1,21 @@
+using System;
+using UnityEngine;
+[Serializable]
+public class GemWindowDoneButtonScript : MonoBehaviour
+{
+	public SlideInScript Window;
+	public GemWindowDoneButtonScript()
+	{
+	}
+	public virtual void OnClick()
+	{
+		// The button only closes the SlideInScript window it was given.
+		Window.SlideAway();
+		return;
+	}
+	
+	public virtual void Main()
+	{
+		return;
+	}
+}

@@ -1,0 +1,55 @@
+using UnityEngine;
+using System_Collections = System.Collections;
+
+public class PauseButtonJiggleScript : MonoBehaviour
+{
+	public bool SpinRight;
+	public float StartRotation;
+	public int MaxRotation;
+	public float Rotation;
+	public float Speed;
+	
+	public PauseButtonJiggleScript()
+	{
+		this.SpinRight = true;
+		this.MaxRotation = 15;
+		this.Speed = 0.1f;
+	}
+	
+	virtual public void  Start()
+	{
+		// Unity reports eulerAngles in the range 0 to 360, and the swing bounds below include this
+		// value.
+		this.StartRotation = this.transform.eulerAngles.z;
+	}
+	
+	virtual public void  Update()
+	{
+		var Temp1 = (Vector3 )(this.transform.eulerAngles);
+		Temp1.z = this.StartRotation + this.Rotation;
+		this.transform.eulerAngles = Temp1;
+		
+		if (this.SpinRight == true)
+		{
+			this.Rotation += this.Speed;
+		}
+		
+		if (this.SpinRight == false)
+		{
+			this.Rotation -= this.Speed;
+		}
+		
+		// Rotation is an offset but is bounded by StartRotation ± MaxRotation. With StartRotation
+		// 0 it swings ±15 degrees, about 150 frames per side.
+		if (this.Rotation > this.StartRotation + this.MaxRotation)
+		{
+			this.SpinRight = false;
+		}
+		
+		if (this.Rotation < this.StartRotation - this.MaxRotation)
+		{
+			this.SpinRight = true;
+		}
+		
+	}
+}

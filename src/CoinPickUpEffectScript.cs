@@ -12,7 +12,7 @@ public CoinPickUpEffectScript()
 }
 
 
-public override void Update()
+public virtual void Update()
 {
 	this.transform.eulerAngles = new UnityEngine.Vector3(this.Spin, 90, -90);
 	this.Spin += 10;
@@ -29,7 +29,7 @@ public override void Update()
 }
 
 
-public override void Main()
+public virtual void Main()
 {
 }
 

@@ -7,7 +7,7 @@ public class CometScript : UnityEngine.MonoBehaviour
 	public UnityEngine.GameObject Domo;
 
 
-public override void Update()
+public virtual void Update()
 {
 	// Moves right 5 units a second only while Domo stays above 200.
 	if(this.Domo.transform.position.y > 200)
@@ -17,7 +17,7 @@ public override void Update()
 }
 
 
-public override void Main()
+public virtual void Main()
 {
 	this.Domo = GameObjectCache.Get("Domo");
 }

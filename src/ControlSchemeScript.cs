@@ -9,20 +9,20 @@ public class ControlSchemeScript : UnityEngine.MonoBehaviour
 	public int Type;
 
 
-public override void Start()
+public virtual void Start()
 {
 	this.TheDomoScript = ((DomoScript) this.Domo.GetComponent(typeof(DomoScript)));
 }
 
 
-public override void OnClick()
+public virtual void OnClick()
 {
 	// Each button saves its own Type under the ControlScheme preference when clicked.
 	UnityEngine.PlayerPrefs.SetInt("ControlScheme", this.Type);
 }
 
 
-public override void Main()
+public virtual void Main()
 {
 	this.Domo = GameObjectCache.Get("Domo");
 }

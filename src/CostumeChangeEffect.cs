@@ -13,13 +13,13 @@ public CostumeChangeEffect()
 }
 
 
-public override void Start()
+public virtual void Start()
 {
 	this.transform.eulerAngles = new UnityEngine.Vector3(-90, 0, 0);
 }
 
 
-public override void Update()
+public virtual void Update()
 {
 	UnityEngine.Color color = this.renderer.material.color;
 	color.a = this.Alpha;
@@ -29,7 +29,7 @@ public override void Update()
 }
 
 
-public override void Main()
+public virtual void Main()
 {
 }
 

@@ -25,15 +25,11 @@ public class GameObjectCache : MonoBehaviour
 		{
 			return objectCache[name];
 		}
-		else if (objectCache.ContainsKey(name) && objectCache[name] == null)
-		{
-			// The stale entry is dropped and null is returned without a fresh Find; the next call
-			// performs the search.
-			objectCache.Remove(name);
-			return null;
-		}
 		else 
 		{
+			// A stale entry (its object was destroyed, e.g. by a scene load) is dropped and the
+			// object is searched for again.
+			objectCache.Remove(name);
 			// Only successful lookups are cached; a missing object is searched for again on every
 			// call.
 			GameObject gameObject = GameObject.Find(name);

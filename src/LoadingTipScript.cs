@@ -61,9 +61,8 @@ public class LoadingTipScript : MonoBehaviour
 	public virtual void UpdateLoadingTip()
 	{
 		// The int overload of Random.Range excludes its upper bound, so with a length of 10 ID
-		// falls in 1..8. Index 0 and the last entry are never picked, and fewer than 3 entries
-		// leaves the range empty.
-		ID = UnityEngine.Random.Range(1, Extensions.get_length((System.Array) TextData.LoadingText) - 1);
+		// falls in 1..9: every filled tip can be picked, and index 0 (left empty) never is.
+		ID = UnityEngine.Random.Range(1, Extensions.get_length((System.Array) TextData.LoadingText));
 		// Every costume part is switched off first, so parts from the previous tip never carry
 		// over.
 		Daredevil.enabled = false;

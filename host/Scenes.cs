@@ -63,7 +63,4 @@ public static partial class Scenes
 		}
 	}
 
-	static void MainMenu() { }
-	static void Store() { }
-	static void Level(int n) { Kit.Obj("Level_0" + n, null); }
 }

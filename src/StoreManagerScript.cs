@@ -1013,7 +1013,8 @@ public class StoreManagerScript : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Marks owned store items. Costumes 101..105 are owned when their suit level is non-zero.
+	/// Marks owned store items. Costumes 101..105 are owned when the suit their button sells (101
+	/// spring, 102 magnet, 103 chef, 104 astronaut, 105 giant) has a non-zero level.
 	/// Foods 301..331 are owned when their key is above 0. Skins 401..427 show on or off when their
 	/// key equals 1. It never resets a button, so an item owned earlier stays marked within the
 	/// scene even if the key later changes.
@@ -1059,7 +1060,7 @@ public class StoreManagerScript : MonoBehaviour
 			this.Button102_Label.transform.localScale = vector4 = localScale4;
 			this.Button102_Label.text = LORNETIALocalization.Get("!!DOMO_STORE_OWNED");
 		}
-		if (PlayerPrefs.GetInt("GiantSuitLevel") != 0)
+		if (PlayerPrefs.GetInt("ChefSuitLevel") != 0)
 		{
 			this.Button103_Sprite.spriteName = "OwnedButton";
 			int num9 = 55;
@@ -1076,7 +1077,7 @@ public class StoreManagerScript : MonoBehaviour
 			this.Button103_Label.transform.localScale = vector6 = localScale6;
 			this.Button103_Label.text = LORNETIALocalization.Get("!!DOMO_STORE_OWNED");
 		}
-		if (PlayerPrefs.GetInt("ChefSuitLevel") != 0)
+		if (PlayerPrefs.GetInt("AstronautSuitLevel") != 0)
 		{
 			this.Button104_Sprite.spriteName = "OwnedButton";
 			int num13 = 55;
@@ -1093,7 +1094,7 @@ public class StoreManagerScript : MonoBehaviour
 			this.Button104_Label.transform.localScale = vector8 = localScale8;
 			this.Button104_Label.text = LORNETIALocalization.Get("!!DOMO_STORE_OWNED");
 		}
-		if (PlayerPrefs.GetInt("AstronautSuitLevel") != 0)
+		if (PlayerPrefs.GetInt("GiantSuitLevel") != 0)
 		{
 			this.Button105_Sprite.spriteName = "OwnedButton";
 			int num17 = 55;

@@ -24,7 +24,7 @@ namespace UnityEngine
 			fixedDeltaTime = deltaTime;
 			time += deltaTime;
 		}
-		internal static void Reset() { deltaTime = time = unscaledDeltaTime = realtimeSinceStartup = 0; timeScale = 1; frameCount = 0; }
+		internal static void Reset() { deltaTime = time = unscaledDeltaTime = 0; timeScale = 1; frameCount = 0; } // realtimeSinceStartup never goes back
 	}
 
 	public enum KeyCode { None = 0, Space = 32, Escape = 27, LeftArrow = 276, RightArrow = 275, UpArrow = 273, DownArrow = 274 }

@@ -1,0 +1,171 @@
+// Tests of the store (issue 14): the FeltStore overlay opened as the menu's padlock opens it, buying,
+// equipping, the diamond packs, too little currency, the store tutorial, and the old "Store" scene.
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class StoreTests
+{
+	/// <summary>Boot (for TextData), then a scene with the overlay, a level select on level 2 with its
+	/// padlock as the menu has them, and the results Domo that the exit re-skins; the padlock, with too
+	/// few diamonds, opens the store.</summary>
+	static StoreManagerScript Open(params object[] prefs)
+	{
+		Game.Fresh(prefs);
+		Engine.RegisterScene("StoreTest", () =>
+		{
+			var store = Scenes.FeltStore().transform.Find("StoreRoot").gameObject;
+			var select = Kit.Obj("LevelSelect", null, typeof(SwipeScript)).C<SwipeScript>().Set("LevelSelected", 2);
+			Kit.Obj("Padlock", null, typeof(BoxCollider), typeof(PadlockScript)).C<PadlockScript>().Set("LevelSelectScript", select, "Store", store);
+			Kit.Obj("ScaleDomo", null, typeof(SkinChangeScript));
+			// A pre-run boost button as a level wires it to the overlay's not-enough-gems prompt.
+			Kit.Obj("BoostBuy", null, typeof(BoxCollider), typeof(BoostBuyButtonScript)).C<BoostBuyButtonScript>().Set("ID", 1,
+				"BoostGroup", Kit.Obj("BoostGroup", null, typeof(BoostGroupScript)), "NotEnoughGems", GameObject.Find("NotEnoughGems"), "BuyGemsWindow", GameObject.Find("GemPurchasePane"));
+			Kit.FillBlanks();
+		});
+		Game.Load("FirstSceneToLoad");
+		Game.Load("StoreTest");
+		Host.Click("Padlock");
+		Host.Frames(40);
+		return Game.Find<StoreManagerScript>("StoreManager");
+	}
+
+	static string Text(string path) { return GameObject.Find(path).GetComponent<UILabel>().text; }
+	static bool Logged(string line) { return VendorLog.Lines.Any(l => l.Contains(line)); }
+
+	[Fact]
+	public void TabsSwitchPagesAndAFoodAndASkinAreBoughtWithGemsThenTheSkinIsWornAfterExit()
+	{
+		var store = Open("Gems", 2000, "Level", 5);
+		Assert.Equal(5, store.Category);
+		Assert.Equal("Diamonds", Text("CategoryName"));
+		Assert.Equal("2000", Text("StoreGems"));
+		Host.Click("Tab3");
+		Host.Frames(40);
+		Assert.Equal("Grocery", Text("CategoryName"));
+		Assert.Equal(-1536f, store.CategoryGroup.transform.localPosition.x);
+		Assert.Equal("Veggie Sushi", Text("Item301/Name"));
+		Assert.Equal("10", Text("Item301/Cost"));
+		VendorLog.Lines.Clear();
+		Host.Click("Button301");
+		Assert.Equal(1990, PlayerPrefs.GetInt("Gems"));
+		Assert.Equal(1, PlayerPrefs.GetInt("Sushi"));
+		Assert.Equal(1, PlayerPrefs.GetInt("301_Purchased"));
+		Assert.True(Logged("SendIAP FOOD Sushi"));
+		Assert.Equal("Owned: ", Text("Button301/Label"));
+		Host.Click("Tab4");
+		Host.Click("Button402");
+		Assert.Equal(1490, PlayerPrefs.GetInt("Gems"));
+		Assert.Equal(1, PlayerPrefs.GetInt("DomoSkin_2_Unlocked"));
+		Assert.Equal(1, PlayerPrefs.GetInt("402_Purchased"));
+		Assert.True(Logged("SendIAP SKINS DomoSkin_2"));
+		Host.Click("Button402");
+		Assert.Equal(2, PlayerPrefs.GetInt("DomoSkin"));
+		Assert.Equal("On", Text("Button402/Label"));
+		Host.Click("ExitButton");
+		Host.Frames(30);
+		Assert.Null(GameObject.Find("StoreRoot"));
+		Assert.Equal(1, PlayerPrefs.GetInt("FoodUnlocked"));
+		Assert.Equal("SkeletonDomo", Game.Find<SkinChangeScript>("ScaleDomo").MyRenderer.material.mainTexture.name);
+		Game.NoErrors();
+	}
+
+	[Fact]
+	public void ADiamondPackShowsItsPriceAndATapCreditsNothingWhenBillingAnswersNotPaid()
+	{
+		Open("Diamonds", 3);
+		Assert.Equal("Handful of Diamonds", Text("Item501/Name"));
+		Assert.Equal("$0.99", Text("Item501/Cost"));
+		Host.Click("Button501");
+		Assert.True(Logged("PurchaseProduct com.lornetia.domojumpandroid.diamonds_1 not paid"));
+		Assert.Equal(3, PlayerPrefs.GetInt("Diamonds"));
+		Game.NoErrors();
+	}
+
+	[Fact]
+	public void TooFewGemsTakeNothingAndOpenTheGemPageOrTheNotEnoughGemsPrompt()
+	{
+		var store = Open("Gems", 5, "Level", 5);
+		Host.Click("Tab3");
+		VendorLog.Lines.Clear();
+		Host.Click("Button301");
+		Assert.Equal(6, store.Category);
+		Assert.Equal(5, PlayerPrefs.GetInt("Gems"));
+		Assert.Equal(0, PlayerPrefs.GetInt("Sushi"));
+		Assert.False(Logged("SendIAP"));
+		Host.Click("BoostBuy");
+		Host.Frames(20);
+		Assert.Equal(0f, GameObject.Find("NotEnoughGems").transform.localPosition.x);
+		Assert.Equal(5, PlayerPrefs.GetInt("Gems"));
+		Host.Click("NotEnoughGemsYesButton");
+		Host.Frames(20);
+		Assert.Equal(600f, GameObject.Find("NotEnoughGems").transform.localPosition.x);
+		Assert.Equal(0f, GameObject.Find("GemPurchasePane").transform.localPosition.x);
+		Assert.Equal("$0.99", Text("GemPrice1"));
+		Host.Click("GemWindowDoneButton");
+		Host.Frames(20);
+		Assert.Equal(600f, GameObject.Find("GemPurchasePane").transform.localPosition.x);
+		Game.NoErrors();
+	}
+
+	[Fact]
+	public void TheStoreTutorialAtLoadSixStepsWithTheStoreTapsAndEndsWithTheExit()
+	{
+		Open("LevelsLoaded", 6, "Level", 2, "Gems", 10, "Diamonds", 15);
+		// Shown as LevelUpButtonScript shows it at load 6; its first two phases are the results' steps.
+		var window = Engine.SceneObjects().First(g => g.name == "TutorialWindow");
+		window.SetActive(true);
+		var tutorial = window.GetComponent<TutorialWindowScript>();
+		tutorial.UpdateTutorial();
+		tutorial.UpdateTutorial();
+		Host.Click("Item102/ItemBG");
+		Assert.Equal("Tap Get to buy it.", tutorial.Label.text);
+		Assert.True(GameObject.Find("Item102/Info") != null);
+		Host.Click("Button102");
+		Assert.Equal(1, PlayerPrefs.GetInt("MagnetSuitLevel"));
+		Host.Click("Tab3");
+		Host.Click("Item301/ItemBG");
+		Assert.Null(GameObject.Find("Item102/Info"));
+		Host.Click("Button301");
+		Assert.Equal(7, tutorial.Phase);
+		Host.Run("touch 10 10");
+		Assert.Equal(7, PlayerPrefs.GetInt("LevelsLoaded"));
+		Assert.False(tutorial);
+		Host.Frames(30);
+		Assert.Null(GameObject.Find("StoreRoot"));
+		Game.NoErrors();
+	}
+
+	[Fact]
+	public void EachCostumeButtonShowsOwnedForTheSuitItSells()
+	{
+		Open("ChefSuitLevel", 1, "Level", 10);
+		Assert.Equal("Owned: ", Text("Button103/Label"));
+		Assert.Equal("Get", Text("Button104/Label"));
+		Assert.Equal("Get", Text("Button105/Label"));
+	}
+
+	[Fact]
+	public void TheStoreSceneListsTheItemsFromTextDataDragsAndItsExitGoesToTheMenu()
+	{
+		Game.Fresh("Level", 1);
+		Game.Load("FirstSceneToLoad");
+		Game.Load("Store");
+		Assert.Equal("Magnet Domo", Text("Menu1Item2/Name"));
+		Assert.Equal("Veggie Sushi", Text("Menu2Item1/Name"));
+		// A 40-pixel drag down the list pulls it 10.5 down; let go, it springs back to 0.
+		var list = GameObject.Find("Menu2").transform;
+		Input.MouseButton(0, true, new Vector3(100, 100, 0));
+		Host.Frames(1);
+		Input.MouseButton(0, true, new Vector3(100, 60, 0));
+		Host.Frames(30);
+		Assert.InRange(list.position.y, -10.6f, -10.4f);
+		Input.MouseButton(0, false, new Vector3(100, 60, 0));
+		Host.Frames(30);
+		Assert.InRange(list.position.y, -0.1f, 0f);
+		Game.NoErrors();
+		Host.Click("ExitButton");
+		Host.Frames(1);
+		Assert.Equal("Main Menu", Application.loadedLevelName);
+	}
+}

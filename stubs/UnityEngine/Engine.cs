@@ -16,7 +16,7 @@ namespace UnityEngine
 		static readonly List<Coroutine> coroutines = new List<Coroutine>();
 		static readonly List<InvokeEntry> invokes = new List<InvokeEntry>();
 		static readonly List<KeyValuePair<Object, float>> doomed = new List<KeyValuePair<Object, float>>();
-		static readonly Dictionary<string, MethodInfo[]> methods = new Dictionary<string, MethodInfo[]>();
+		static readonly Dictionary<(Type, string), MethodInfo[]> methods = new Dictionary<(Type, string), MethodInfo[]>();
 		static string pendingScene;
 		static int building;
 		/// <summary>Exceptions thrown by scripts: logged and kept, as Unity goes on after one.</summary>
@@ -54,21 +54,27 @@ namespace UnityEngine
 		public static void Step(float dt)
 		{
 			Time.Advance(dt);
-			foreach (var mb in Behaviours()) if (!mb.started && mb.awoken && Live(mb)) { mb.started = true; var r = Call(mb, "Start", null); if (r is IEnumerator) StartCoroutine(mb, (IEnumerator)r); }
+			var live = Behaviours();
+			foreach (var mb in live) if (!mb.started && mb.awoken && Live(mb)) { mb.started = true; var r = Call(mb, "Start", null); if (r is IEnumerator) StartCoroutine(mb, (IEnumerator)r); }
 			if (Time.deltaTime > 0)
 			{
-				foreach (var mb in Behaviours()) if (mb.started && Live(mb)) Call(mb, "FixedUpdate", null);
+				Phase(live, "FixedUpdate");
 				Physics.Step(Time.deltaTime);
 			}
-			foreach (var mb in Behaviours()) if (mb.started && Live(mb)) Call(mb, "Update", null);
+			Phase(live, "Update");
 			StepCoroutines();
 			StepInvokes();
-			foreach (var mb in Behaviours()) if (mb.started && Live(mb)) Call(mb, "LateUpdate", null);
+			Phase(live, "LateUpdate");
 			Input.EndFrame();
 			foreach (var d in doomed.Where(d => d.Value <= Time.time).ToList()) { doomed.Remove(d); if (d.Key) DestroyNow(d.Key); }
 			objects.RemoveAll(g => g.destroyed);
 			if (pendingScene != null) LoadScene(pendingScene);
 			PlayerPrefs.Flush();
+		}
+
+		static void Phase(List<MonoBehaviour> live, string message)
+		{
+			foreach (var mb in live) if (mb.started && HasMethod(mb, message) && Live(mb)) Call(mb, message, null);
 		}
 
 		/// <summary>Clears every object, coroutine, timer, input and the loaded prefs (tests start from here).</summary>
@@ -97,11 +103,17 @@ namespace UnityEngine
 		internal static void Register(GameObject g) { objects.Add(g); }
 		internal static void RequestLoad(string name) { pendingScene = name; }
 
+		/// <summary>The scripts on active objects, found by walking down from the active roots.</summary>
 		static List<MonoBehaviour> Behaviours()
 		{
 			var list = new List<MonoBehaviour>();
-			foreach (var g in objects) if (!g.destroyed && g.activeInHierarchy) foreach (var c in g.components) if (c is MonoBehaviour) list.Add((MonoBehaviour)c);
+			foreach (var g in objects) if (!g.destroyed && !g.prefab && g.activeSelfFlag && g.transform.parentT == null) Collect(g, list);
 			return list;
+		}
+		static void Collect(GameObject g, List<MonoBehaviour> list)
+		{
+			foreach (var c in g.components) if (c is MonoBehaviour) list.Add((MonoBehaviour)c);
+			foreach (var t in g.transform.children) if (t.go.activeSelfFlag && !t.go.destroyed) Collect(t.go, list);
 		}
 		static bool Live(MonoBehaviour mb) { return !mb.destroyed && mb.enabled && mb.go.activeInHierarchy; }
 
@@ -151,7 +163,7 @@ namespace UnityEngine
 		// ---- messages ----------------------------------------------------------------------------
 		static MethodInfo[] Methods(Type t, string name)
 		{
-			string key = t.FullName + "." + name;
+			var key = (t, name);
 			MethodInfo[] found;
 			if (methods.TryGetValue(key, out found)) return found;
 			var list = new List<MethodInfo>();

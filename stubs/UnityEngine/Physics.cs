@@ -103,11 +103,14 @@ namespace UnityEngine
 			var bounds = cols.Select(c => c.bounds).ToList();
 			var now = new HashSet<Tuple<Collider, Collider>>();
 			var events = new List<Action>();
-			for (int i = 0; i < cols.Count; i++)
-				for (int j = i + 1; j < cols.Count; j++)
+			var moving = Enumerable.Range(0, cols.Count).Where(k => bodies[k] != null).ToList();
+			foreach (int m in moving)
+				for (int o = 0; o < cols.Count; o++)
 				{
-					if (bodies[i] == null && bodies[j] == null || bodies[i] == bodies[j]) continue;
-					if (!Overlap(bounds[i], bounds[j])) continue;
+					// each pair once, in list order: a moving pair is met from its first member
+					if (o == m || bodies[o] != null && o < m) continue;
+					int i = Math.Min(m, o), j = Math.Max(m, o);
+					if (bodies[i] == bodies[j] || !Overlap(bounds[i], bounds[j])) continue;
 					var key = Tuple.Create(cols[i], cols[j]);
 					now.Add(key);
 					if (touching.Contains(key)) continue;

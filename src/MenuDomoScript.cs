@@ -113,15 +113,13 @@ public class MenuDomoScript : MonoBehaviour
 		VampireAccessories.SetActive(false);
 		DevilAccessories.SetActive(false);
 		MyRenderer.enabled = true;
+		Hat.enabled = false;
+		Superhero.enabled = false;
 		// Values below 2 (including unset, 0 and 1) show the normal skin. Any value above 27 keeps
 		// the old texture.
 		if ((bool) (PlayerPrefs.GetInt("DomoSkin") < 2))
 		{
 			MyRenderer.material.mainTexture = NormalDomo;
-			// Hat and Superhero are turned off only on this branch. Skins 2 to 20 and 23 to 27
-			// keep whatever state the previous skin left.
-			Hat.enabled = false;
-			Superhero.enabled = false;
 		}
 		else
 		{
@@ -522,7 +520,15 @@ public class MenuDomoScript : MonoBehaviour
 				CurrentSkin = nextListSpot - 1;
 			}
 		}
-		// Skin 22 has no unlock check, so it never enters the cycle.
+		if ((bool) (PlayerPrefs.GetInt("DomoSkin_22_Unlocked") > 0))
+		{
+			SkinList[nextListSpot] = 22;
+			nextListSpot += 1;
+			if ((bool) (PlayerPrefs.GetInt("DomoSkin") == 22))
+			{
+				CurrentSkin = nextListSpot - 1;
+			}
+		}
 		if ((bool) (PlayerPrefs.GetInt("DomoSkin_23_Unlocked") > 0))
 		{
 			SkinList[nextListSpot] = 23;

@@ -89,6 +89,8 @@ public class SkinChangeScript : MonoBehaviour
 		VampireAccessories.SetActive(false);
 		DevilAccessories.SetActive(false);
 		MyRenderer.enabled = true;
+		Hat.enabled = false;
+		Superhero.enabled = false;
 		// Values below 2, including a missing key read as 0, fall back to the normal texture.
 		if (PlayerPrefs.GetInt("DomoSkin") < 2)
 		{
@@ -213,9 +215,6 @@ public class SkinChangeScript : MonoBehaviour
 																						if (PlayerPrefs.GetInt("DomoSkin") == 21)
 																						{
 																							MyRenderer.material.mainTexture = UncleDomo;
-																							// The hat renderer is only ever enabled here;
-																							// nothing in this method disables it, so it stays on
-																							// if the skin later changes.
 																							Hat.enabled = true;
 																						}
 																						else
@@ -224,8 +223,7 @@ public class SkinChangeScript : MonoBehaviour
 																							{
 																								MyRenderer.material.mainTexture = NormalDomo;
 																								// Superhero keeps the normal texture and adds the
-																								// separate renderer, which is likewise never turned
-																								// off here.
+																								// separate renderer.
 																								Superhero.enabled = true;
 																							}
 																							else

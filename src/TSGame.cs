@@ -533,7 +533,7 @@ public class TSGame : MonoBehaviour
 
 	public virtual bool LoadSceneAssets(CompilerGenerated.ap callback, bool load)
 	{
-		string url = "http://203.0.113.45:8080/Domo_Scenes.assetbundle";
+		string url = StandIn.Settings.SceneBundleUrl;
 		int num = 1;
 		StartCoroutine_Auto(LoadTrackedAssetBundle(url, num, load, new CompilerGenerated.aq(this.SetSceneBundle), callback));
 		return Caching.IsVersionCached(url, num);

@@ -48,6 +48,8 @@ public static class Host
 		if (label != null) s += " text \"" + label.text + "\"";
 		var sprite = g.GetComponent<UISprite>();
 		if (sprite != null) s += " sprite \"" + sprite.spriteName + "\"" + (sprite.enabled ? "" : " (hidden)");
+		var au = g.audio;
+		if (au != null) s += " clip \"" + (au.clip != null ? au.clip.name : "") + "\"" + (au.isPlaying ? " playing" : "");
 		var rb = g.rigidbody;
 		if (rb != null) s += " velocity " + rb.velocity;
 		return s;

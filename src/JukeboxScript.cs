@@ -124,10 +124,10 @@ public class JukeboxScript : UnityEngine.MonoBehaviour
 						else
 							{
 								// The costume-over sound holds until Timer passes 3.5 s, then
-								// CostumeOver is cleared and normal selection resumes next frame.
+								// CostumeOver is cleared and Timer reset for the next costume.
 								Timer += UnityEngine.Time.deltaTime;
 								if (Timer > 3.5f)
-									TheDomoScript.CostumeOver = false;
+									{ TheDomoScript.CostumeOver = false; Timer = 0; }
 								if (audio.clip != CostumeOverSound)
 								{
 									audio.clip = CostumeOverSound;

@@ -633,9 +633,8 @@ public class BounceScript : MonoBehaviour
                 Color color15 = DiamondIcon.color;
                 float num26 = color15.a = num25;
                 Color color16 = DiamondIcon.color = color15;
-                // The middle slot pays the whole accumulated diamond prize here. The prize is set
-                // back to 1 only after the reveal finishes in Update.
-                PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") + PlayerPrefs.GetInt("DiamondReward"));
+                // The middle slot wins the whole accumulated diamond prize, paid with the totals in
+                // Reset. The prize is set back to 1 only after the reveal finishes in Update.
                 DiamondsWon += PlayerPrefs.GetInt("DiamondReward");
             }
             else if (transform.position.x < 0.3f)
@@ -881,8 +880,8 @@ public class BounceScript : MonoBehaviour
 
     /// <summary>
     /// Pays a prize code. This ID parameter hides the field of the same name. Codes 1 to 4 add 1,
-    /// 5, 25 or 50 gems to the counter. Codes 5 and 6 each add one boost to the saved total and to
-    /// SaversWon. Any other code pays nothing.
+    /// 5, 25 or 50 gems to the counter. Codes 5 and 6 each add one boost to SaversWon, saved with
+    /// the totals in Reset. Any other code pays nothing.
     /// </summary>
     public virtual void GiveReward(int ID)
     {
@@ -908,22 +907,10 @@ public class BounceScript : MonoBehaviour
         }
         else if (ID == 5)
         {
-            // A negative stored count is raised to 0 first, so the boost always brings the total
-            // to at least 1.
-            if (PlayerPrefs.GetInt("FartSaverBoosts") < 0)
-            {
-                PlayerPrefs.SetInt("FartSaverBoosts", 0);
-            }
-            PlayerPrefs.SetInt("FartSaverBoosts", PlayerPrefs.GetInt("FartSaverBoosts") + 1);
             SaversWon++;
         }
         else if (ID == 6)
         {
-            if (PlayerPrefs.GetInt("FartSaverBoosts") < 0)
-            {
-                PlayerPrefs.SetInt("FartSaverBoosts", 0);
-            }
-            PlayerPrefs.SetInt("FartSaverBoosts", PlayerPrefs.GetInt("FartSaverBoosts") + 1);
             SaversWon++;
         }
     }

@@ -351,7 +351,7 @@ public class LevelUpWindowScript : MonoBehaviour
                     O.transform.parent = R;
                     O.transform.localScale = new Vector3(10000, 10000, 10000);
                 } else if (S == "Cupcake Tower") {
-                    O = ObjectRecycler.GOInstantiate(DonutDozen, R.position, Quaternion.identity);
+                    O = ObjectRecycler.GOInstantiate(CupcakeDozen, R.position, Quaternion.identity);
                     O.transform.parent = R;
                     O.transform.localScale = new Vector3(10000, 10000, 10000);
                 } else if (S == "Birthday Cake") {
@@ -378,7 +378,7 @@ public class LevelUpWindowScript : MonoBehaviour
                     O.transform.localEulerAngles = new Vector3(O.transform.localEulerAngles.x, 180, O.transform.localEulerAngles.z);
                     Reward2Label.text = TextData.CostumeName[2];
                 } else if (S == "Giant Domo") {
-                    O = ObjectRecycler.GOInstantiate(NormalDomo, R.position, Quaternion.identity);
+                    O = ObjectRecycler.GOInstantiate(GiantDomo, R.position, Quaternion.identity);
                     O.transform.parent = R;
                     O.transform.localPosition = new Vector3(0, -37.5f, 0);
                     O.transform.localScale = new Vector3(50, 50, 50);
@@ -621,7 +621,7 @@ public class LevelUpWindowScript : MonoBehaviour
                 else
                     Reward2Object = O;
                 // The root is put on layer 8 here, because SetLayerRecursively changes only the
-                // object's children.
+                // object's descendants.
                 O.layer = 8;
                 this.SetLayerRecursively(O);
                 // The point and name are advanced after placing, so the second pass uses
@@ -637,9 +637,8 @@ public class LevelUpWindowScript : MonoBehaviour
     }
 
     /// <summary>
-    /// Puts every direct child of go on layer 8. The enumerator walks go.transform, which yields
-    /// only immediate children; grandchildren keep their own layer, and go itself is left
-    /// unchanged.
+    /// Puts every child of go, and through the recursive call every deeper descendant, on layer 8;
+    /// go itself is left unchanged.
     /// </summary>
     public virtual void SetLayerRecursively(GameObject go)
     {
@@ -651,6 +650,7 @@ public class LevelUpWindowScript : MonoBehaviour
             object Item = D.Current;
             C = ((Transform)Item);
             C.gameObject.layer = 8;
+            this.SetLayerRecursively(C.gameObject);
             UnityScript.Lang.UnityRuntimeServices.Update(D, C);
         }
     }

@@ -35,15 +35,14 @@ public class MinigameContinueButtonScript : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void OnClick()
 	{
-		// The goal is raised before the label is built, so both sides show the new goal: 2000
-		// becomes "3000/3000".
+		// The goal is raised and the spat total cleared before UpdateNumbers builds the label, so
+		// it shows 0 against the new goal: 2000 becomes "0/3000".
 		UnityEngine.PlayerPrefs.SetInt("FoodGoal", UnityEngine.PlayerPrefs.GetInt("FoodGoal") + 1000);
 		UnityEngine.PlayerPrefs.SetInt("PreviousFoodSpat", 0);
 		this.TheMinigameWindowScript.Enter = false;
 		this.TheMinigameWindowScript.Leave = true;
 		this.FoodSpawnerScript.UpdateNumbers();
 		this.FoodSpawnerScript.CounterLabel.enabled = true;
-		this.FoodSpawnerScript.CounterLabel.text = UnityEngine.PlayerPrefs.GetInt("FoodGoal") + "/" + UnityEngine.PlayerPrefs.GetInt("FoodGoal");
 		this.MinigameScript.PopUp = false;
 		this.TheScaleScript.GameOver();
 		this.FoodSpawnerScript.RaiseButtons();

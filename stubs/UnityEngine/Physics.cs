@@ -113,13 +113,15 @@ namespace UnityEngine
 					if (bodies[i] == bodies[j] || !Overlap(bounds[i], bounds[j])) continue;
 					var key = Tuple.Create(cols[i], cols[j]);
 					now.Add(key);
-					if (touching.Contains(key)) continue;
 					Collider a = cols[i], b = cols[j];
+					// A body that stays on a solid collider rests on it (as on a floor) instead of sinking through.
+					if (touching.Contains(key)) { if (!a.isTrigger && !b.isTrigger) Resolve(bodies[i], bounds[i], bodies[j], bounds[j]); continue; }
 					if (a.isTrigger || b.isTrigger)
 						events.Add(() => { Engine.SendTo(a.gameObject, "OnTriggerEnter", b); Engine.SendTo(b.gameObject, "OnTriggerEnter", a); });
 					else
 					{
-						Vector3 rel = (bodies[i] != null ? bodies[i].velocity : Vector3.zero) - (bodies[j] != null ? bodies[j].velocity : Vector3.zero);
+						// as Unity reports it: the other body's velocity relative to this one's
+						Vector3 rel = (bodies[j] != null ? bodies[j].velocity : Vector3.zero) - (bodies[i] != null ? bodies[i].velocity : Vector3.zero);
 						Resolve(bodies[i], bounds[i], bodies[j], bounds[j]);
 						events.Add(() =>
 						{

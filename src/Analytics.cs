@@ -240,7 +240,7 @@ public class Analytics : MonoBehaviour
 		BinRunCount = BinData(RunCount, RUN_COUNT_BUCKET_SIZE);
 		BinRunDistance = BinData(Distance, RUN_DISTANCE_BUCKET_SIZE);
 		BinGems = BinData(PlayerPrefs.GetInt("Gems"), GEMS_BUCKET_SIZE);
-		BinDiamonds = BinData(PlayerPrefs.GetInt("DIAMONDS"), DIAMONDS_BUCKET_SIZE);
+		BinDiamonds = BinData(PlayerPrefs.GetInt("Diamonds"), DIAMONDS_BUCKET_SIZE);
 
 		BinTotalDistance = BinData(TotalDistanceRun, TOTAL_DISTANCE_BUCKET_SIZE);
 		BinTotalGems = BinData(TotalGemsEarned, TOTAL_GEMS_BUCKET_SIZE);

@@ -241,8 +241,9 @@ bool nv = true;
 				Speed = 1;
 			}
 
-			// Platforms at y = 100 or below never start moving from here. Above that there is a 1
-			// in 2 chance that Direction is set to 1.
+			// Each use starts from no direction. Platforms at y = 100 or below never start moving
+			// from here. Above that there is a 1 in 2 chance that Direction is set to 1.
+			Direction = 0;
 			if ((transform.position.y <= 100)) {
 			} else {
 				SafePlatform = Random.Range(1, 3);
@@ -250,8 +251,7 @@ bool nv = true;
 					Direction = 1;
 				}
 
-				// Direction is only ever set to 1 here and never cleared, so a reused platform
-				// keeps its earlier direction.
+				// A platform marked Moving always moves.
 				if ((Moving == nv)) {
 					Direction = 1;
 				}
@@ -518,7 +518,7 @@ bool hu = true;
 						}
 					}
 				} else if ((ItemNumber == 4)) {
-					if ((PlayerPrefs.GetInt("SpaceSuitLevel") != 0)) {
+					if ((PlayerPrefs.GetInt("AstronautSuitLevel") != 0)) {
 						if ((ExistingSpring == null)) {
 							if ((ExistingMagnet == null)) {
 								if ((ExistingSpaceSuit == null)) {

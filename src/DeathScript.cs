@@ -29,6 +29,7 @@ public class DeathScript : MonoBehaviour
 	private GameObject Level_01;
 	private GameObject Level_02;
 	private GameObject Level_03;
+	private GameObject Level_04;
 	private string CurrentLevel;
 	/// <summary>
 	/// The level name comes from whichever level root exists; if several exist the last check wins,
@@ -39,6 +40,7 @@ public class DeathScript : MonoBehaviour
 		this.Level_01 = GameObject.Find("Level_01");
 		this.Level_02 = GameObject.Find("Level_02");
 		this.Level_03 = GameObject.Find("Level_03");
+		this.Level_04 = GameObject.Find("Level_04");
 		if (this.Level_01 != null)
 		{
 			this.CurrentLevel = "Green Meadow";
@@ -50,6 +52,10 @@ public class DeathScript : MonoBehaviour
 		if (this.Level_03 != null)
 		{
 			this.CurrentLevel = "Deep Space";
+		}
+		if (this.Level_04 != null)
+		{
+			this.CurrentLevel = "DomoWeen";
 		}
 		// Hides the results groups only after a frame's delay, so they are present when the scene
 		// loads and then hidden.

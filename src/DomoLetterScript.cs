@@ -126,11 +126,12 @@ public class DomoLetterScript : MonoBehaviour
 				}
 			}
 			// About one second after completion the letters reset and the voice can play again.
-			// Timer is not reset here, so later completions reset at once.
+			// Timer starts again from 0, so every completion stays lit for that second.
 			if (this.Timer > 1)
 			{
 				this.AudioPlayed = false;
 				this.Letter = 0;
+				this.Timer = 0;
 			}
 		}
 		else

@@ -334,7 +334,7 @@ public class DomoScript : MonoBehaviour {
 		MagnetLevel = PlayerPrefs.GetInt("MagnetSuitLevel");
 		SpringLevel = PlayerPrefs.GetInt("SpringSuitLevel");
 		GiantLevel = PlayerPrefs.GetInt("GiantSuitLevel");
-		SpaceLevel = PlayerPrefs.GetInt("SpaceSuitLevel");
+		SpaceLevel = PlayerPrefs.GetInt("AstronautSuitLevel");
 		ChefLevel = PlayerPrefs.GetInt("ChefSuitLevel");
 		BaseSize = transform.localScale.x;
 
@@ -1158,7 +1158,9 @@ public class DomoScript : MonoBehaviour {
 					Health = 0;
 					GameOver = true;
 					StartGame = false;
-                    CauseOfDeath = (int)Cause.FELL;
+					// A run that ran out of gas falls here too; it keeps GAS as its cause.
+					if (CauseOfDeath == -1)
+						CauseOfDeath = (int)Cause.FELL;
 
 					audio.PlayOneShot(GameOverSound);
 
@@ -1946,10 +1948,11 @@ public class DomoScript : MonoBehaviour {
 
 				TheFartMeterScript.Grow = true;
 				GemsCollected -= 5;
-				GemLabel.text = String.Empty + GemsCollected;
 				
+				// The label is written after the clamp, so it never shows a negative count.
 				if (GemsCollected < 0)
 					GemsCollected = 0;
+				GemLabel.text = String.Empty + GemsCollected;
 				
 				FartMeter -= 32;
 				Injured = true;
@@ -2002,8 +2005,7 @@ public class DomoScript : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Only Level_01, Level_02 and Level_03 have a saved height key. On any other level, nothing is
-	/// stored.
+	/// Each of Level_01 to Level_04 has its saved height key. On any other level, nothing is stored.
 	/// </summary>
 	public virtual void SaveHeight () {
 		if (TSGame.GetInstance().level_name == "Level_01")
@@ -2013,6 +2015,8 @@ public class DomoScript : MonoBehaviour {
 		if (TSGame.GetInstance().level_name == "Level_03") {
 			PlayerPrefs.SetInt("LV3_LastHeight", MaxHeight);
 		}
+		if (TSGame.GetInstance().level_name == "Level_04")
+			PlayerPrefs.SetInt("LV4_LastHeight", MaxHeight);
 	}
 
 	/// <summary>

@@ -25,8 +25,6 @@ public static class ObjectRecycler
 	/// </summary>
 	private static readonly HashSet<GameObject> Waiting = new HashSet<GameObject>(ReferenceEqualityComparer.Instance);
 
-	private static int SpawnsUntilSweep = 256;
-
 	/// <summary>
 	/// Drop-in replacement for Instantiate that reuses a released instance when there is one.
 	/// </summary>
@@ -145,10 +143,6 @@ public static class ObjectRecycler
 		if (go != null)
 		{
 			PrefabOf[go] = prefab;
-			if (--SpawnsUntilSweep <= 0)
-			{
-				Sweep();
-			}
 		}
 		return go;
 	}
@@ -193,44 +187,5 @@ public static class ObjectRecycler
 				free.RemoveAll(x => ReferenceEquals(x, go));
 			}
 		}
-	}
-
-	/// <summary>
-	/// Drops destroyed instances and pools of destroyed prefabs, so scene loads do not leak.
-	/// </summary>
-	private static void Sweep()
-	{
-		var deadInstances = new List<GameObject>();
-		foreach (KeyValuePair<GameObject, GameObject> pair in PrefabOf)
-		{
-			if (pair.Key == null)
-			{
-				deadInstances.Add(pair.Key);
-			}
-		}
-		foreach (GameObject go in deadInstances)
-		{
-			PrefabOf.Remove(go);
-			Waiting.Remove(go);
-		}
-		var deadPrefabs = new List<GameObject>();
-		foreach (KeyValuePair<GameObject, List<GameObject>> pair in Pools)
-		{
-			pair.Value.RemoveAll(x => x == null);
-			if (pair.Key == null)
-			{
-				deadPrefabs.Add(pair.Key);
-			}
-		}
-		foreach (GameObject prefab in deadPrefabs)
-		{
-			foreach (GameObject go in Pools[prefab])
-			{
-				PrefabOf.Remove(go);
-				Waiting.Remove(go);
-			}
-			Pools.Remove(prefab);
-		}
-		SpawnsUntilSweep = Math.Max(256, PrefabOf.Count);
 	}
 }

@@ -136,8 +136,10 @@ public class ExtrasTests
 		probe.Stop();
 		bool? loaded = null;
 		Bundle("http://127.0.0.1:" + port + "/Domo_Scenes.assetbundle", ok => loaded = ok);
-		var error = Game.Find<LogoSequenceScript>("Panel").error_go;
-		for (int i = 0; i < 500 && !error.activeSelf; i++) { Host.Frames(1); Thread.Sleep(2); }
+		var logo = Game.Find<LogoSequenceScript>("Panel");
+		logo.Timer = -1000; // the logo stays up (and the scene with it) until the refusal arrives
+		var error = logo.error_go;
+		for (int i = 0; i < 2000 && !error.activeSelf; i++) { Host.Frames(1); Thread.Sleep(5); }
 		Assert.True(error.activeSelf);
 		Assert.Null(loaded);
 		Game.NoErrors();

@@ -23,4 +23,22 @@ public class FoundationTests
 		Assert.Equal(1, called);
 		Game.NoErrors();
 	}
+
+	[Fact]
+	public void ACloudTheRemoverReleasesComesBackFromThePoolAtItsNewPlace()
+	{
+		LevelRun.Load(1);
+		var prefab = Game.Find<CloudSpawnerScript>("CloudSpawner").Cloud;
+		var cloud = ObjectRecycler.GOInstantiate(prefab, new Vector3(0, 40, 0), Quaternion.identity);
+		Host.Frames(1);
+		cloud.transform.position = GameObject.Find("Remover").transform.position;
+		Host.Frames(1);
+		Assert.False(cloud.activeSelf);
+		var again = ObjectRecycler.GOInstantiate(prefab, new Vector3(1, 60, 0), Quaternion.identity);
+		Assert.Same(cloud, again);
+		Assert.True(again.activeSelf);
+		Assert.Equal(new Vector3(1, 60, 0), again.transform.position);
+		Assert.Equal("Cloud(Clone)", again.name);
+		Game.NoErrors();
+	}
 }

@@ -15,7 +15,8 @@ public static class Game
 	/// <summary>Empties the engine and starts a new prefs file holding the given values.</summary>
 	public static void Fresh(params object[] prefs)
 	{
-		StandIn.Settings.PrefsFile = Path.Combine(Path.GetTempPath(), "domo-test-" + Guid.NewGuid().ToString("N") + ".json");
+		StandIn.Settings.PrefsFile = Path.Combine(Path.GetTempPath(), "domo-test-" + Environment.ProcessId + ".json");
+		File.Delete(StandIn.Settings.PrefsFile);
 		Engine.Reset();
 		Debug.Quiet = true;
 		if (!registered) { Host.RegisterScenes(); registered = true; }

@@ -18,7 +18,6 @@ namespace UnityEngine
 		public Texture mainTexture;
 		public Material() { name = "Material"; }
 		public Material(Material source) { name = source.name; color = source.color; mainTexture = source.mainTexture; }
-		public Material(Shader shader) : this() { }
 	}
 
 	public class Renderer : Component
@@ -33,7 +32,6 @@ namespace UnityEngine
 			set { shared = value; instanced = true; }
 		}
 		public Material sharedMaterial { get { return shared; } set { shared = value; instanced = false; } }
-		public bool isVisible { get { return enabled && gameObject.activeInHierarchy; } }
 		internal override void CopyFrom(Component src, Func<object, object> map)
 		{
 			var r = (Renderer)src;
@@ -80,7 +78,6 @@ namespace UnityEngine
 		public bool isPlaying { get { return playing && clip != null; } }
 		public void Play() { playing = true; }
 		public void Stop() { playing = false; }
-		public void Pause() { playing = false; }
 		public void PlayOneShot(AudioClip clip) { lastOneShot = clip; }
 		public void PlayOneShot(AudioClip clip, float volumeScale) { lastOneShot = clip; }
 		public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { lastClipAtPoint = clip; }

@@ -28,7 +28,6 @@ namespace UnityEngine
 
 		// ---- host side --------------------------------------------------------------------------
 		public static void RegisterScene(string name, Action builder) { scenes[name] = builder; }
-		public static bool HasScene(string name) { return scenes.ContainsKey(name); }
 
 		/// <summary>Loads a scene now: destroys what is not kept, builds it, then Awake/OnEnable and Main.</summary>
 		public static void LoadScene(string name)
@@ -251,7 +250,6 @@ namespace UnityEngine
 			invokes.Add(new InvokeEntry { mb = mb, name = name, at = Time.time + time, repeat = repeat });
 		}
 		internal static void CancelInvoke(MonoBehaviour mb, string name) { invokes.RemoveAll(i => i.mb == mb && (name == null || i.name == name)); }
-		internal static bool IsInvoking(MonoBehaviour mb, string name) { return invokes.Any(i => i.mb == mb && i.name == name); }
 
 		static void StepInvokes()
 		{

@@ -46,7 +46,6 @@ namespace UnityEngine
 			GameObject copy = Engine.Clone(src, position, rotation);
 			return original is Component ? copy.GetComponent(original.GetType()) : (Object)copy;
 		}
-		public static Object Instantiate(Object original) { GameObject g = original as GameObject ?? ((Component)original).gameObject; return Instantiate(original, g.transform.position, g.transform.rotation); }
 	}
 
 	public class Component : Object
@@ -93,13 +92,8 @@ namespace UnityEngine
 		public static void print(object message) { Debug.Log(message); }
 		public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
 		public Coroutine StartCoroutine_Auto(IEnumerator routine) { return StartCoroutine(routine); }
-		public Coroutine StartCoroutine(string methodName) { return StartCoroutine((IEnumerator)Engine.Call(this, methodName, null)); }
-		public void StopAllCoroutines() { Engine.StopCoroutines(this); }
-		public void Invoke(string methodName, float time) { Engine.AddInvoke(this, methodName, time, -1); }
 		public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.AddInvoke(this, methodName, time, repeatRate); }
 		public void CancelInvoke(string methodName) { Engine.CancelInvoke(this, methodName); }
-		public void CancelInvoke() { Engine.CancelInvoke(this, null); }
-		public bool IsInvoking(string methodName) { return Engine.IsInvoking(this, methodName); }
 	}
 
 	public sealed class GameObject : Object
@@ -128,7 +122,6 @@ namespace UnityEngine
 		{
 			get { return !destroyed && !prefab && activeSelfFlag && (tr.parent == null || tr.parent.gameObject.activeInHierarchy); }
 		}
-		public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
 		public void SetActive(bool value)
 		{
 			if (activeSelfFlag == value) return;
@@ -157,7 +150,6 @@ namespace UnityEngine
 			foreach (var g in Engine.Tree(this)) if (g.activeInHierarchy || g == this) list.AddRange(g.GetComponents(type));
 			return list.ToArray();
 		}
-		public Component GetComponentInChildren(Type type) { return GetComponentsInChildren(type).FirstOrDefault(); }
 
 		public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
 		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
@@ -167,7 +159,6 @@ namespace UnityEngine
 		public Camera camera { get { return GetComponent<Camera>(); } }
 		public GUIText guiText { get { return GetComponent<GUIText>(); } }
 		public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
-		public ParticleSystem particleSystem { get { return GetComponent<ParticleSystem>(); } }
 
 		public static GameObject Find(string name)
 		{
@@ -182,13 +173,10 @@ namespace UnityEngine
 			foreach (var g in Engine.SceneObjects()) if (g.name == name && g.activeInHierarchy) return g;
 			return null;
 		}
-		public static GameObject FindWithTag(string tag) { return FindGameObjectsWithTag(tag).FirstOrDefault(); }
-		public static GameObject FindGameObjectWithTag(string tag) { return FindWithTag(tag); }
 		public static GameObject[] FindGameObjectsWithTag(string tag) { return Engine.SceneObjects().Where(g => g.tag == tag && g.activeInHierarchy).ToArray(); }
 
 		public void SendMessage(string methodName) { Engine.Send(this, methodName, null, false); }
 		public void SendMessage(string methodName, object value) { Engine.Send(this, methodName, new[] { value }, false); }
-		public void BroadcastMessage(string methodName) { foreach (var g in Engine.Tree(this)) if (g.activeInHierarchy) Engine.Send(g, methodName, null, false); }
 	}
 
 	public class Transform : Component, IEnumerable
@@ -243,7 +231,6 @@ namespace UnityEngine
 		public void Translate(Vector3 t) { Translate(t.x, t.y, t.z); }
 		public void Translate(float x, float y, float z) { position += rotation * new Vector3(x, y, z); }
 		public void Rotate(Vector3 euler) { localRot = localRot * Quaternion.Euler(euler); }
-		public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z)); }
 		public void LookAt(Vector3 worldPosition)
 		{
 			Vector3 f = (worldPosition - position).normalized;
@@ -252,7 +239,6 @@ namespace UnityEngine
 			float pitch = -(float)Math.Asin(Mathf.Clamp(f.y, -1, 1)) * Mathf.Rad2Deg;
 			rotation = Quaternion.Euler(pitch, yaw, 0);
 		}
-		public void LookAt(Transform target) { LookAt(target.position); }
 		public int childCount { get { return children.Count(c => !c.destroyed); } }
 		public Transform GetChild(int i) { return children.Where(c => !c.destroyed).ElementAt(i); }
 		public Transform Find(string n)

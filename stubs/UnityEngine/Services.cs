@@ -49,9 +49,7 @@ namespace UnityEngine
 		public static bool GetKey(string name) { return held.Contains(name.ToLowerInvariant()); }
 		public static bool GetKeyDown(string name) { return down.Contains(name.ToLowerInvariant()); }
 		public static bool GetKeyDown(KeyCode key) { return GetKeyDown(KeyName(key)); }
-		public static bool GetKey(KeyCode key) { return GetKey(KeyName(key)); }
 		public static bool anyKey { get { return held.Count > 0 || mouseHeld.Any(b => b) || touches.Count > 0; } }
-		public static bool anyKeyDown { get { return down.Count > 0 || mouseDown.Any(b => b); } }
 		public static bool GetMouseButton(int b) { return mouseHeld[b]; }
 		public static bool GetMouseButtonDown(int b) { return mouseDown[b]; }
 		public static bool GetMouseButtonUp(int b) { return mouseUp[b]; }
@@ -120,13 +118,9 @@ namespace UnityEngine
 		public static int GetInt(string key, int defaultValue) { object v; return All.TryGetValue(key, out v) && v is int ? (int)v : defaultValue; }
 		public static float GetFloat(string key) { return GetFloat(key, 0); }
 		public static float GetFloat(string key, float defaultValue) { object v; return All.TryGetValue(key, out v) && v is float ? (float)v : defaultValue; }
-		public static string GetString(string key) { return GetString(key, ""); }
-		public static string GetString(string key, string defaultValue) { object v; return All.TryGetValue(key, out v) && v is string ? (string)v : defaultValue; }
 		public static void SetInt(string key, int value) { Set(key, value); }
 		public static void SetFloat(string key, float value) { Set(key, value); }
-		public static void SetString(string key, string value) { Set(key, value); }
 		public static bool HasKey(string key) { return All.ContainsKey(key); }
-		public static void DeleteKey(string key) { if (All.Remove(key)) dirty = true; }
 		public static void DeleteAll() { All.Clear(); dirty = true; }
 		public static void Save() { dirty = true; Flush(); }
 		internal static void Flush()

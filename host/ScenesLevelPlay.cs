@@ -22,9 +22,8 @@ public static partial class Scenes
 		domo.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotation;
 		domo.AddComponent<AudioSource>();
 		var body = domo.AddComponent<BoxCollider>();
-		body.isTrigger = true;
 		body.size = new Vector3(1, 1.5f, 1);
-		Kit.Obj("Ground", root, typeof(StartGround)).C<StartGround>().Set("Body", domo);
+		Kit.Obj("Ground", root, typeof(BoxCollider)).At(0, -0.5f).C<BoxCollider>().size = new Vector3(20, 1, 1);
 		// The model with its animation states, the costume and skin parts (hidden until worn), the pose sprites.
 		var script = domo.GetComponent<DomoScript>();
 		var model = Kit.Obj("DomoModel", domo, typeof(Animation));
@@ -301,21 +300,5 @@ public static partial class Scenes
 		foreach (var t in more) g.AddComponent(t);
 		g.C<DestroyFX>().destroyTimer = seconds;
 		return g;
-	}
-}
-
-/// <summary>Host stand-in for the ground Domo stands on before the launch: the stand-in physics pushes bodies
-/// apart only when a contact begins, so a body resting on the ground would sink through it. This puts a body
-/// that sank less than a unit into the ground (top at this object's height) back on it.</summary>
-public class StartGround : MonoBehaviour
-{
-	public Rigidbody Body;
-
-	void LateUpdate()
-	{
-		float sunk = transform.position.y - Body.collider.bounds.min.y;
-		if (sunk <= 0 || sunk > 1 || Body.velocity.y > 0) return;
-		Body.transform.position += new Vector3(0, sunk, 0);
-		Body.velocity = new Vector3(Body.velocity.x, 0, Body.velocity.z);
 	}
 }

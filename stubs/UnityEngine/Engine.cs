@@ -18,6 +18,7 @@ namespace UnityEngine
 		static readonly List<KeyValuePair<Object, float>> doomed = new List<KeyValuePair<Object, float>>();
 		static readonly Dictionary<(Type, string), MethodInfo[]> methods = new Dictionary<(Type, string), MethodInfo[]>();
 		static string pendingScene;
+		static float fixedCarry;
 		static int building;
 		/// <summary>Exceptions thrown by scripts: logged and kept, as Unity goes on after one.</summary>
 		public static readonly List<Exception> Errors = new List<Exception>();
@@ -55,11 +56,16 @@ namespace UnityEngine
 			Time.Advance(dt);
 			var live = Behaviours();
 			foreach (var mb in live) if (!mb.started && mb.awoken && Live(mb)) { mb.started = true; var r = Call(mb, "Start", null); if (r is IEnumerator) StartCoroutine(mb, (IEnumerator)r); }
-			if (Time.deltaTime > 0)
+			// FixedUpdate and physics in fixed slices of scaled time, the rest carried to the next frame;
+			// inside FixedUpdate deltaTime reads fixedDeltaTime, as in Unity
+			float frameDelta = Time.deltaTime;
+			for (fixedCarry += frameDelta; fixedCarry >= Time.fixedDeltaTime; fixedCarry -= Time.fixedDeltaTime)
 			{
+				Time.deltaTime = Time.fixedDeltaTime;
 				Phase(live, "FixedUpdate");
-				Physics.Step(Time.deltaTime);
+				Physics.Step(Time.fixedDeltaTime);
 			}
+			Time.deltaTime = frameDelta;
 			Phase(live, "Update");
 			StepCoroutines();
 			StepInvokes();
@@ -81,7 +87,7 @@ namespace UnityEngine
 		{
 			foreach (var g in objects.ToList()) if (!g.destroyed && g.transform.parent == null) DestroyNow(g);
 			objects.Clear(); coroutines.Clear(); invokes.Clear(); doomed.Clear(); Errors.Clear();
-			pendingScene = null; QuitRequested = false;
+			pendingScene = null; QuitRequested = false; fixedCarry = 0;
 			Time.Reset(); Input.EndFrame(); Input.Clear(); PlayerPrefs.Reload(); Physics.Reset();
 			Random.InitState(StandIn.Settings.Seed);
 		}

@@ -21,7 +21,6 @@ namespace UnityEngine
 			unscaledDeltaTime = dt;
 			realtimeSinceStartup += dt;
 			deltaTime = dt * timeScale;
-			fixedDeltaTime = deltaTime;
 			time += deltaTime;
 		}
 		internal static void Reset() { deltaTime = time = unscaledDeltaTime = 0; timeScale = 1; frameCount = 0; } // realtimeSinceStartup never goes back

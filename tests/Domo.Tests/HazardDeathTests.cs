@@ -21,7 +21,7 @@ public class HazardDeathTests
 		domo.FartMeter = 330;
 		Host.Frames(1);
 		Assert.Equal(160, domo.FartMeter);
-		Assert.InRange(domo.rigidbody.velocity.y, 37, 40);
+		Assert.InRange(domo.rigidbody.velocity.y, 17, 18);
 		Assert.True(domo.InvincibilityTimer > 0);
 		domo.FartMeter = 40;
 		Host.Wait(2);
@@ -47,7 +47,7 @@ public class HazardDeathTests
 		Host.Run("click FartSaver");
 		Assert.Equal(1, PlayerPrefs.GetInt("FartSaverBoosts"));
 		Assert.Equal("1", saver.FartSaverAmount.text);
-		Assert.True(domo.FartMeter >= 159 && domo.rigidbody.velocity.y > 30 && !domo.GameOver);
+		Assert.True(domo.FartMeter >= 159 && domo.rigidbody.velocity.y > 25 && !domo.GameOver);
 		Assert.True(LevelRun.Until(() => domo.rigidbody.velocity.y < 0, 8));
 		Drop(domo);
 		Host.Wait(2);

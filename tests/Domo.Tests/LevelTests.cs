@@ -91,7 +91,7 @@ public class LevelTests
 		Host.Wait(3);
 		Assert.Null(GameObject.Find("Countdown"));
 		Assert.True(domo.StartGame && domo.DisablePlatforms);
-		Assert.True(domo.rigidbody.velocity.y > 100);
+		Assert.True(domo.rigidbody.velocity.y > 30);
 		Assert.NotNull(GameObject.Find("Score_HUD"));
 		Game.NoErrors();
 	}
@@ -101,7 +101,7 @@ public class LevelTests
 	{
 		var domo = LevelRun.Start(1);
 		LevelRun.Climb(domo, 8);
-		Assert.True(domo.transform.position.y > 100);
+		Assert.True(domo.transform.position.y > 35);
 		Assert.Contains(GameObject.FindGameObjectsWithTag("Cloud"), c => c.transform.position.y > domo.transform.position.y + 5);
 		Assert.InRange(Camera.main.transform.position.y, domo.transform.position.y - 5, domo.transform.position.y + 5);
 		Assert.InRange(int.Parse(Game.Find<UILabel>("HeightMeter").text), domo.MaxHeight - 1, domo.MaxHeight + 1);
@@ -121,11 +121,17 @@ public class LevelTests
 		var domo = LevelRun.Load(3, "HeadStartBoosts", 1);
 		Host.Click("HeadStartBoost");
 		Host.Click("Jump");
-		// The head start keeps platforms off below 185 and leaves one at 198; the start cloud at 15 is released.
+		// The head start keeps platforms off below 185 and leaves one at 198, and Domo lands near 200; the start cloud at 15 is released.
 		Assert.True(LevelRun.Until(() => domo.StartGame && !domo.DisablePlatforms, 10));
 		Host.Frames(1);
 		Assert.Contains(GameObject.FindGameObjectsWithTag("Cloud"), g => g.name == "Level03_EmptyCloud(Clone)" && g.transform.position.y == 198);
 		Assert.DoesNotContain(GameObject.FindGameObjectsWithTag("Cloud"), g => g.transform.position.y < 185);
+		Assert.True(LevelRun.Until(() => domo.rigidbody.velocity.y < 0, 5));
+		Assert.InRange(domo.transform.position.y, 198, 206);
+		Assert.True(LevelRun.Until(() => domo.rigidbody.velocity.y > 0, 2));
+		Assert.InRange(domo.transform.position.y, 197, 206);
+		// Higher up, the spawner mixes in the level's other platforms.
+		domo.rigidbody.velocity = new Vector3(0, 150, 0);
 		Assert.True(LevelRun.Until(() => domo.transform.position.y > 800, 10));
 		var live = Engine.SceneObjects().Where(g => g.activeInHierarchy).ToList();
 		foreach (var name in new[] { "Level03_Cloud", "Level03_CrumbleCloud", "Level03_MovingCrumbleCloud", "Level03_TeleportationCloud" })

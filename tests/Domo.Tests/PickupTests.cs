@@ -10,7 +10,8 @@ public class PickupTests
 	{
 		var domo = LevelRun.Start(1);
 		float gas = 0;
-		Assert.True(LevelRun.Until(() => { if (domo.FoodEaten > 0) return true; gas = domo.FartMeter; return false; }, 5));
+		LevelRun.Climb(domo, 15, () => { if (domo.FoodEaten > 0) return true; gas = domo.FartMeter; return false; });
+		Assert.True(domo.FoodEaten > 0);
 		var weights = Game.Find<TextDataScript>("TextData").FoodWeight;
 		// Donut, Cookie and HotDog (LastFoodEaten 1-3) read FoodValue slots 32-34.
 		Assert.Equal(weights[31 + domo.LastFoodEaten], domo.LastValue);

@@ -29,11 +29,12 @@ public static class Host
 		return GameObject.Find(name) ?? Engine.SceneObjects().FirstOrDefault(g => g.name == name && g.activeInHierarchy);
 	}
 
-	/// <summary>What NGUI's UICamera does on a tap: OnPress(true), OnPress(false), OnClick; and OnMouseDown for 3-D buttons.</summary>
+	/// <summary>What NGUI's UICamera does on a tap: OnPress(true), OnPress(false), OnClick; and OnMouseDown for 3-D buttons.
+	/// UICamera raycasts colliders, so an object whose collider is switched off takes no click.</summary>
 	public static bool Click(string name)
 	{
 		var g = Named(name);
-		if (g == null) return false;
+		if (g == null || g.collider != null && !g.collider.enabled) return false;
 		g.SendMessage("OnPress", true);
 		g.SendMessage("OnPress", false);
 		g.SendMessage("OnClick");
@@ -66,16 +67,17 @@ public static class Host
 		{
 			case "frames": Frames(int.Parse(w[1])); result = "ran " + w[1] + " frames"; break;
 			case "wait": Wait(Num(w[1])); result = "waited " + w[1] + " s"; break;
-			case "click": result = Click(arg) ? "clicked " + arg : "no active object " + arg; Frames(1); break;
+			case "click": result = Click(arg) ? "clicked " + arg : Named(arg) == null ? "no active object " + arg : "nothing took the click: the collider of " + arg + " is off"; Frames(1); break;
 			case "tilt": Input.acceleration = new Vector3(Num(w[1]), 0, 0); result = "tilt " + w[1]; break;
 			case "key": Input.PressKey(w[1]); Frames(1); result = "pressed " + w[1]; break;
 			case "hold": Input.HoldKey(w[1], w.Length < 3 || w[2] != "off"); result = "holding " + w[1] + (w.Length > 2 ? " " + w[2] : ""); break;
 			case "touch":
 				{
 					var p = new Vector3(Num(w[1]), Num(w[2]), 0);
-					Input.SetTouch(p, TouchPhase.Began); Input.MouseButton(0, true, p); Frames(1);
+					int hold = w.Length > 3 ? int.Parse(w[3]) : 1;
+					Input.SetTouch(p, TouchPhase.Began); Input.MouseButton(0, true, p); Frames(hold);
 					Input.SetTouch(p, TouchPhase.Ended); Input.MouseButton(0, false, p); Frames(1);
-					result = "touched " + p; break;
+					result = "touched " + p + (w.Length > 3 ? " for " + hold + " frames" : ""); break;
 				}
 			case "swipe":
 				{

@@ -628,6 +628,9 @@ public class DomoScript : MonoBehaviour {
 					}
 				}			
 			}	else {
+				// A touch held on the right half of the screen steers right, on the left half left.
+				TapRight = Input.GetMouseButton(0) && Input.mousePosition.x > Screen.width / 2;
+				TapLeft = Input.GetMouseButton(0) && Input.mousePosition.x < Screen.width / 2;
 				
 				if (BounceTimer == 0 && PowerUpTimer == 0 && TapRight == true) {
 					rigidbody.AddForce(10, 0, 0);

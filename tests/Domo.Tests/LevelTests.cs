@@ -116,6 +116,19 @@ public class LevelTests
 	}
 
 	[Fact]
+	public void UnderTheTapSchemeATouchHeldOnOneHalfOfTheScreenSteersDomoThatWay()
+	{
+		var domo = LevelRun.Start(1, "ControlScheme", 0);
+		float x = domo.transform.position.x;
+		Host.Run("touch 600 480 20");
+		Assert.True(domo.transform.position.x > x + 1);
+		x = domo.transform.position.x;
+		Host.Run("touch 40 480 40");
+		Assert.True(domo.transform.position.x < x - 1);
+		Game.NoErrors();
+	}
+
+	[Fact]
 	public void CloudsFillTheClimbWithTheLevelsOwnMixAndTheRemoverTakesWhatIsLeftBelow()
 	{
 		var domo = LevelRun.Load(3, "HeadStartBoosts", 1);

@@ -68,7 +68,9 @@ public class ResultsTests
 		Assert.Equal(data.CostumeName[2], window.Reward2Label.text);
 		Assert.Contains(VendorLog.Lines, l => l.Contains("SendLevelDeathAmount"));
 		Host.Wait(1);
-		Host.Click("LevelUpButton");
+		Assert.True(Host.Click("LevelUpButton"));
+		// The button switches its collider off: a second tap reaches nothing.
+		Assert.False(Host.Click("LevelUpButton"));
 		Host.Wait(2);
 		Assert.Equal(10, PlayerPrefs.GetInt("CurrentEXP"));
 		Game.NoErrors();

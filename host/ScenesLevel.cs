@@ -8,10 +8,11 @@ public static partial class Scenes
 	static void Level(int n)
 	{
 		var root = Kit.Obj("Level_0" + n, null);
+		// Domo first: its Start loads the saved tilt settings that the settings fields under Panel show.
+		Kit.Obj("Domo", null, typeof(Rigidbody), typeof(DomoScript));
 		Kit.Obj("Panel", null);
 		var cam = Kit.Obj("Main Camera", null, typeof(Camera), typeof(SmoothFollow), typeof(DeathScript)).Tag("MainCamera").At(0, 5, -10);
 		Kit.Obj("CameraTarget", null, typeof(CameraTargetScript));
-		Kit.Obj("Domo", null, typeof(Rigidbody), typeof(DomoScript));
 		Kit.Obj("Jukebox", null, typeof(AudioSource), typeof(JukeboxScript));
 		LevelPlay(root, n);
 		LevelResults(root, n);

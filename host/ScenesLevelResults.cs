@@ -89,6 +89,7 @@ public static partial class Scenes
 		gems.C<GemCounterScript>().Set("Label", gems);
 		var pucks = Kit.Obj("MinigamePuckCounter", mg, typeof(UILabel), typeof(PuckCounterScript));
 		pucks.C<PuckCounterScript>().Set("Label", pucks);
+		Kit.Obj("PuckDebugButton", mg, typeof(UISprite), typeof(PuckDebugScript));
 		var sparkle = Kit.Prefab("PegSparkle", typeof(DestroyFX));
 		for (int row = 0; row < 4; row++)
 			for (int k = 0; k < 7 - row % 2; k++)

@@ -26,11 +26,16 @@ public static partial class Scenes
 		tapPlay.transform.localScale = new Vector3(5, 1, 5);
 		tapPlay.C<TapPlay>().Set("MenuDomo", domo, "CameraTarget", target);
 		MenuButton3D("TapOptions", typeof(TapOptions), -4, -6, false).C<TapOptions>().Set("OptionsMenu", Kit.Obj("OptionsMenu", null, typeof(MeshRenderer)).Off());
+		// The way to the "Store" scene: follows 7.5 below the camera, left of x 0.
+		MenuButton3D("HideForGoals", typeof(HideForGoals), -2, -7.5f, false).C<HideForGoals>().Set("MainCamera", cam);
 
 		var panel = Kit.Obj("Panel", null);
 		Kit.Obj("JumpButton", panel, typeof(UISprite), typeof(JumpButtonScript)).C<JumpButtonScript>().Set("CameraTarget", target, "MenuDomo", domo);
 		MenuLabel("MenuGemCounter", panel, typeof(GemCounterScript));
 		MenuLabel("MenuDiamondCounter", panel, typeof(DiamondCounterScript));
+		// Debug buttons beside the counts.
+		Kit.Obj("GetGemsButton", panel, typeof(UISprite), typeof(GetGemsScript));
+		Kit.Obj("GetDiamondsButton", panel, typeof(UISprite), typeof(GetDiamondsButtonScript));
 		// PadlockScript finds the overlay's "StoreButton" by name in Awake and slides "StoreRoot" in.
 		var felt = Scenes.FeltStore();
 

@@ -24,6 +24,14 @@ public static partial class Scenes
 	/// <summary>The extras' gem prices (Misc.txt; the inspector held them, nothing reads MiscPrice).</summary>
 	static readonly int[] StoreExtraPrices = { 500, 1000, 2000, 100 };
 
+	/// <summary>The store tutorial's text window with its skip button (in the overlay and in the levels).</summary>
+	static void TutorialWindow(GameObject parent)
+	{
+		var tutorial = Kit.Obj("TutorialWindow", parent, typeof(UILabel), typeof(TutorialWindowScript));
+		tutorial.C<TutorialWindowScript>().Set("Label", tutorial);
+		Kit.Obj("SkipTutorialButton", tutorial, typeof(SkipTutorialButtonScript));
+	}
+
 	/// <summary>The "FeltStore" overlay (issue 14). Always there: "StoreButton" (billing prices and answers,
 	/// found by name), the not-enough-gems prompt and the gem pane (a level's boost buttons slide them in),
 	/// the store tutorial window. "StoreRoot" (StoreScript) starts shut: PadlockScript opens it with
@@ -42,9 +50,7 @@ public static partial class Scenes
 		Kit.Obj("NotEnoughGemsYesButton", prompt, typeof(NotEnoughGemsYesButton)).C<NotEnoughGemsYesButton>()
 			.Set("NotEnoughGems", prompt, "BuyGemsWindow", pane, "GemPurchasePane", pane);
 		Kit.Obj("NotEnoughGemsNoButton", prompt, typeof(NotEnoughGemsNoButton)).C<NotEnoughGemsNoButton>().Set("Window", prompt);
-		var tutorial = Kit.Obj("TutorialWindow", felt, typeof(UILabel), typeof(TutorialWindowScript));
-		tutorial.C<TutorialWindowScript>().Set("Label", tutorial);
-		Kit.Obj("SkipTutorialButton", tutorial, typeof(SkipTutorialButtonScript));
+		TutorialWindow(felt);
 
 		var root = Kit.Obj("StoreRoot", felt, typeof(StoreScript)).Off();
 		var buttons = Kit.Obj("ButtonManager", root, typeof(ButtonManagerScript));

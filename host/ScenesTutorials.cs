@@ -19,7 +19,10 @@ public static partial class Scenes
 		foreach (JumpScript jump in UnityEngine.Object.FindObjectsOfType(typeof(JumpScript))) jump.BonusCostumeWindow = bonus;
 		// Under the boost group, so it goes with it (before load 8 and at the jump).
 		var boost = Kit.Obj("BoostTutorial", GameObject.Find("BoostGroup"), typeof(UILabel), typeof(BoostTutorialScript));
-		boost.GetComponent<BoostTutorialScript>().Set("Label", boost);
+		boost.GetComponent<BoostTutorialScript>().Set("Label", boost, "Phase", 1);
+		boost.GetComponent<UILabel>().text = LORNETIALocalization.Get("!!DOMO_TUTORIAL_BOOST_1");
+		// LevelUpButtonScript hides it at the start and shows it again after the level-up of load 6.
+		TutorialWindow(GameObject.Find("Panel"));
 		var tilt = Kit.Obj("Tilt", null, typeof(UISprite), typeof(TiltScript));
 		tilt.GetComponent<TiltScript>().Set("TheDomoScript", domo, "TiltGraphic", tilt, "Tilt", tilt);
 		foreach (PauseButtonScript pause in UnityEngine.Object.FindObjectsOfType(typeof(PauseButtonScript))) if (pause.Tilt == null) pause.Tilt = tilt;

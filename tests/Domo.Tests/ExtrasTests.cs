@@ -48,6 +48,19 @@ public class ExtrasTests
 	}
 
 	[Fact]
+	public void TheBoostTutorialOfTheEighthLoadStepsOnWithAPickAndABuy()
+	{
+		LevelRun.Load(1, "LevelsLoaded", 7, "DoubleGemBoosts", 1, "Gems", 500);
+		var label = Game.Find<UILabel>("BoostTutorial");
+		Assert.Equal(LORNETIALocalization.Get("!!DOMO_TUTORIAL_BOOST_1"), label.text);
+		Host.Click("DoubleGemsBoost");
+		Assert.Equal(LORNETIALocalization.Get("!!DOMO_TUTORIAL_BOOST_2"), label.text);
+		Host.Click("BuyDoubleGems");
+		Assert.Equal(LORNETIALocalization.Get("!!DOMO_TUTORIAL_BOOST_3"), label.text);
+		Game.NoErrors();
+	}
+
+	[Fact]
 	public void ShowNewsSlidesInTheFirstNewsRowAndOkSlidesItAway()
 	{
 		Game.Fresh();

@@ -118,6 +118,18 @@ public class MenuTests
 	}
 
 	[Fact]
+	public void TheDebugButtonsAddGemsAndDiamondsToTheCounts()
+	{
+		Menu("Gems", 5);
+		Host.Click("GetGemsButton");
+		Host.Click("GetDiamondsButton");
+		Host.Frames(30);
+		Assert.Equal("1005", Game.Find<UILabel>("MenuGemCounter").text);
+		Assert.Equal("500", Game.Find<UILabel>("MenuDiamondCounter").text);
+		Game.NoErrors();
+	}
+
+	[Fact]
 	public void LevelSelectMovesToLevel2UnlocksItForDiamondsAndPlayStartsIt()
 	{
 		Menu("GoToLevelSelect", 1, "Diamonds", 25);

@@ -56,7 +56,7 @@ public class MinigameTests
 	[Fact]
 	public void TheDiamondPrizeAndASaverArePaidOnceWithTheTotals()
 	{
-		var puck = OpenMinigame(new[] { 5, 5, 5, 5, 5, 5 }, "Pucks", 1, "DiamondReward", 3, "Diamonds", 4);
+		var puck = OpenMinigame(new[] { 5, 5, 5, 5, 5, 5 }, "Pucks", 1, "PuckLimit", 3, "DiamondReward", 3, "Diamonds", 4);
 		DropInto(puck, 0);
 		DropInto(puck, -0.6f);
 		Assert.Equal(0, PlayerPrefs.GetInt("Pucks"));
@@ -64,6 +64,8 @@ public class MinigameTests
 		Assert.Equal(1, PlayerPrefs.GetInt("FartSaverBoosts"));
 		Assert.Equal("3", Game.Find<UILabel>("DiamondsWon").text);
 		Assert.Equal("1", Game.Find<UILabel>("SaversWon").text);
+		Host.Click("PuckDebugButton");
+		Assert.Equal(3, PlayerPrefs.GetInt("Pucks"));
 		Game.NoErrors();
 	}
 }

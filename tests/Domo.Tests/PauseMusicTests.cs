@@ -49,6 +49,7 @@ public class PauseMusicTests
 		Host.Run("click SettingsButton");
 		Host.Frames(10);
 		Assert.Equal(1, GameObject.Find("SettingsMenu").transform.localScale.x);
+		Assert.Equal("" + domo.tilt_scalar, Game.Find<UILabel>("TiltScalarLabel").text);
 		Host.Run("click ControlTap");
 		Host.Run("send TiltDegrees OnSubmit 0.5");
 		Host.Run("click MusicButton");

@@ -71,8 +71,23 @@ public class ResultsTests
 		Assert.True(Host.Click("LevelUpButton"));
 		// The button switches its collider off: a second tap reaches nothing.
 		Assert.False(Host.Click("LevelUpButton"));
+		Assert.Null(GameObject.Find("TutorialWindow"));
 		Host.Wait(2);
 		Assert.Equal(10, PlayerPrefs.GetInt("CurrentEXP"));
+		Game.NoErrors();
+	}
+
+	[Fact]
+	public void TheLevelUpOfTheSixthLoadBringsTheStoreTutorialWindowBack()
+	{
+		var domo = StartLevel("LevelsLoaded", 5, "CurrentEXP", 99);
+		Assert.Equal(6, PlayerPrefs.GetInt("LevelsLoaded"));
+		domo.EXP += 11;
+		Fall(domo, 20);
+		Host.Wait(4);
+		Assert.Null(GameObject.Find("TutorialWindow"));
+		Assert.True(Host.Click("LevelUpButton"));
+		Assert.NotNull(GameObject.Find("TutorialWindow"));
 		Game.NoErrors();
 	}
 

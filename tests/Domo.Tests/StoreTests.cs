@@ -146,11 +146,13 @@ public class StoreTests
 	}
 
 	[Fact]
-	public void TheStoreSceneListsTheItemsFromTextDataDragsAndItsExitGoesToTheMenu()
+	public void TheMenusHideForGoalsButtonOpensTheStoreSceneWhichListsDragsAndExitsToTheMenu()
 	{
 		Game.Fresh("Level", 1);
 		Game.Load("FirstSceneToLoad");
-		Game.Load("Store");
+		Game.Load("Main Menu");
+		Host.Run("touch 224 120"); // HideForGoals at (-2, -7.5)
+		Assert.Equal("Store", Application.loadedLevelName);
 		Assert.Equal("Magnet Domo", Text("Menu1Item2/Name"));
 		Assert.Equal("Veggie Sushi", Text("Menu2Item1/Name"));
 		// A 40-pixel drag down the list pulls it 10.5 down; let go, it springs back to 0.

@@ -22,7 +22,7 @@ namespace StandIn
 		public static string Language = Env("DOMO_LANGUAGE", "English");
 		/// <summary>DOMO_LOG: 1 prints the game's Debug.Log lines from the host.</summary>
 		public static bool Log = Env("DOMO_LOG", "0") == "1";
-		/// <summary>DOMO_BUNDLE_ID: the app's bundle id; the paid Android id by default.</summary>
-		public static string BundleId = Env("DOMO_BUNDLE_ID", "com.lornetia.domojumpandroid");
+		/// <summary>DOMO_BUNDLE_ID: the app's bundle id; empty by default, the paid build (TSGame.IsFreeVersion false).</summary>
+		public static string BundleId = Env("DOMO_BUNDLE_ID", "");
 	}
 }

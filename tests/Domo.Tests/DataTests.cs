@@ -11,10 +11,15 @@ public class DataTests
 		return GameObject.Find("TextData").GetComponent<TextDataScript>();
 	}
 
-	[Fact]
-	public void TextDataLoadsEveryTableFromBlueprints()
+	[Theory]
+	[InlineData("English")]
+	[InlineData("Japanese")] // reads Blueprints_JA
+	public void TextDataLoadsEveryTableFromBlueprints(string language)
 	{
-		var d = Loaded();
+		StandIn.Settings.Language = language;
+		TextDataScript d;
+		try { d = Loaded(); } finally { StandIn.Settings.Language = "English"; }
+		Assert.Equal(language == "Japanese" ? "Blueprints_JA" : "Blueprints", d.BluePrintPath);
 		Game.NoErrors();
 		Assert.Equal(250, d.EXP[2]);
 		Assert.Equal("Donut", d.FoodName[32]);

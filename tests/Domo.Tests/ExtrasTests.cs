@@ -83,7 +83,7 @@ public class ExtrasTests
 		string id = StandIn.Settings.BundleId;
 		try
 		{
-			StandIn.Settings.BundleId = "com.lornetia.domojumpandroid";
+			StandIn.Settings.BundleId = "";
 			VendorLog.Lines.Clear();
 			Game.Fresh();
 			Game.Load("FirstSceneToLoad");

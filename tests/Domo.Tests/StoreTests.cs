@@ -77,7 +77,7 @@ public class StoreTests
 		Assert.Equal("Handful of Diamonds", Text("Item501/Name"));
 		Assert.Equal("$0.99", Text("Item501/Cost"));
 		Host.Click("Button501");
-		Assert.True(Logged("PurchaseProduct com.lornetia.domojumpandroid.diamonds_1 not paid"));
+		Assert.True(Logged("PurchaseProduct " + TSGame.GetIAPProductIDPrefix() + "diamonds_1 not paid"));
 		Assert.Equal(3, PlayerPrefs.GetInt("Diamonds"));
 		Game.NoErrors();
 	}

@@ -12,8 +12,6 @@ public static partial class Scenes
 	/// level 2 adds lava rocks, level 3 asteroids; the spawner and the clouds choose the rest by the Level_0N root.</summary>
 	static partial void LevelPlay(GameObject root, int n)
 	{
-		// What the editor's TSGame.GetInstance makes when a level is played on its own (no boot scene before it).
-		if (UnityEngine.Object.FindObjectOfType(typeof(TSGame)) == null) Kit.Obj("AutomaticallyCreatedDomoGame", null, typeof(TSGame)).At(999999, 999999, 999999);
 		GameObject panel = GameObject.Find("Panel"), cam = GameObject.Find("Main Camera"), domo = GameObject.Find("Domo");
 		string p = n == 1 ? "" : "Level0" + n + "_";
 

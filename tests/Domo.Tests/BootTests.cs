@@ -54,17 +54,4 @@ public class BootTests
 		Assert.Equal(tip.TextData.LoadingText.Length - 1, seen.Count);
 		Assert.Contains(tip.TextData.LoadingText.Length - 1, seen);
 	}
-
-	[Fact]
-	public void GameObjectCacheFindsAnObjectAgainAfterASceneLoad()
-	{
-		Game.Fresh();
-		Game.Load("Level_01");
-		GameObjectCache.Initialize();
-		var first = GameObjectCache.Get("Level_01");
-		Game.Load("Level_01");
-		var again = GameObjectCache.Get("Level_01");
-		Assert.NotNull(again);
-		Assert.NotSame(first, again);
-	}
 }

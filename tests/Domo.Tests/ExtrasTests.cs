@@ -14,8 +14,7 @@ public class ExtrasTests
 	[Fact]
 	public void TheNinthLevelLoadShowsHowToPlayPausedUntilItIsClosed()
 	{
-		Game.Fresh("LevelsLoaded", 8);
-		Game.Load("Level_01");
+		LevelRun.Load(1, "LevelsLoaded", 8);
 		Assert.Equal(9, PlayerPrefs.GetInt("LevelsLoaded"));
 		Assert.True(GameObject.Find("HowToPlay").activeSelf);
 		Assert.NotNull(GameObject.Find("TutorialBG"));
@@ -33,8 +32,7 @@ public class ExtrasTests
 	[Fact]
 	public void TheBonusCostumeWindowTitlesTheCostumeItGives()
 	{
-		Game.Fresh("LevelsLoaded", 2);
-		Game.Load("Level_01");
+		LevelRun.Load(1, "LevelsLoaded", 2);
 		var window = Engine.SceneObjects().First(g => g.name == "BonusCostumeWindow").GetComponent<BonusCostumeWindowScript>();
 		Assert.False(window.gameObject.activeSelf);
 		Assert.Equal("MagnetDomoTitle", window.CostumeTitle.spriteName);

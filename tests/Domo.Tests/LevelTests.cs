@@ -83,6 +83,12 @@ public class LevelTests
 		Host.Wait(1);
 		Assert.Equal(0, GameObject.Find("NotEnoughGems").transform.localPosition.x);
 		Assert.Equal(0, PlayerPrefs.GetInt("TripleGemBoosts"));
+		Host.Click("NotEnoughGemsYes");
+		Host.Wait(1);
+		Assert.Equal(0, GameObject.Find("BuyGemsWindow").transform.localPosition.x);
+		Assert.Equal("$0.99", Game.Find<UILabel>("GemPrice1").text);
+		Host.Click("GemWindowDone");
+		Host.Wait(1);
 		Host.Run("click Jump");
 		Assert.Null(GameObject.Find("BoostGroup"));
 		Assert.Null(GameObject.Find("Jump"));

@@ -156,22 +156,4 @@ public class MenuTests
 		Assert.Equal(1, PlayerPrefs.GetInt("Level2Played"));
 		Assert.Equal("Level_02", TSGame.GetInstance().level_name);
 	}
-
-	[Fact]
-	public void TooFewDiamondsOpenTheStoreOnTheDiamondPageAndUnlockNothing()
-	{
-		Menu("GoToLevelSelect", 1, "Diamonds", 19);
-		Host.Click("ArrowNext");
-		Host.Click("Padlock");
-		Host.Frames(30);
-		Assert.Equal(5, Game.Find<StoreManagerScript>("StoreManager").Category);
-		Assert.True(GameObject.Find("StoreButton").GetComponent<StoreButtonScript>().HaveProductData);
-		var packs = Object.FindObjectsOfType(typeof(StoreItemScript)).Cast<StoreItemScript>().Where(i => i.Type == 5).ToList();
-		Assert.NotEmpty(packs);
-		Assert.All(packs, p => Assert.StartsWith("$", p.Cost.text));
-		Assert.Equal(19, PlayerPrefs.GetInt("Diamonds"));
-		Assert.False(PlayerPrefs.HasKey("Level_02_Unlocked"));
-		Assert.NotNull(GameObject.Find("Padlock"));
-		Game.NoErrors();
-	}
 }

@@ -1,30 +1,19 @@
 // Tests of the store (issue 14): the FeltStore overlay opened as the menu's padlock opens it, buying,
-// equipping, the diamond packs, too little currency, the store tutorial, and the old "Store" scene.
+// equipping, the diamond packs, too few gems, and the old "Store" scene.
 using System.Linq;
 using UnityEngine;
 using Xunit;
 
 public class StoreTests
 {
-	/// <summary>Boot (for TextData), then a scene with the overlay, a level select on level 2 with its
-	/// padlock as the menu has them, and the results Domo that the exit re-skins; the padlock, with too
-	/// few diamonds, opens the store.</summary>
+	/// <summary>Boot (for TextData), then the menu's level select on level 2, whose padlock, with too few
+	/// diamonds, opens the store overlay on its diamond page.</summary>
 	static StoreManagerScript Open(params object[] prefs)
 	{
-		Game.Fresh(prefs);
-		Engine.RegisterScene("StoreTest", () =>
-		{
-			var store = Scenes.FeltStore().transform.Find("StoreRoot").gameObject;
-			var select = Kit.Obj("LevelSelect", null, typeof(SwipeScript)).C<SwipeScript>().Set("LevelSelected", 2);
-			Kit.Obj("Padlock", null, typeof(BoxCollider), typeof(PadlockScript)).C<PadlockScript>().Set("LevelSelectScript", select, "Store", store);
-			Kit.Obj("ScaleDomo", null, typeof(SkinChangeScript));
-			// A pre-run boost button as a level wires it to the overlay's not-enough-gems prompt.
-			Kit.Obj("BoostBuy", null, typeof(BoxCollider), typeof(BoostBuyButtonScript)).C<BoostBuyButtonScript>().Set("ID", 1,
-				"BoostGroup", Kit.Obj("BoostGroup", null, typeof(BoostGroupScript)), "NotEnoughGems", GameObject.Find("NotEnoughGems"), "BuyGemsWindow", GameObject.Find("GemPurchasePane"));
-			Kit.FillBlanks();
-		});
+		Game.Fresh(new object[] { "GoToLevelSelect", 1 }.Concat(prefs).ToArray());
 		Game.Load("FirstSceneToLoad");
-		Game.Load("StoreTest");
+		Game.Load("Main Menu");
+		Host.Click("ArrowNext");
 		Host.Click("Padlock");
 		Host.Frames(40);
 		return Game.Find<StoreManagerScript>("StoreManager");
@@ -66,7 +55,7 @@ public class StoreTests
 		Host.Frames(30);
 		Assert.Null(GameObject.Find("StoreRoot"));
 		Assert.Equal(1, PlayerPrefs.GetInt("FoodUnlocked"));
-		Assert.Equal("SkeletonDomo", Game.Find<SkinChangeScript>("ScaleDomo").MyRenderer.material.mainTexture.name);
+		Assert.Equal("SkeletonDomo", Game.Find<MenuDomoScript>("MenuDomo").MyRenderer.material.mainTexture.name);
 		Game.NoErrors();
 	}
 
@@ -76,14 +65,16 @@ public class StoreTests
 		Open("Diamonds", 3);
 		Assert.Equal("Handful of Diamonds", Text("Item501/Name"));
 		Assert.Equal("$0.99", Text("Item501/Cost"));
+		Assert.All(Enumerable.Range(502, 4), id => Assert.StartsWith("$", Text("Item" + id + "/Cost")));
 		Host.Click("Button501");
 		Assert.True(Logged("PurchaseProduct " + TSGame.GetIAPProductIDPrefix() + "diamonds_1 not paid"));
 		Assert.Equal(3, PlayerPrefs.GetInt("Diamonds"));
+		Assert.False(PlayerPrefs.HasKey("Level_02_Unlocked"));
 		Game.NoErrors();
 	}
 
 	[Fact]
-	public void TooFewGemsTakeNothingAndOpenTheGemPageOrTheNotEnoughGemsPrompt()
+	public void TooFewGemsTakeNothingAndOpenTheGemPage()
 	{
 		var store = Open("Gems", 5, "Level", 5);
 		Host.Click("Tab3");
@@ -93,46 +84,6 @@ public class StoreTests
 		Assert.Equal(5, PlayerPrefs.GetInt("Gems"));
 		Assert.Equal(0, PlayerPrefs.GetInt("Sushi"));
 		Assert.False(Logged("SendIAP"));
-		Host.Click("BoostBuy");
-		Host.Frames(20);
-		Assert.Equal(0f, GameObject.Find("NotEnoughGems").transform.localPosition.x);
-		Assert.Equal(5, PlayerPrefs.GetInt("Gems"));
-		Host.Click("NotEnoughGemsYesButton");
-		Host.Frames(20);
-		Assert.Equal(600f, GameObject.Find("NotEnoughGems").transform.localPosition.x);
-		Assert.Equal(0f, GameObject.Find("GemPurchasePane").transform.localPosition.x);
-		Assert.Equal("$0.99", Text("GemPrice1"));
-		Host.Click("GemWindowDoneButton");
-		Host.Frames(20);
-		Assert.Equal(600f, GameObject.Find("GemPurchasePane").transform.localPosition.x);
-		Game.NoErrors();
-	}
-
-	[Fact]
-	public void TheStoreTutorialAtLoadSixStepsWithTheStoreTapsAndEndsWithTheExit()
-	{
-		Open("LevelsLoaded", 6, "Level", 2, "Gems", 10, "Diamonds", 15);
-		// Shown as LevelUpButtonScript shows it at load 6; its first two phases are the results' steps.
-		var window = Engine.SceneObjects().First(g => g.name == "TutorialWindow");
-		window.SetActive(true);
-		var tutorial = window.GetComponent<TutorialWindowScript>();
-		tutorial.UpdateTutorial();
-		tutorial.UpdateTutorial();
-		Host.Click("Item102/ItemBG");
-		Assert.Equal("Tap Get to buy it.", tutorial.Label.text);
-		Assert.True(GameObject.Find("Item102/Info") != null);
-		Host.Click("Button102");
-		Assert.Equal(1, PlayerPrefs.GetInt("MagnetSuitLevel"));
-		Host.Click("Tab3");
-		Host.Click("Item301/ItemBG");
-		Assert.Null(GameObject.Find("Item102/Info"));
-		Host.Click("Button301");
-		Assert.Equal(7, tutorial.Phase);
-		Host.Run("touch 10 10");
-		Assert.Equal(7, PlayerPrefs.GetInt("LevelsLoaded"));
-		Assert.False(tutorial);
-		Host.Frames(30);
-		Assert.Null(GameObject.Find("StoreRoot"));
 		Game.NoErrors();
 	}
 

@@ -18,6 +18,9 @@ public int Speed;
 
 public virtual void OnEnable (){
 
+	// Each use starts unhit; a crumbled platform goes back to the pool with Spring below 0.
+	Spring = 0;
+
 	// Domo is looked up only the first time, and if it isn't found the speed and direction setup
 	// is skipped.
 	if(Domo == null){ Domo = GameObjectCache.Get("Domo"); if ( Domo == null ) { return; } TheDomoScript = Domo.GetComponent<DomoScript>(); }

@@ -30,6 +30,7 @@ public class DiamondScript : MonoBehaviour
 		this.TheDomoScript = (DomoScript)this.Domo.GetComponent(typeof(DomoScript));
 		// Truncated to int, so the rise targets are measured from a whole-number height.
 		this.StartPosition = (int)this.transform.position.y;
+		this.FollowDomo = false;
 		if (this.TheDomoScript.SpaceSuitTimer > 0)
 		{
 			this.FollowDomo = true;

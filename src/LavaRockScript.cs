@@ -6,9 +6,11 @@ public class LavaRockScript : UnityEngine.MonoBehaviour
 	public int Spin;
 	public bool Falling;
 
-	public virtual void Start()
+	public virtual void OnEnable()
 	{
-		// A single launch impulse. Once it starts descending, Update drops it back into view.
+		// A launch impulse on each use. Once it starts descending, Update drops it back into view.
+		Falling = false;
+		rigidbody.useGravity = true;
 		rigidbody.AddForce(150, 3250, -2000);
 	}
 

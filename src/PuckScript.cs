@@ -8,7 +8,7 @@ public class PuckScript : MonoBehaviour
 	
 	public float Rotation;
 	
-	void  Start () 
+	void  OnEnable () 
 	{
 	
 		// The target is x 0 and z 0, three units above the spawn height.

@@ -87,6 +87,47 @@ public class HazardDeathTests
 	}
 
 	[Fact]
+	public void HazardsAndPickupsTheRecyclerHandsBackStartAfresh()
+	{
+		var domo = LevelRun.Start(2);
+		// Domo lands twice on a crumble cloud: it crumbles, goes back to the pool, and crumbles again on its next use.
+		var crumble = Game.Find<CloudSpawnerScript>("CloudSpawner").CrumbleCloud;
+		GameObject cloud = null;
+		for (int use = 0; use < 2; use++)
+		{
+			Assert.True(LevelRun.Until(() => domo.rigidbody.velocity.y < 0, 5));
+			var next = LevelRun.Meet(domo, crumble);
+			Assert.True(cloud == null || next == cloud);
+			cloud = next;
+			Assert.True(LevelRun.Until(() => !cloud.activeSelf, 1));
+		}
+		// A lava rock released once it fell back into view is launched again.
+		var rockPrefab = Game.Find<LavaRockSpawnerScript>("LavaRockSpawner").LavaRock;
+		var rock = ObjectRecycler.GOInstantiate(rockPrefab, domo.transform.position, Quaternion.identity).GetComponent<LavaRockScript>();
+		Assert.True(LevelRun.Until(() => rock.Falling, 10));
+		ObjectRecycler.Release(rock.gameObject);
+		Assert.Same(rock.gameObject, ObjectRecycler.GOInstantiate(rockPrefab, domo.transform.position, Quaternion.identity));
+		Host.Frames(1);
+		Assert.True(!rock.Falling && rock.rigidbody.velocity.y > 50);
+		// A puck heads for its new spawn height; a diamond follows Domo only while a space suit is worn.
+		var puck = ObjectRecycler.GOInstantiate(LevelRun.CloudPrefab("Puck"), new Vector3(3, 150, 0), Quaternion.identity);
+		Host.Frames(1);
+		ObjectRecycler.Release(puck);
+		ObjectRecycler.GOInstantiate(LevelRun.CloudPrefab("Puck"), new Vector3(3, 400, 0), Quaternion.identity);
+		Host.Wait(1);
+		Assert.InRange(puck.transform.position.y, 402.5f, 403.5f);
+		var diamondPrefab = Game.Find<CloudSpawnerScript>("CloudSpawner").Coin1.GetComponent<CoinGroupScript>().Diamond;
+		domo.SpaceSuitTimer = 5;
+		var diamond = ObjectRecycler.Fetch(diamondPrefab, domo.transform.position, Quaternion.identity).GetComponent<DiamondScript>();
+		Assert.True(diamond.FollowDomo);
+		diamond.SpawnChildren();
+		domo.SpaceSuitTimer = 0;
+		ObjectRecycler.Fetch(diamondPrefab, domo.transform.position, Quaternion.identity);
+		Assert.True(diamond.gameObject.activeSelf && !diamond.FollowDomo);
+		Game.NoErrors();
+	}
+
+	[Fact]
 	public void AFallEndsTheRunAndRecordsDeathsHeightStatsAndAnalytics()
 	{
 		var domo = LevelRun.Start(1, "Diamonds", 2500);

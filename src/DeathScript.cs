@@ -88,6 +88,7 @@ public class DeathScript : MonoBehaviour
 		if (a != null) 
 		{
 			Analytics.RunCount ++;
+			PlayerPrefs.SetInt("Run Count", Analytics.RunCount);
 			Analytics.stageName = CurrentLevel;
 			Analytics.DiamondsEarnedOnRun = this.TheDomoScript.DiamondsCollected;
 			Analytics.GemsEarnedOnRun = this.TheDomoScript.GemsCollected;

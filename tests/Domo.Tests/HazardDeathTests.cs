@@ -137,6 +137,7 @@ public class HazardDeathTests
 		Assert.Equal((int)Cause.FELL, domo.CauseOfDeath);
 		Assert.Equal(1, PlayerPrefs.GetInt("Deaths"));
 		Assert.Equal(1, PlayerPrefs.GetInt("PerLevel_1_Deaths"));
+		Assert.Equal(1, PlayerPrefs.GetInt("Run Count"));
 		Assert.Equal(domo.MaxHeight, PlayerPrefs.GetInt("LV1_LastHeight"));
 		Assert.Contains(VendorLog.Lines, l => l.StartsWith("Domolytics.SendDistanceJumped " + domo.MaxHeight + " ") && l.EndsWith("Green Meadow"));
 		var bin = typeof(Analytics).GetField("BinDiamonds", BindingFlags.NonPublic | BindingFlags.Instance);

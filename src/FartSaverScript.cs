@@ -37,6 +37,8 @@ public class FartSaverScript : MonoBehaviour
 			if (!(Timer <= 3))
 			{
 				TheDomoScript.GameOver = true;
+				if (TheDomoScript.CauseOfDeath == -1) TheDomoScript.CauseOfDeath = (int)Cause.FELL;
+				TheDomoScript.RunDuration = Time.time - TheDomoScript.RunStartTime;
 				TheDeathScript.GameOver();
 				Display = false;
 			}

@@ -55,6 +55,9 @@ public class HazardDeathTests
 		Host.Wait(0.5f);
 		Assert.True(domo.GameOver);
 		Assert.Equal(1, PlayerPrefs.GetInt("Deaths"));
+		// The prompt that runs out ends the run as a fall, with its time.
+		Assert.Equal((int)Cause.FELL, domo.CauseOfDeath);
+		Assert.InRange(PlayerPrefs.GetInt("PerLevel_1_Time"), 3, 12);
 		Game.NoErrors();
 	}
 

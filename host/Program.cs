@@ -81,10 +81,10 @@ public static class Host
 				}
 			case "swipe":
 				{
-					float dx = Num(w[1]), x0 = Screen.width / 2f, y = Screen.height / 2f;
-					for (int i = 0; i <= 5; i++) { Input.MouseButton(0, true, new Vector3(x0 + dx * i / 5, y, 0)); Frames(1); }
-					Input.MouseButton(0, false, new Vector3(x0 + dx, y, 0)); Frames(1);
-					result = "swiped " + dx; break;
+					float dx = Num(w[1]), dy = w.Length > 2 ? Num(w[2]) : 0, x0 = Screen.width / 2f, y = Screen.height / 2f;
+					for (int i = 0; i <= 5; i++) { Input.MouseButton(0, true, new Vector3(x0 + dx * i / 5, y + dy * i / 5, 0)); Frames(1); }
+					Input.MouseButton(0, false, new Vector3(x0 + dx, y + dy, 0)); Frames(1);
+					result = "swiped " + dx + " " + dy; break;
 				}
 			case "show":
 				{
@@ -123,7 +123,10 @@ public static class Host
 		string line;
 		while (!Engine.QuitRequested && (line = Console.ReadLine()) != null)
 		{
-			string r = Run(line);
+			string r;
+			try { r = Run(line); }
+			catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is NullReferenceException)
+			{ r = "not run: " + (e is FormatException ? "a number was expected" : "a name or value is missing"); }
 			if (r != null) Console.WriteLine("> " + line.Trim() + "\n" + r);
 		}
 		PlayerPrefs.Save();

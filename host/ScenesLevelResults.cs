@@ -36,15 +36,20 @@ public static partial class Scenes
 		text.C<HUDScript>().Set("Enter", true);
 		Kit.Obj("ResultsBG", text);
 		Kit.Obj("ResultsBGJP", text);
-		var win = Kit.Obj("LevelUpWindow", panel, typeof(SlideInScript), typeof(LevelUpWindowScript));
+		// SlideInScript parks the window off screen. The rewards' script hides its own object in its Start, so
+		// it sits beside the button and after it: the button's Start runs as the level starts (it hides the
+		// TutorialWindow), and the rewards' models and labels go on the window.
+		var win = Kit.Obj("LevelUpWindow", panel, typeof(SlideInScript));
 		win.C<SlideInScript>().Set("TheDarknessScript", dark, "Darkness", dark, "DarknessCollider", dark, "UI_Camera", Existing("UI_Camera") ?? Kit.Obj("WindowCamera", win));
-		var rewards = win.C<LevelUpWindowScript>();
+		var button = Kit.Obj("LevelUpButton", win, typeof(BoxCollider), typeof(LevelUpButtonScript));
+		Kit.Obj("NextButton", win, typeof(LevelUpNextButtonScript));
+		var rewards = Kit.Obj("LevelUpRewards", win, typeof(LevelUpWindowScript)).C<LevelUpWindowScript>();
 		foreach (var f in typeof(LevelUpWindowScript).GetFields().Where(f => f.FieldType == typeof(GameObject) && !f.Name.StartsWith("Reward")))
 			f.SetValue(rewards, Kit.Prefab(f.Name));
 		Kit.Obj("domo", rewards.NormalDomo, typeof(MeshRenderer));
-		var button = Kit.Obj("LevelUpButton", win, typeof(BoxCollider), typeof(LevelUpButtonScript));
-		Kit.Obj("NextButton", win, typeof(LevelUpNextButtonScript));
-		text.C<TextManagerScript>().Set("Domo", domo, "EXPBar", Kit.Obj("EXPBar", text), "LevelUpRewards", win, "LevelUpWindow", win,
+		foreach (var r in new[] { "Reward1", "Reward2" })
+			rewards.Set(r + "Point", Kit.Obj(r + "Point", win), r + "BG", Kit.Obj(r + "BG", win, typeof(UISprite)), r + "Label", Kit.Obj(r + "Label", win, typeof(UILabel)));
+		text.C<TextManagerScript>().Set("Domo", domo, "EXPBar", Kit.Obj("EXPBar", text), "LevelUpRewards", rewards, "LevelUpWindow", win,
 			"LevelUpLabel", Kit.Obj("LevelUpLabel", win, typeof(UILabel)), "UpdateEXP", true);
 
 		// The buttons under the count.
@@ -55,7 +60,7 @@ public static partial class Scenes
 		Kit.Obj("LevelSelectButton", buttons, typeof(LevelSelectButtonScript));
 		var newIcon = Kit.Obj("NewInStoreIcon", buttons, typeof(UISprite), typeof(NewIconScript));
 		newIcon.C<UISprite>().enabled = false;
-		button.C<LevelUpButtonScript>().Set("LevelUpWindow", win, "TextManager", text, "Window", win, "NewInStoreIcon", newIcon,
+		button.C<LevelUpButtonScript>().Set("LevelUpWindow", rewards, "TextManager", text, "Window", win, "NewInStoreIcon", newIcon,
 			"MyCollider", button, "TutorialWindow", button); // Start finds the real "TutorialWindow"
 
 		// What the run's end puts up (DeathScript.GameOver): the scale with its Domo, the food spitter and the counter.
@@ -91,8 +96,9 @@ public static partial class Scenes
 		pucks.C<PuckCounterScript>().Set("Label", pucks);
 		Kit.Obj("PuckDebugButton", mg, typeof(UISprite), typeof(PuckDebugScript));
 		var sparkle = Kit.Prefab("PegSparkle", typeof(DestroyFX));
+		// Odd rows between the slot centres, even rows on the inner ones: no peg on BounceScript's ±0.6 clamp.
 		for (int row = 0; row < 4; row++)
-			for (int k = 0; k < 7 - row % 2; k++)
+			for (int k = 1 - row % 2; k < 6; k++)
 			{
 				var peg = Kit.Obj("Peg", mg, typeof(BoxCollider), typeof(MeshRenderer), typeof(PegScript)).At(-0.6f + 0.2f * k + 0.1f * (row % 2), -0.3f - 0.25f * row);
 				peg.C<BoxCollider>().size = Vector3.one * 0.05f;

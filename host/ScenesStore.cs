@@ -29,27 +29,20 @@ public static partial class Scenes
 	{
 		var tutorial = Kit.Obj("TutorialWindow", parent, typeof(UILabel), typeof(TutorialWindowScript));
 		tutorial.C<TutorialWindowScript>().Set("Label", tutorial);
+		tutorial.C<UILabel>().text = LORNETIALocalization.Get("!!DOMO_TUTORIAL_JS_1");
 		Kit.Obj("SkipTutorialButton", tutorial, typeof(SkipTutorialButtonScript));
 	}
 
 	/// <summary>The "FeltStore" overlay (issue 14). Always there: "StoreButton" (billing prices and answers,
-	/// found by name), the not-enough-gems prompt and the gem pane (a level's boost buttons slide them in),
-	/// the store tutorial window. "StoreRoot" (StoreScript) starts shut: PadlockScript opens it with
-	/// SetActive(true) and Slide(); it holds "StoreManager", "ButtonManager", the tabs Tab1..Tab6, the pages
+	/// found by name) and the store tutorial window. "StoreRoot" (StoreScript) starts shut: PadlockScript
+	/// opens it with SetActive(true) and Slide(); it holds "StoreManager", "ButtonManager", the tabs Tab1..Tab6, the pages
 	/// with items "Item{ItemID}" (each with "ItemBG" and its buy button "Buy/Button{ItemID}") and "ExitButton".</summary>
 	public static GameObject FeltStore()
 	{
 		var felt = Kit.Obj("FeltStore", null);
 		Kit.Obj("StoreButton", felt, typeof(StoreButtonScript));
-		// What the slide-ins and the exit button switch for the scene's UI camera: the overlay cannot know it.
+		// What the exit button switches for the scene's UI camera: the overlay cannot know it.
 		var cams = Kit.Obj("StoreUICamera", felt, typeof(UICamera));
-		var pane = StoreSlideIn("GemPurchasePane", felt, cams, typeof(BuyGemsWindowScript));
-		pane.C<BuyGemsWindowScript>().Set("PriceLabels", Enumerable.Range(1, 5).Select(i => Kit.Obj("GemPrice" + i, pane, typeof(UILabel))).ToArray());
-		Kit.Obj("GemWindowDoneButton", pane, typeof(GemWindowDoneButtonScript)).C<GemWindowDoneButtonScript>().Set("Window", pane);
-		var prompt = StoreSlideIn("NotEnoughGems", felt, cams);
-		Kit.Obj("NotEnoughGemsYesButton", prompt, typeof(NotEnoughGemsYesButton)).C<NotEnoughGemsYesButton>()
-			.Set("NotEnoughGems", prompt, "BuyGemsWindow", pane, "GemPurchasePane", pane);
-		Kit.Obj("NotEnoughGemsNoButton", prompt, typeof(NotEnoughGemsNoButton)).C<NotEnoughGemsNoButton>().Set("Window", prompt);
 		TutorialWindow(felt);
 
 		var root = Kit.Obj("StoreRoot", felt, typeof(StoreScript)).Off();
@@ -76,17 +69,6 @@ public static partial class Scenes
 		Kit.Obj("ExitButton", root, typeof(ExitButtonScript)).C<ExitButtonScript>()
 			.Set("Store", root, "StoreManager", manager, "DomoCamera", cams, "UI_Camera", cams);
 		return felt;
-	}
-
-	/// <summary>A slide-in window (SlideInScript parks it off screen) with its own darkness.</summary>
-	static GameObject StoreSlideIn(string name, GameObject parent, GameObject cams, params Type[] more)
-	{
-		var dark = Kit.Obj(name + "Darkness", parent, typeof(UISprite), typeof(BoxCollider), typeof(DarknessScript));
-		// DarknessScript moves its Domo between layers; the overlay's own darkness has no Domo to move.
-		dark.C<DarknessScript>().Set("Sprite", dark, "MyCollider", dark, "Domo", dark);
-		var w = Kit.Obj(name, parent, new[] { typeof(SlideInScript) }.Concat(more).ToArray());
-		w.C<SlideInScript>().Set("TheDarknessScript", dark, "UI_Camera", cams, "Darkness", dark, "DarknessCollider", dark);
-		return w;
 	}
 
 	/// <summary>One item with its labels (StoreItemScript fills them), the ItemBG panel that opens its

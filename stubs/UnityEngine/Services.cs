@@ -2,10 +2,12 @@
 // loading, screen, logging, resources and WWW downloads.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Text.Json;
+using System.Text.Json.Nodes;
 using System.Threading.Tasks;
 
 namespace UnityEngine
@@ -128,7 +130,9 @@ namespace UnityEngine
 			dirty = false;
 			string dir = Path.GetDirectoryName(Path.GetFullPath(StandIn.Settings.PrefsFile));
 			Directory.CreateDirectory(dir);
-			File.WriteAllText(StandIn.Settings.PrefsFile, JsonSerializer.Serialize(All.ToDictionary(p => p.Key, p => p.Value)));
+			// a whole float is written as 120.0, so it reads back as a float and not as an int
+			File.WriteAllText(StandIn.Settings.PrefsFile, JsonSerializer.Serialize(All.ToDictionary(p => p.Key, p => p.Value is float f && f % 1 == 0
+				? JsonNode.Parse(((double)f).ToString("0.0", CultureInfo.InvariantCulture)) : p.Value)));
 		}
 		/// <summary>Forgets the loaded values; the next read loads the file again.</summary>
 		public static void Reload() { prefs = null; dirty = false; }

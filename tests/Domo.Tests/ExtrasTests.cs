@@ -1,9 +1,12 @@
 // Tests for the tutorials by LevelsLoaded, the news window, the ad banner calls and the scene bundle download.
 using System;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Runtime.CompilerServices;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 using UnityEngine;
@@ -75,6 +78,13 @@ public class ExtrasTests
 		Game.NoErrors();
 	}
 
+	/// <summary>The free build's bundle id: the one TSGame.IsFreeVersion compares, read from its source.</summary>
+	static string FreeBundleId([CallerFilePath] string here = "")
+	{
+		string game = File.ReadAllText(Path.Combine(Path.GetDirectoryName(here), "..", "..", "src", "TSGame.cs"));
+		return Regex.Match(game, "GetBundleID\\(\\) == \"([^\"]+)\"").Groups[1].Value;
+	}
+
 	[Fact]
 	public void OnlyTheFreeBuildShowsTheBannerAndTheStoreSwapsIt()
 	{
@@ -86,7 +96,7 @@ public class ExtrasTests
 			Game.Fresh();
 			Game.Load("FirstSceneToLoad");
 			Assert.DoesNotContain(VendorLog.Lines, l => l.StartsWith("AdBinding"));
-			StandIn.Settings.BundleId = "com.selrito.DomoJumpJapaneseFree";
+			StandIn.Settings.BundleId = FreeBundleId();
 			Game.Fresh("GoToLevelSelect", 1);
 			Game.Load("FirstSceneToLoad");
 			Game.Load("Main Menu");

@@ -28,6 +28,16 @@ public class MinigameTests
 		Host.Wait(puck.TheDraggerScript.Countdown + 2.5f);
 	}
 
+	/// <summary>Holds an arrow key until the dropper is against that clamp edge (x -0.6 or 0.6), lets the
+	/// countdown drop the puck through the pegs and waits for its prize.</summary>
+	static void DropFromEdge(BounceScript puck, string key)
+	{
+		Input.HoldKey(key, true);
+		Host.Frames(30);
+		Input.HoldKey(key, false);
+		Host.Wait(puck.TheDraggerScript.Countdown + 4);
+	}
+
 	[Fact]
 	public void EatenFoodFillsTheGoalOpensTheMinigameAndContinueRaisesTheGoal()
 	{
@@ -56,14 +66,17 @@ public class MinigameTests
 	[Fact]
 	public void TheDiamondPrizeAndASaverArePaidOnceWithTheTotals()
 	{
-		var puck = OpenMinigame(new[] { 5, 5, 5, 5, 5, 5 }, "Pucks", 1, "PuckLimit", 3, "DiamondReward", 3, "Diamonds", 4);
+		var puck = OpenMinigame(new[] { 5, 5, 5, 5, 5, 5 }, "Pucks", 3, "PuckLimit", 3, "DiamondReward", 3, "Diamonds", 4);
 		DropInto(puck, 0);
 		DropInto(puck, -0.6f);
+		// Pucks held against either edge fall past the pegs into the outer slots and are paid.
+		DropFromEdge(puck, "left");
+		DropFromEdge(puck, "right");
 		Assert.Equal(0, PlayerPrefs.GetInt("Pucks"));
 		Assert.Equal(4 + 3, PlayerPrefs.GetInt("Diamonds"));
-		Assert.Equal(1, PlayerPrefs.GetInt("FartSaverBoosts"));
+		Assert.Equal(3, PlayerPrefs.GetInt("FartSaverBoosts"));
 		Assert.Equal("3", Game.Find<UILabel>("DiamondsWon").text);
-		Assert.Equal("1", Game.Find<UILabel>("SaversWon").text);
+		Assert.Equal("3", Game.Find<UILabel>("SaversWon").text);
 		Host.Click("PuckDebugButton");
 		Assert.Equal(3, PlayerPrefs.GetInt("Pucks"));
 		Game.NoErrors();

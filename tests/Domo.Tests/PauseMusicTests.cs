@@ -52,10 +52,13 @@ public class PauseMusicTests
 		Assert.Equal("" + domo.tilt_scalar, Game.Find<UILabel>("TiltScalarLabel").text);
 		Host.Run("click ControlTap");
 		Host.Run("send TiltDegrees OnSubmit 0.5");
+		Host.Run("send TiltScalar OnSubmit 120");
 		Host.Run("click MusicButton");
 		Assert.Equal(0, PlayerPrefs.GetInt("ControlScheme"));
 		Assert.Equal(0.5f, PlayerPrefs.GetFloat("Control_Tilt_Degrees"));
 		Assert.Equal(0.5f, domo.tilt_degrees);
+		PlayerPrefs.Reload(); // a whole-number scalar still reads as a float from the file
+		Assert.Equal(120f, PlayerPrefs.GetFloat("Control_Tilt_Scalar"));
 		Assert.Equal(1, PlayerPrefs.GetInt("MusicMuted"));
 		Assert.False(Game.Find<AudioSource>("Jukebox").isPlaying);
 		Host.Run("click SettingsBack");

@@ -58,10 +58,10 @@ public class ResultsTests
 		Fall(domo, 20);
 		Host.Wait(3);
 		var data = Game.Find<TextDataScript>("TextData");
-		var window = Engine.SceneObjects().First(g => g.name == "LevelUpWindow").GetComponent<LevelUpWindowScript>();
+		var window = Engine.SceneObjects().First(g => g.name == "LevelUpRewards").GetComponent<LevelUpWindowScript>();
 		Assert.Equal(2, PlayerPrefs.GetInt("Level"));
 		Assert.Equal(data.EXP[2], PlayerPrefs.GetInt("EXPGoal"));
-		Assert.True(window.gameObject.activeSelf);
+		Assert.Equal(0, GameObject.Find("LevelUpWindow").transform.localPosition.x);
 		Assert.Equal("Sushi(Clone)", window.Reward1Object.name);
 		Assert.Equal("MagnetDomo(Clone)", window.Reward2Object.name);
 		Assert.Equal(data.FoodName[1], window.Reward1Label.text);
@@ -82,12 +82,13 @@ public class ResultsTests
 	{
 		var domo = StartLevel("LevelsLoaded", 5, "CurrentEXP", 99);
 		Assert.Equal(6, PlayerPrefs.GetInt("LevelsLoaded"));
+		Assert.Null(GameObject.Find("TutorialWindow"));
 		domo.EXP += 11;
 		Fall(domo, 20);
 		Host.Wait(4);
 		Assert.Null(GameObject.Find("TutorialWindow"));
 		Assert.True(Host.Click("LevelUpButton"));
-		Assert.NotNull(GameObject.Find("TutorialWindow"));
+		Assert.Equal(LORNETIALocalization.Get("!!DOMO_TUTORIAL_JS_1"), Game.Find<UILabel>("TutorialWindow").text);
 		Game.NoErrors();
 	}
 
@@ -96,7 +97,7 @@ public class ResultsTests
 	{
 		var domo = StartLevel("Level", 3, "EXPGoal", 600, "CurrentEXP", 599);
 		Game.Find<TextDataScript>("TextData").Unlock1[3] = "Cupcake Tower";
-		var window = Engine.SceneObjects().First(g => g.name == "LevelUpWindow").GetComponent<LevelUpWindowScript>();
+		var window = Engine.SceneObjects().First(g => g.name == "LevelUpRewards").GetComponent<LevelUpWindowScript>();
 		Kit.Obj("Glasses", Kit.Obj("Head", window.GiantDomo));
 		domo.EXP += 1;
 		Fall(domo, 20);

@@ -95,6 +95,9 @@ public class CloudScript : MonoBehaviour {
 	public float G;
 	public float B;
 	public Vector3 originalScale;
+	public Mesh originalMesh;
+	public Vector3 originalSize;
+	public Texture originalTexture;
 
 	public virtual void EnsureDomo() {
 		if ((null == Domo))
@@ -105,11 +108,14 @@ public class CloudScript : MonoBehaviour {
 
 	
 	/// <summary>
-	/// Keeps the prefab scale, because OnEnable runs again on each reuse and scales from this value
-	/// rather than from the current one.
+	/// Keeps the prefab scale, mesh, collider size and texture, because OnEnable runs again on each
+	/// reuse and starts from these values rather than from the current ones.
 	/// </summary>
 	public virtual void Awake() {
 		originalScale = transform.localScale;
+		originalMesh = MeshComponent.mesh;
+		originalSize = MyCollider.size;
+		originalTexture = renderer.material.mainTexture;
 	}
 	
 	public virtual void OnEnable() {
@@ -147,6 +153,11 @@ bool nv = true;
 
 			ChefLevel = PlayerPrefs.GetInt("ChefSuitLevel");
 			FoodUnlocked = PlayerPrefs.GetInt("FoodUnlocked");
+			// Only a long platform swaps the mesh, collider and texture, so each use starts from
+			// the prefab's.
+			MeshComponent.mesh = originalMesh;
+			MyCollider.size = originalSize;
+			renderer.material.mainTexture = originalTexture;
 			// Picks 1, 2 or 3. Width 1 is always the smallest size. Wider picks shrink back to
 			// half size as the height grows.
 			Width = Random.Range(1, 4);
@@ -227,8 +238,8 @@ bool nv = true;
 			StartingY = transform.localScale.y;
 			StartingZ = transform.localScale.z;
 			Difficulty = transform.position.y;
-			// Speed rises by one for each 100 units of height. At y = 100 or below it is not set
-			// here, so it keeps whatever value it had before.
+			// Speed rises by one for each 100 units of height. At y = 100 or below it stays 0.
+			Speed = 0;
 			if ((transform.position.y > 500)) {
 				Speed = 5;
 			} else if ((transform.position.y > 400)) {

@@ -25,11 +25,11 @@ public class CloudSpawnerBackupScript : MonoBehaviour {
 		}
 	}
 	
-	public virtual void Update() {
+	public virtual void FixedUpdate() {
 		if ((!(TheDomoScript.DisablePlatforms))) {
 			if ((transform.position.y > 15)) {
-				// Runs every frame while the count is 0. It stops once the new platform raises the
-				// count through OnTriggerEnter.
+				// Runs every physics step while the count is 0. It stops once the new platform raises
+				// the count through OnTriggerEnter in the step that follows.
 				if ((PlatformsDetected == 0)) {
 					ObjectRecycler.GOInstantiate(EmptyPlatform, new Vector3((-3 + (Random.value * 6)), transform.position.y, transform.position.z), transform.rotation);
 				}

@@ -220,7 +220,7 @@ public class TSGame : MonoBehaviour
 				if (!(framerate < 0)) {
 					int index = 0;
 					GUIText[] texts = framerate_guitexts;
-					for (int length = texts.Length; index < length; index++) texts[index].text = framerate.ToString("f2") + " fps";
+					for (int length = texts.Length; index < length; index++) if ((UnityEngine.Object)texts[index]) texts[index].text = framerate.ToString("f2") + " fps";
 				}
 			}
 		}
@@ -433,6 +433,7 @@ public class TSGame : MonoBehaviour
 		if (!(fade_speed > (float)0)) curr_fade_alpha = alpha;
 		fade_callback = _callback;
 		if (curr_fade_alpha == dest_fade_alpha) {
+			fade_callback = null;
 			if ((object)_callback != null) _callback();
 		}
 		else {
@@ -546,6 +547,8 @@ public class TSGame : MonoBehaviour
 		yield return www_download;
 		if (www_download.error != (string)null) {
 			Debug.Log("Download had errors " + www_download.error);
+			www_download.Dispose();
+			www_download = null;
 			ShowExitMessage();
 		}
 		else {

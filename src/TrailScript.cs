@@ -20,9 +20,9 @@ public class TrailScript : MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update ()
 	{
-		// Lerp from the fixed start with factor deltaTime (about 0.016) leaves the effect near its
-		// start point, not at the score.
-		transform.position = Vector3.Lerp (StartPoint, Score.transform.position, Time.deltaTime);
+		// Each frame closes a deltaTime share of the remaining distance, so the effect eases in
+		// on the score.
+		transform.position = Vector3.Lerp (transform.position, Score.transform.position, Time.deltaTime);
 		
 		if (transform.position == Score.transform.position)
 			Timer++;

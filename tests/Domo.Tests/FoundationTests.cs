@@ -21,6 +21,11 @@ public class FoundationTests
 		Assert.Equal(1f, game.GetScreenFadeAlpha());
 		Host.Frames(10);
 		Assert.Equal(1, called);
+		// Already at the target: the callback runs at once, and only once.
+		game.FadeOut(() => called++);
+		Assert.Equal(2, called);
+		Host.Frames(10);
+		Assert.Equal(2, called);
 		Game.NoErrors();
 	}
 

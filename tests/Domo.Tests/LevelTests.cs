@@ -159,18 +159,35 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void APooledPlatformStartsEachUseWithNoDirection()
+	public void APooledPlatformStartsEachUseAfresh()
 	{
 		LevelRun.Load(1);
 		var prefab = Game.Find<CloudSpawnerScript>("CloudSpawner").Cloud;
-		Func<int> use = () =>
+		Func<float, CloudScript> use = y =>
 		{
-			var cloud = ObjectRecycler.GOInstantiate(prefab, new Vector3(0, 150, 0), Quaternion.identity);
+			var cloud = ObjectRecycler.GOInstantiate(prefab, new Vector3(0, y, 0), Quaternion.identity);
 			ObjectRecycler.Release(cloud);
-			return cloud.GetComponent<CloudScript>().Direction;
+			return cloud.GetComponent<CloudScript>();
 		};
-		Assert.True(LevelRun.Until(() => use() != 0, 1));
-		Assert.True(LevelRun.Until(() => use() == 0, 1));
+		Assert.True(LevelRun.Until(() => use(150).Direction != 0, 1));
+		Assert.True(LevelRun.Until(() => use(150).Direction == 0, 1));
+		// A fast high platform comes back low and still; a long one comes back short with the prefab's collider.
+		Assert.Equal(0f, use(50).Speed);
+		Assert.True(LevelRun.Until(() => use(50).Width == 3, 1));
+		var small = use(50);
+		Assert.True(LevelRun.Until(() => (small = use(50)).Width == 1, 1));
+		Assert.Equal(0.05f, small.MyCollider.size.x);
+		Assert.Same(small.originalMesh, small.MeshComponent.mesh);
+		Game.NoErrors();
+	}
+
+	[Fact]
+	public void TheBackupPutsOnePlatformWhereNoneIsEvenWhenFramesOutrunPhysics()
+	{
+		LevelRun.Load(1);
+		GameObject.Find("CloudSpawnerBackup").transform.position = new Vector3(0, 1000, 0);
+		for (int i = 0; i < 8; i++) Engine.Step(0.005f);
+		Assert.Single(Engine.SceneObjects(), g => g.activeInHierarchy && g.GetComponent<EmptyCloudScript>() != null && g.transform.position.y == 1000);
 		Game.NoErrors();
 	}
 }

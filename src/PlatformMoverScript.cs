@@ -80,8 +80,10 @@ public class PlatformMoverScript : UnityEngine.MonoBehaviour
 		if (((UnityEngine.Object)this).name == "Level_01_Platform")
 		{
 			// A platform far on the wrong side (x below -5 or above 5) is lifted to y 100 before
-			// it slides, so it leaves the view instead of being seen crossing the screen.
-			if (!(((UnityEngine.Component)this).transform.position.x >= -5f) && TheLevelSelectScript.LevelSelected == 3)
+			// it slides, so it leaves the view instead of being seen crossing the screen. Levels 1
+			// and 3 have no slot while level 4 is selected, and level 4 none while level 2 is, so
+			// those are lifted out of view wherever they are.
+			if (!(((UnityEngine.Component)this).transform.position.x >= -5f) && TheLevelSelectScript.LevelSelected == 3 || TheLevelSelectScript.LevelSelected == 4)
 			{
 				num = 100;
 				vector = ((UnityEngine.Component)this).transform.position;
@@ -207,7 +209,7 @@ public class PlatformMoverScript : UnityEngine.MonoBehaviour
 		}
 		else if (((UnityEngine.Object)this).name == "Level_03_Platform")
 		{
-			if (!(((UnityEngine.Component)this).transform.position.x >= -5f) && TheLevelSelectScript.LevelSelected == 2)
+			if (!(((UnityEngine.Component)this).transform.position.x >= -5f) && TheLevelSelectScript.LevelSelected == 2 || TheLevelSelectScript.LevelSelected == 4)
 			{
 				num13 = 100f;
 				position12 = ((UnityEngine.Component)this).transform.position;
@@ -276,7 +278,7 @@ public class PlatformMoverScript : UnityEngine.MonoBehaviour
 				UnityEngine.Vector3 vector21;
 				((UnityEngine.Component)this).transform.position = vector21 = position18;
 			}
-			if (!(((UnityEngine.Component)this).transform.position.x <= 5f) && TheLevelSelectScript.LevelSelected == 1)
+			if (!(((UnityEngine.Component)this).transform.position.x <= 5f) && TheLevelSelectScript.LevelSelected == 1 || TheLevelSelectScript.LevelSelected == 2)
 			{
 				num20 = 100f;
 				position19 = ((UnityEngine.Component)this).transform.position;
@@ -294,8 +296,8 @@ public class PlatformMoverScript : UnityEngine.MonoBehaviour
 				UnityEngine.Vector3 vector23;
 				((UnityEngine.Component)this).transform.position = vector23 = position20;
 			}
-			// Level 4 has no move for selection 2, so it stays where it was while level 2 is
-			// shown.
+			// Level 4 has no move for selection 2; the lift above keeps it out of view while level 2
+			// is shown.
 			if (TheLevelSelectScript.LevelSelected == 1)
 			{
 				num22 = UnityEngine.Mathf.SmoothDamp(((UnityEngine.Component)this).transform.position.x, -10f, ref Speed, SmoothTime);

@@ -64,13 +64,17 @@ public class PlayButtonScript : UnityEngine.MonoBehaviour
 				// Game time is sped up from here onward, including into the loaded level.
 				UnityEngine.Time.timeScale = 1.3f;
 			}
-			// A swipe after the delay cancels the tap and restarts the wait.
+			// A swipe after the delay cancels the tap, takes back a fade already begun, and
+			// restarts the wait.
 			if (!(SwipeWait <= 5f) && SwipeScript.Swiping == true)
 			{
 				bool num6;
 				Tapped = (num6 = false);
 				float num7;
 				SwipeWait = (num7 = 0f);
+				FadeIn = 0f;
+				LoadingScreen.SetActive(false);
+				((UIWidget)NowLoading).gameObject.SetActive(false);
 			}
 		}
 		// Once alpha passes 1: the first frame shows the tip and resets run analytics, and only a

@@ -156,4 +156,29 @@ public class MenuTests
 		Assert.Equal(1, PlayerPrefs.GetInt("Level2Played"));
 		Assert.Equal("Level_02", TSGame.GetInstance().level_name);
 	}
+
+	[Fact]
+	public void NoTwoPlatformsShareASlotAndASwipeTakesBackAPlayFadeAlreadyBegun()
+	{
+		Menu("GoToLevelSelect", 1);
+		foreach (string arrow in "N N N P P P P N".Split(' '))
+		{
+			Host.Click(arrow == "N" ? "ArrowNext" : "ArrowPrevious");
+			Host.Wait(3);
+			var shown = Enumerable.Range(1, 4).Select(n => GameObject.Find("Level_0" + n + "_Platform").transform.position)
+				.Where(p => p.y < 50).Select(p => (int)System.Math.Round(p.x)).ToList();
+			Assert.Equal(shown.Distinct().Count(), shown.Count);
+		}
+		Host.Click("PlayButton");
+		Host.Frames(12);
+		Assert.NotNull(GameObject.Find("LoadingScreen"));
+		Host.Run("swipe -200");
+		Host.Wait(2);
+		Assert.Null(GameObject.Find("LoadingScreen"));
+		Assert.Null(GameObject.Find("NowLoading"));
+		Host.Click("ArrowPrevious"); // the arrows are dead while the loading screen shows
+		Assert.Equal(1, Game.Find<SwipeScript>("LevelSelect").LevelSelected);
+		Assert.Equal("Main Menu", Application.loadedLevelName);
+		Game.NoErrors();
+	}
 }

@@ -104,9 +104,9 @@ public class MenuDragScript : MonoBehaviour
 			}
 		}
 
-		// Scrolling becomes true once the finger moves more than 10 pixels from its start, and is
-		// cleared only on release.
-		if (FingerStart.y - FingerCurrent.y > 10 || FingerStart.y - FingerCurrent.y < -10)
+		// Scrolling becomes true once the held finger moves more than 10 pixels from its start, and
+		// is cleared only on release.
+		if (FingerDown == true && (FingerStart.y - FingerCurrent.y > 10 || FingerStart.y - FingerCurrent.y < -10))
 			Scrolling = true;
 	}
 }

@@ -18,8 +18,7 @@ public class PauseButtonJiggleScript : MonoBehaviour
 	
 	virtual public void  Start()
 	{
-		// Unity reports eulerAngles in the range 0 to 360, and the swing bounds below include this
-		// value.
+		// Unity reports eulerAngles in the range 0 to 360; the swing is around this rest angle.
 		this.StartRotation = this.transform.eulerAngles.z;
 	}
 	
@@ -39,14 +38,14 @@ public class PauseButtonJiggleScript : MonoBehaviour
 			this.Rotation -= this.Speed;
 		}
 		
-		// Rotation is an offset but is bounded by StartRotation ± MaxRotation. With StartRotation
-		// 0 it swings ±15 degrees, about 150 frames per side.
-		if (this.Rotation > this.StartRotation + this.MaxRotation)
+		// Rotation is an offset from StartRotation, bounded by ± MaxRotation: ±15 degrees, about
+		// 150 frames per side.
+		if (this.Rotation > this.MaxRotation)
 		{
 			this.SpinRight = false;
 		}
 		
-		if (this.Rotation < this.StartRotation - this.MaxRotation)
+		if (this.Rotation < -this.MaxRotation)
 		{
 			this.SpinRight = true;
 		}

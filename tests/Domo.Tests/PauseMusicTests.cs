@@ -42,6 +42,19 @@ public class PauseMusicTests
 	}
 
 	[Fact]
+	public void ThePauseButtonJigglesFifteenDegreesEachWayAroundItsOwnRestAngle()
+	{
+		Game.Fresh();
+		var button = new GameObject("TiltedPauseButton");
+		button.transform.eulerAngles = new Vector3(0, 0, 90);
+		var jiggle = button.AddComponent<PauseButtonJiggleScript>();
+		float low = 0, high = 0;
+		for (int i = 0; i < 700; i++) { Host.Frames(1); low = System.Math.Min(low, jiggle.Rotation); high = System.Math.Max(high, jiggle.Rotation); }
+		Assert.InRange(low, -15.2f, -14.8f);
+		Assert.InRange(high, 14.8f, 15.2f);
+	}
+
+	[Fact]
 	public void SettingsDuringARunSaveTheControlsAndMusic()
 	{
 		var domo = Run();

@@ -113,9 +113,11 @@ public class StoreTests
 		Input.MouseButton(0, true, new Vector3(100, 60, 0));
 		Host.Frames(30);
 		Assert.InRange(list.position.y, -10.6f, -10.4f);
+		Assert.True(list.GetComponent<MenuDragScript>().Scrolling);
 		Input.MouseButton(0, false, new Vector3(100, 60, 0));
 		Host.Frames(30);
 		Assert.InRange(list.position.y, -0.1f, 0f);
+		Assert.False(list.GetComponent<MenuDragScript>().Scrolling);
 		Game.NoErrors();
 		Host.Click("ExitButton");
 		Host.Frames(1);

@@ -64,6 +64,7 @@ public class PauseButtonScript : MonoBehaviour
         }
 
         Score_HUD.SetActive(false);
+        Food_HUD.SetActive(false);
         Pause_HUD.SetActive(false);
         FartMeter_HUD.SetActive(false);
 		FartSaver.SetActive(false);

@@ -61,6 +61,7 @@ public class ResumeButtonScript : MonoBehaviour
 		Domo.depth = 1;
 		
 		Pause_HUD.SetActive(true);
+		Food_HUD.SetActive(true);
 		
 		FartSaver.SetActive(true);
 		

@@ -906,7 +906,7 @@ public class StoreManagerScript : MonoBehaviour
 							}
 							else
 							{
-								this.CategoryName.text = LORNETIALocalization.Get("!!DOMO_STORE_DIAMOND");
+								this.CategoryName.text = LORNETIALocalization.Get("!!DOMO_STORE_GEM");
 								this.Tab1Sprite.color = new Color(0.5f, 0.5f, 0.5f, 1f);
 								this.Tab2Sprite.color = new Color(0.5f, 0.5f, 0.5f, 1f);
 								this.Tab3Sprite.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -923,8 +923,8 @@ public class StoreManagerScript : MonoBehaviour
 						}
 						else
 						{
-							// Category 5 uses the same category-name key as category 6. Only the
-							// highlighted tab differs between the two.
+							// Category 5 is the diamond page (the padlock opens it); 6 is the gem
+							// page (BuyButtonScript opens it when gems run short).
 							this.CategoryName.text = LORNETIALocalization.Get("!!DOMO_STORE_DIAMOND");
 							this.Tab1Sprite.color = new Color(0.5f, 0.5f, 0.5f, 1f);
 							this.Tab2Sprite.color = new Color(0.5f, 0.5f, 0.5f, 1f);

@@ -43,7 +43,7 @@ public class TapPlay : MonoBehaviour {
 		{
 			// Each frame z grows and x shrinks by twice the frame time, so the button's area
 			// roughly holds while it stretches.
-			if(transform.position.z < 5.5f)
+			if(transform.localScale.z < 5.5f)
 			{
 				{
 					Vector3 scale = transform.localScale;

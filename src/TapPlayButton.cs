@@ -43,6 +43,7 @@ public class TapPlayButton : MonoBehaviour {
 			{
 				((MenuDomoScript)MenuDomo.GetComponent(typeof(MenuDomoScript))).JumpUp = true;
 				Tapped = false;
+				SwipeWait = 0;
 			}
 			// If a swipe is under way the tap is dropped and the wait restarts.
 			if(SwipeWait > 5 && ((SwipeScript)LevelSelect.GetComponent("SwipeScript")).Swiping == true)

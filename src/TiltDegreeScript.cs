@@ -20,12 +20,16 @@ public class TiltDegreeScript : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// A failed parse makes TryParse write 0, and that 0 is still saved to PlayerPrefs.
+	/// Text that is not a number leaves the tilt and its saved value as they were.
 	/// </summary>
 	public virtual void OnSubmit ()
 	{
-		float.TryParse(text_label.text, out TheDomoScript.tilt_degrees);
-		PlayerPrefs.SetFloat("Control_Tilt_Degrees", TheDomoScript.tilt_degrees);
+		float degrees;
+		if (float.TryParse(text_label.text, out degrees))
+		{
+			TheDomoScript.tilt_degrees = degrees;
+			PlayerPrefs.SetFloat("Control_Tilt_Degrees", TheDomoScript.tilt_degrees);
+		}
 	}
 	
 	public virtual void Main()

@@ -20,12 +20,16 @@ public class TiltScalarScript : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// A failed parse makes TryParse write 0, and that 0 is still saved to PlayerPrefs.
+	/// Text that is not a number leaves the scalar and its saved value as they were.
 	/// </summary>
 	public virtual void OnSubmit ()
 	{
-		float.TryParse(text_label.text, out TheDomoScript.tilt_scalar);
-		PlayerPrefs.SetFloat("Control_Tilt_Scalar", TheDomoScript.tilt_scalar);
+		float scalar;
+		if (float.TryParse(text_label.text, out scalar))
+		{
+			TheDomoScript.tilt_scalar = scalar;
+			PlayerPrefs.SetFloat("Control_Tilt_Scalar", TheDomoScript.tilt_scalar);
+		}
 	}
 	
 	public virtual void Main()

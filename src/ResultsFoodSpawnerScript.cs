@@ -150,7 +150,7 @@ public class ResultsFoodSpawnerScript : MonoBehaviour
 				// first type that has a count above zero. Every branch links the new item back to
 				// this spawner so it can call IncrementFoodSpat, then decrements that type's
 				// count. If no type has a count left, the cycle still uses up one FoodEaten
-				// without spawning anything.
+				// without spawning anything, and counts that item off FoodRemaining itself.
 				if ( FoodManagerScript.GetFoodCount (FoodType.Boba) > 0 )
 				{
 					NewFood = ObjectRecycler.GOInstantiate ( Boba , transform.position , transform.rotation ) ;
@@ -455,6 +455,16 @@ public class ResultsFoodSpawnerScript : MonoBehaviour
 																																						NewFoodScript.ResultsFoodSpawner = this ;
 																																						FoodManagerScript.DecFood (FoodType.BirthdayCake) ;
 																																					}
+																																					else
+																																					{
+																																						// Nothing is spat for this item, so it is tallied here, and the total is saved
+																																						// if it was the last one.
+																																						FoodRemaining-- ;
+																																						if ( FoodRemaining == 0 )
+																																						{
+																																							PlayerPrefs.SetInt ( "PreviousFoodSpat" , (int) (PlayerPrefs.GetInt ( "PreviousFoodSpat" ) + FoodSpat) ) ;
+																																						}
+																																					}
 																																				}
 																																			}
 																																		}
@@ -536,8 +546,8 @@ public class ResultsFoodSpawnerScript : MonoBehaviour
 		FoodRemaining-- ;
 		if ( FoodRemaining == 0 )
 		{
-			// The total is saved only after the last spawned item reports back. Stopping early
-			// leaves this run's amount unsaved, and the int cast drops any fraction.
+			// The total is saved only once the last item is tallied, here or in Update. Stopping
+			// early leaves this run's amount unsaved, and the int cast drops any fraction.
 			PlayerPrefs.SetInt ( "PreviousFoodSpat" , (int) (PlayerPrefs.GetInt ( "PreviousFoodSpat" ) + FoodSpat) ) ;
 		}
 	}

@@ -17,7 +17,7 @@ public class SlideInScript : MonoBehaviour
 	
 	/// <summary>
 	/// Hides the UI camera and shows the occluder while the panel is in, and SlideAway reverses
-	/// both.
+	/// both. A slide-away still running, or left by a stray SlideAway, gives way to the slide-in.
 	/// </summary>
 	public void  SlideIn()
 	{
@@ -25,6 +25,7 @@ public class SlideInScript : MonoBehaviour
 			UI_Camera.SetActive(false);
 					
 		_SlideIn = true;
+		_SlideAway = false;
 		
 		if(OptionalOccluder)
 			OptionalOccluder.SetActive(true);
@@ -71,8 +72,7 @@ public class SlideInScript : MonoBehaviour
 			else
 			{
 				// Slides out toward -600. Past -599 the panel is parked back at 600 and both flags
-				// clear, so SlideIn works again. A SlideAway before any SlideIn does nothing until
-				// SlideIn is called.
+				// clear. A SlideAway before any SlideIn does nothing, and SlideIn clears it.
 				transform.localPosition = new Vector3(Mathf.Lerp(transform.localPosition.x,-600,Time.deltaTime * 10), transform.localPosition.y, transform.localPosition.z);
 				TheDarknessScript.Activate = false;
 				if(transform.localPosition.x < -599)

@@ -83,6 +83,13 @@ public class LevelTests
 		Host.Wait(1);
 		Assert.Equal(0, GameObject.Find("NotEnoughGems").transform.localPosition.x);
 		Assert.Equal(0, PlayerPrefs.GetInt("TripleGemBoosts"));
+		// Shut with No and asked again while it slides away, the prompt comes back in.
+		Host.Click("NotEnoughGemsNo");
+		Host.Frames(2);
+		Host.Click("BuyTripleGems");
+		Host.Wait(1);
+		Assert.Equal(0, GameObject.Find("NotEnoughGems").transform.localPosition.x);
+		Assert.True(Game.Find<DarknessScript>("BoostDarkness").Activate);
 		Host.Click("NotEnoughGemsYes");
 		Host.Wait(1);
 		Assert.Equal(0, GameObject.Find("BuyGemsWindow").transform.localPosition.x);

@@ -49,6 +49,32 @@ public class ResultsTests
 	}
 
 	[Fact]
+	public void At120FramesASecondTheCountStillRunsAndBanksTheRun()
+	{
+		var domo = StartLevel("Gems", 5);
+		Fall(domo, 40, 30);
+		for (int f = 0; f < 480; f++) Engine.Step(1f / 120);
+		Assert.Equal("40", Game.Find<UILabel>("DistanceJumped").text);
+		Assert.Equal("30", Game.Find<UILabel>("GemsCollected").text);
+		Assert.Equal(35, PlayerPrefs.GetInt("Gems"));
+		Game.NoErrors();
+	}
+
+	[Fact]
+	public void AnEatenItemWithNoCountLeftIsTalliedSoTheSpatFoodIsSavedAndTheButtonsRise()
+	{
+		var domo = StartLevel("FoodGoal", 1000);
+		Input.PressKey("c");
+		Host.Frames(1);
+		Game.Find<FoodManager>("FoodManager").SetFoodCount(FoodType.Cookie, 9);
+		Fall(domo, 20);
+		Host.Wait(10);
+		Assert.Equal(9 * domo.FoodValue[33], PlayerPrefs.GetInt("PreviousFoodSpat"));
+		Assert.True(Game.Find<DeathScript>("Main Camera").TheResultsButtonsGroup.activeSelf);
+		Game.NoErrors();
+	}
+
+	[Fact]
 	public void ExperienceJustUnderTheGoalLevelsUpAndShowsThatLevelsRewards()
 	{
 		var domo = StartLevel("CurrentEXP", 99);

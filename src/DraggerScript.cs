@@ -110,8 +110,8 @@ public class DraggerScript : UnityEngine.MonoBehaviour
 		if (this.Countdown > 0)
 		{
 			this.Countdown -= UnityEngine.Time.deltaTime;
-			// Shows whole seconds, then hundredths: 3.47 gives "3:47", and 3.05 gives "3:5".
-			this.Timer.text = UnityEngine.Mathf.FloorToInt(this.Countdown) + ":" + UnityEngine.Mathf.FloorToInt((this.Countdown - UnityEngine.Mathf.FloorToInt(this.Countdown)) * 100);
+			// Shows whole seconds, then hundredths: 3.47 gives "3:47", and 3.05 gives "3:05".
+			this.Timer.text = UnityEngine.Mathf.FloorToInt(this.Countdown) + ":" + UnityEngine.Mathf.FloorToInt((this.Countdown - UnityEngine.Mathf.FloorToInt(this.Countdown)) * 100).ToString("00");
 			// Countdown stops decreasing once it is not positive, and the Dropped check guards
 			// Fall as well, so Fall runs at most once from here.
 			if (this.Countdown <= 0)

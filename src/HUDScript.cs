@@ -73,7 +73,8 @@ public class HUDScript : UnityEngine.MonoBehaviour
 			vector4 = this.transform.localPosition;
 			vector4.y = num4;
 			this.transform.localPosition = vector4;
-			if (this.transform.localPosition.y == this.StartPosition)
+			// Arrival is likewise counted once y is within 1 of the start.
+			if (UnityEngine.Mathf.Abs(this.transform.localPosition.y - this.StartPosition) < 1f)
 			{
 				this.destination_reached = true;
 			}

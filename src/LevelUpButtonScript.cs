@@ -41,7 +41,7 @@ public class LevelUpButtonScript : UnityEngine.MonoBehaviour
 		ObjectRecycler.GODestroy(LevelUpWindow.Reward2Object);
 		LevelUpWindow.RewardsPlaced = 0;
 		// On the sixth load, the tutorial window hidden in Start is shown again.
-		if (UnityEngine.PlayerPrefs.GetInt("LevelsLoaded") == 6)
+		if (UnityEngine.PlayerPrefs.GetInt("LevelsLoaded") == 6 && TutorialWindow != null)
 			TutorialWindow.SetActive(true);
 	}
 }

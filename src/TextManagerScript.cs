@@ -215,9 +215,9 @@ public class TextManagerScript : MonoBehaviour
 						if (DistanceJumpedNumber < DomoScript.MaxHeight)
 						{
 							// Each counter grows in proportion to itself, roughly exponentially,
-							// so large totals finish quickly; the + 1 lets it leave zero, and rounding
-							// up keeps a step under one, at a high frame rate, from being lost.
-							DistanceJumpedNumber = (int)Math.Ceiling((float)DistanceJumpedNumber + (float)(1 + DistanceJumpedNumber) * Time.deltaTime * CounterSpeed);
+							// so large totals finish quickly; the + 1 lets it leave zero, and a step
+							// under one, at a high frame rate, still counts one.
+							DistanceJumpedNumber = Math.Max(DistanceJumpedNumber + 1, (int)((float)DistanceJumpedNumber + (float)(1 + DistanceJumpedNumber) * Time.deltaTime * CounterSpeed));
 							if (DistanceJumpedNumber > DomoScript.MaxHeight)
 							{
 								DistanceJumpedNumber = DomoScript.MaxHeight;
@@ -266,7 +266,7 @@ public class TextManagerScript : MonoBehaviour
 						{
 							if (GemsCollectedNumber < DomoScript.GemsCollected)
 							{
-								GemsCollectedNumber = (int)Math.Ceiling((float)GemsCollectedNumber + (float)(1 + GemsCollectedNumber) * Time.deltaTime * CounterSpeed);
+								GemsCollectedNumber = Math.Max(GemsCollectedNumber + 1, (int)((float)GemsCollectedNumber + (float)(1 + GemsCollectedNumber) * Time.deltaTime * CounterSpeed));
 								if (GemsCollectedNumber > DomoScript.GemsCollected)
 								{
 									GemsCollectedNumber = DomoScript.GemsCollected;
@@ -277,7 +277,7 @@ public class TextManagerScript : MonoBehaviour
 							{
 								if (DiamondsCollectedNumber < DomoScript.DiamondsCollected)
 								{
-									DiamondsCollectedNumber = (int)Math.Ceiling((float)DiamondsCollectedNumber + (float)(1 + DiamondsCollectedNumber) * Time.deltaTime * CounterSpeed);
+									DiamondsCollectedNumber = Math.Max(DiamondsCollectedNumber + 1, (int)((float)DiamondsCollectedNumber + (float)(1 + DiamondsCollectedNumber) * Time.deltaTime * CounterSpeed));
 									if (DiamondsCollectedNumber > DomoScript.DiamondsCollected)
 									{
 										DiamondsCollectedNumber = DomoScript.DiamondsCollected;
@@ -288,7 +288,7 @@ public class TextManagerScript : MonoBehaviour
 								{
 									if (FoodCollectedNumber < FoodManagerScript.GetFoodEaten())
 									{
-										FoodCollectedNumber = (int)Math.Ceiling((float)FoodCollectedNumber + (float)(1 + FoodCollectedNumber) * Time.deltaTime * CounterSpeed);
+										FoodCollectedNumber = Math.Max(FoodCollectedNumber + 1, (int)((float)FoodCollectedNumber + (float)(1 + FoodCollectedNumber) * Time.deltaTime * CounterSpeed));
 										if (FoodCollectedNumber > FoodManagerScript.GetFoodEaten())
 										{
 											FoodCollectedNumber = FoodManagerScript.GetFoodEaten();

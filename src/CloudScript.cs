@@ -119,8 +119,6 @@ public class CloudScript : MonoBehaviour {
 	}
 	
 	public virtual void OnEnable() {
-// Boolean compared against Moving and never changed.
-bool nv = true;
 		EnsureDomo();
 		MaxHeight = GameObjectCache.Get("MaxHeight");
 
@@ -147,9 +145,9 @@ bool nv = true;
 			// Random.Range with int bounds excludes the top value, so the yaw is between -15 and
 			// 15 degrees.
 			int Rotation = Random.Range(-15, 16);
-			Vector3 temp_17 = transform.eulerAngles;
-			temp_17.y = Rotation;
-			Vector3 _temp0 = transform.eulerAngles = temp_17;
+			Vector3 angles = transform.eulerAngles;
+			angles.y = Rotation;
+			transform.eulerAngles = angles;
 
 			ChefLevel = PlayerPrefs.GetInt("ChefSuitLevel");
 			FoodUnlocked = PlayerPrefs.GetInt("FoodUnlocked");
@@ -162,75 +160,51 @@ bool nv = true;
 			// half size as the height grows.
 			Width = Random.Range(1, 4);
 			if ((Width == 1)) {
-				Vector3 temp_18 = transform.localScale;
-				temp_18.x = (originalScale.x * 0.5f);
-				Vector3 _temp1 = transform.localScale = temp_18;
-				Vector3 temp_19 = transform.localScale;
-				temp_19.y = (originalScale.y * 0.5f);
-				Vector3 _temp2 = transform.localScale = temp_19;
-				Vector3 temp_20 = transform.localScale;
-				temp_20.z = (originalScale.z * 0.5f);
-				Vector3 _temp3 = transform.localScale = temp_20;
+				Vector3 scale = transform.localScale;
+				scale.x = originalScale.x * 0.5f;
+				scale.y = originalScale.y * 0.5f;
+				scale.z = originalScale.z * 0.5f;
+				transform.localScale = scale;
 			} else if ((Width == 2))
 				if ((transform.position.y < 200)) {
-					Vector3 temp_21 = transform.localScale;
-					temp_21.x = (originalScale.x * 0.667f);
-					Vector3 _temp4 = transform.localScale = temp_21;
-					Vector3 temp_22 = transform.localScale;
-					temp_22.y = (originalScale.y * 0.5f);
-					Vector3 _temp5 = transform.localScale = temp_22;
-					Vector3 temp_23 = transform.localScale;
-					temp_23.z = (originalScale.z * 0.667f);
-					Vector3 _temp6 = transform.localScale = temp_23;
+					Vector3 scale = transform.localScale;
+					scale.x = originalScale.x * 0.667f;
+					scale.y = originalScale.y * 0.5f;
+					scale.z = originalScale.z * 0.667f;
+					transform.localScale = scale;
 				} else {
-					Vector3 temp_24 = transform.localScale;
-					temp_24.x = (originalScale.x * 0.5f);
-					Vector3 _temp7 = transform.localScale = temp_24;
-					Vector3 temp_25 = transform.localScale;
-					temp_25.y = (originalScale.y * 0.5f);
-					Vector3 _temp8 = transform.localScale = temp_25;
-					Vector3 temp_26 = transform.localScale;
-					temp_26.z = (originalScale.z * 0.5f);
-					Vector3 _temp9 = transform.localScale = temp_26;
+					Vector3 scale = transform.localScale;
+					scale.x = originalScale.x * 0.5f;
+					scale.y = originalScale.y * 0.5f;
+					scale.z = originalScale.z * 0.5f;
+					transform.localScale = scale;
 				}
 			else if ((Width == 3))
 				if ((transform.position.y < 100)) {
-					Vector3 temp_27 = MyCollider.size;
-					temp_27.x = 0.035f;
-					Vector3 _temp10 = MyCollider.size = temp_27;
+					Vector3 size = MyCollider.size;
+					size.x = 0.035f;
+					MyCollider.size = size;
 					MeshComponent.mesh = LongCloud;
 					if ((TSGame.GetInstance().level_name == "Level_03")) {
 						renderer.material.mainTexture = LongTexture;
 					}
-					Vector3 temp_28 = transform.localScale;
-					temp_28.x = (originalScale.x * 0.667f);
-					Vector3 _temp11 = transform.localScale = temp_28;
-					Vector3 temp_29 = transform.localScale;
-					temp_29.y = (originalScale.y * 0.5f);
-					Vector3 _temp12 = transform.localScale = temp_29;
-					Vector3 temp_30 = transform.localScale;
-					temp_30.z = (originalScale.z * 0.667f);
-					Vector3 _temp13 = transform.localScale = temp_30;
+					Vector3 scale = transform.localScale;
+					scale.x = originalScale.x * 0.667f;
+					scale.y = originalScale.y * 0.5f;
+					scale.z = originalScale.z * 0.667f;
+					transform.localScale = scale;
 				} else if ((transform.position.y < 200)) {
-					Vector3 temp_31 = transform.localScale;
-					temp_31.x = (originalScale.x * 0.667f);
-					Vector3 _temp14 = transform.localScale = temp_31;
-					Vector3 temp_32 = transform.localScale;
-					temp_32.y = (originalScale.y * 0.5f);
-					Vector3 _temp15 = transform.localScale = temp_32;
-					Vector3 temp_33 = transform.localScale;
-					temp_33.z = (originalScale.z * 0.667f);
-					Vector3 _temp16 = transform.localScale = temp_33;
+					Vector3 scale = transform.localScale;
+					scale.x = originalScale.x * 0.667f;
+					scale.y = originalScale.y * 0.5f;
+					scale.z = originalScale.z * 0.667f;
+					transform.localScale = scale;
 				} else {
-					Vector3 temp_34 = transform.localScale;
-					temp_34.x = (originalScale.x * 0.5f);
-					Vector3 _temp17 = transform.localScale = temp_34;
-					Vector3 temp_35 = transform.localScale;
-					temp_35.y = (originalScale.y * 0.5f);
-					Vector3 _temp18 = transform.localScale = temp_35;
-					Vector3 temp_36 = transform.localScale;
-					temp_36.z = (originalScale.z * 0.5f);
-					Vector3 _temp19 = transform.localScale = temp_36;
+					Vector3 scale = transform.localScale;
+					scale.x = originalScale.x * 0.5f;
+					scale.y = originalScale.y * 0.5f;
+					scale.z = originalScale.z * 0.5f;
+					transform.localScale = scale;
 				}
 
 			// Records the scale chosen for this use of the platform.
@@ -263,7 +237,7 @@ bool nv = true;
 				}
 
 				// A platform marked Moving always moves.
-				if ((Moving == nv)) {
+				if ((Moving)) {
 					Direction = 1;
 				}
 			}
@@ -283,15 +257,13 @@ bool nv = true;
 		// Direction 1 moves left and Direction 2 moves right. Any other value keeps the platform
 		// still. The checks below reverse it at x = ±2.5.
 		if ((Direction == 1)) {
-			float temp_37 = (transform.position.x - (Speed * Time.deltaTime));
-			Vector3 temp_38 = transform.position;
-			temp_38.x = temp_37;
-			Vector3 _temp20 = transform.position = temp_38;
+			Vector3 position = transform.position;
+			position.x -= Speed * Time.deltaTime;
+			transform.position = position;
 		} else if ((Direction == 2)) {
-			float temp_39 = (transform.position.x + (Speed * Time.deltaTime));
-			Vector3 temp_40 = transform.position;
-			temp_40.x = temp_39;
-			Vector3 _temp21 = transform.position = temp_40;
+			Vector3 position = transform.position;
+			position.x += Speed * Time.deltaTime;
+			transform.position = position;
 		}
 
 		if ((transform.position.x < -2.5f)) {
@@ -308,15 +280,13 @@ bool nv = true;
 		if ((Spring > 0)) {
 			Spring = (Spring - (Time.deltaTime * 10));
 			if ((Spring > 1)) {
-				float temp_41 = (transform.position.y - (Time.deltaTime * 2));
-				Vector3 temp_42 = transform.position;
-				temp_42.y = temp_41;
-				Vector3 _temp22 = transform.position = temp_42;
+				Vector3 position = transform.position;
+				position.y -= Time.deltaTime * 2;
+				transform.position = position;
 			} else if ((Spring > 0)) {
-				float temp_43 = (transform.position.y + (Time.deltaTime * 2));
-				Vector3 temp_44 = transform.position;
-				temp_44.y = temp_43;
-				Vector3 _temp23 = transform.position = temp_44;
+				Vector3 position = transform.position;
+				position.y += Time.deltaTime * 2;
+				transform.position = position;
 			}
 
 			// Clamps the value to exactly 0 so that OnTriggerEnter, which checks for equality with
@@ -343,8 +313,6 @@ bool nv = true;
 	}
 	
 	public virtual void Spawn() {
-// Boolean compared against SPAWNLETTER and never changed.
-bool hu = true;
 		EnsureDomo();
 		GameObject FoodPlease = null;
 
@@ -355,7 +323,7 @@ bool hu = true;
 			ItemNumber = Random.Range(1, 101);
 			// Forcing the roll to 0 leaves it outside every range, so this platform spawns
 			// nothing.
-			if ((SPAWNLETTER == hu)) {
+			if ((SPAWNLETTER)) {
 				ItemNumber = 0;
 			}
 

@@ -148,7 +148,7 @@ public class DomoScript : MonoBehaviour {
     /// The clip is loaded by name from a Resources folder. The cast requires the asset at that path
     /// to be an AudioClip.
     /// </summary>
-    public virtual AudioClip setupAudioClip (string name) { AudioClip c =  (AudioClip)Resources.Load(name); return c; }
+    public virtual AudioClip setupAudioClip (string name) { return (AudioClip)Resources.Load(name); }
 
     public virtual void setupAudioClips () {
         CoinSound1 = setupAudioClip ("CoinSound1");
@@ -441,11 +441,9 @@ public class DomoScript : MonoBehaviour {
 	/// </summary>
 	public virtual void TiltControls_B () {
 		float tilt = Input.acceleration.x;
-		float dead_zone = 0.0f;
 		float scale = tilt_scalar;
-		float abs;
+		float abs = Mathf.Abs(tilt);
 		float force;
-		abs = Mathf.Abs(tilt);
 
         // Steering is locked during a bounce, during a costume pose and until the launch countdown
         // finishes.
@@ -481,10 +479,8 @@ public class DomoScript : MonoBehaviour {
 	public virtual void TiltControls_Position () {
         float tilt = Input.acceleration.x;
         int scale = 40;
-        float abs;
-        abs = Mathf.Abs(tilt);
-        float force;
-        force = (tilt * (10 * abs));
+        float abs = Mathf.Abs(tilt);
+        float force = (tilt * (10 * abs));
 
 		if (BounceTimer == 0 && PowerUpTimer == 0 && LaunchControlTimeout <= 0) {
 			Vector3 movement = new Vector3(tilt * (scale * abs), 0, 0);
@@ -692,13 +688,7 @@ public class DomoScript : MonoBehaviour {
 
 				var vel = rigidbody.velocity;
 				vel.x = 0;
-				rigidbody.velocity = vel;
-
-				vel = rigidbody.velocity;
 				vel.y = 0;
-				rigidbody.velocity = vel;
-
-				vel = rigidbody.velocity;
 				vel.z = 0;
 				rigidbody.velocity = vel;
 
@@ -714,18 +704,12 @@ public class DomoScript : MonoBehaviour {
 				if (CostumeChangeStarburst.transform.localScale.x < 4.0f) {
 					var lscl = CostumeChangeStarburst.transform.localScale;
 					lscl.x = CostumeChangeStarburst.transform.localScale.x + Time.deltaTime * 10;
-					CostumeChangeStarburst.transform.localScale = lscl;
-
-					lscl = CostumeChangeStarburst.transform.localScale;
 					lscl.y = CostumeChangeStarburst.transform.localScale.y + Time.deltaTime * 10;
 					CostumeChangeStarburst.transform.localScale = lscl;
 
 					if (CostumeChangeStarburst.transform.localScale.x > 4.0f) {
 						lscl = CostumeChangeStarburst.transform.localScale;
 						lscl.x = 4;
-						CostumeChangeStarburst.transform.localScale = lscl;
-
-						lscl = CostumeChangeStarburst.transform.localScale;
 						lscl.y = 4;
 						CostumeChangeStarburst.transform.localScale = lscl;
 					}
@@ -765,18 +749,12 @@ public class DomoScript : MonoBehaviour {
 				if (CostumeChangeStarburst.transform.localScale.x > 0) {
 					var lscl = CostumeChangeStarburst.transform.localScale;
 					lscl.x = CostumeChangeStarburst.transform.localScale.x - Time.deltaTime * 10;
-					CostumeChangeStarburst.transform.localScale = lscl;
-
-					lscl = CostumeChangeStarburst.transform.localScale;
 					lscl.y = CostumeChangeStarburst.transform.localScale.y - Time.deltaTime * 10;
 					CostumeChangeStarburst.transform.localScale = lscl;
 
 					if (CostumeChangeStarburst.transform.localScale.x < 0) {
 						lscl = CostumeChangeStarburst.transform.localScale;
 						lscl.x = 0;
-						CostumeChangeStarburst.transform.localScale = lscl;
-
-						lscl = CostumeChangeStarburst.transform.localScale;
 						lscl.y = 0;
 						CostumeChangeStarburst.transform.localScale = lscl;
 					}
@@ -1071,8 +1049,7 @@ public class DomoScript : MonoBehaviour {
 			// about three physics steps at a 0.02 s fixed step. While the timer is above half
 			// (0.3), the body sinks 0.05 per step; below half, it rises 0.05 per step. Velocity is
 			// held at zero throughout, so the launch comes only from the impulse at the end.
-			float rb_total = reboundTime;
-			float rb_half = rb_total / 2;
+			float rb_half = reboundTime / 2;
 
 			float up = 0.05f;
 			if (BounceTimer > 0) {
@@ -1828,8 +1805,8 @@ public class DomoScript : MonoBehaviour {
 			else if (other.gameObject.CompareTag("Magnet")) {
 				ObjectRecycler.GOInstantiate(CostumeChangeEffect, new Vector3(transform.position.x, transform.position.y + 0.5f, transform.position.z), Quaternion.identity);
 				ObjectRecycler.GOInstantiate(CostumeChangeEffect2, new Vector3(transform.position.x, transform.position.y + 0.5f, transform.position.z), Quaternion.identity);
-				GameObject GO = ObjectRecycler.GOInstantiate (SpiralMagnetSuit, new Vector3 (transform.position.x, transform.position.y, transform.position.z), Quaternion.identity) as GameObject;	
-				GO.transform.parent = transform;
+				GameObject spiral = ObjectRecycler.GOInstantiate (SpiralMagnetSuit, new Vector3 (transform.position.x, transform.position.y, transform.position.z), Quaternion.identity);	
+				spiral.transform.parent = transform;
 
 				// Picking up a costume starts the pose at 25 and the costume at 200. The pose runs
 				// for 2.5 s (25 at ten units per second). The costume and invincibility each last
@@ -1853,8 +1830,8 @@ public class DomoScript : MonoBehaviour {
 			else if (other.gameObject.CompareTag("Spring")) {
 				ObjectRecycler.GOInstantiate(CostumeChangeEffect, new Vector3(transform.position.x, transform.position.y + 0.5f, transform.position.z), Quaternion.identity);
 				ObjectRecycler.GOInstantiate(CostumeChangeEffect2, new Vector3(transform.position.x, transform.position.y + 0.5f, transform.position.z), Quaternion.identity);		
-				GameObject GO2 = ObjectRecycler.GOInstantiate (SpiralSpringSuit, new Vector3 (transform.position.x, transform.position.y, transform.position.z), Quaternion.identity) as GameObject;			
-				GO2.transform.parent = transform;
+				GameObject spiral = ObjectRecycler.GOInstantiate (SpiralSpringSuit, new Vector3 (transform.position.x, transform.position.y, transform.position.z), Quaternion.identity);			
+				spiral.transform.parent = transform;
 
 				PowerUpTimer = 25;
 				MagnetTimer = 0;
@@ -1873,8 +1850,8 @@ public class DomoScript : MonoBehaviour {
 			else if (other.gameObject.CompareTag("SpaceSuit")) {
 				ObjectRecycler.GOInstantiate(CostumeChangeEffect, new Vector3(transform.position.x, transform.position.y + 0.5f, transform.position.z), Quaternion.identity);
 				ObjectRecycler.GOInstantiate(CostumeChangeEffect2, new Vector3(transform.position.x, transform.position.y + 0.5f, transform.position.z), Quaternion.identity);		
-				GameObject GO3 = ObjectRecycler.GOInstantiate (SpiralSpaceSuit, new Vector3 (transform.position.x, transform.position.y, transform.position.z), Quaternion.identity) as GameObject;			
-				GO3.transform.parent = transform;
+				GameObject spiral = ObjectRecycler.GOInstantiate (SpiralSpaceSuit, new Vector3 (transform.position.x, transform.position.y, transform.position.z), Quaternion.identity);			
+				spiral.transform.parent = transform;
 
 				PowerUpTimer = 25;
 				MagnetTimer = 0;
@@ -1893,8 +1870,8 @@ public class DomoScript : MonoBehaviour {
 			else if (other.gameObject.CompareTag("ChefSuit")) {
 				ObjectRecycler.GOInstantiate(CostumeChangeEffect, new Vector3(transform.position.x, transform.position.y + 0.5f, transform.position.z), Quaternion.identity);
 				ObjectRecycler.GOInstantiate(CostumeChangeEffect2, new Vector3(transform.position.x, transform.position.y + 0.5f, transform.position.z), Quaternion.identity);		
-				GameObject GO4 = ObjectRecycler.GOInstantiate (SpiralChefSuit, new Vector3 (transform.position.x, transform.position.y, transform.position.z), Quaternion.identity) as GameObject;			
-				GO4.transform.parent = transform;
+				GameObject spiral = ObjectRecycler.GOInstantiate (SpiralChefSuit, new Vector3 (transform.position.x, transform.position.y, transform.position.z), Quaternion.identity);			
+				spiral.transform.parent = transform;
 
 				PowerUpTimer = 25;
 				MagnetTimer = 0;
@@ -1913,8 +1890,8 @@ public class DomoScript : MonoBehaviour {
 			else if (other.gameObject.CompareTag("Mushroom")) {
 				ObjectRecycler.GOInstantiate(CostumeChangeEffect, new Vector3(transform.position.x, transform.position.y + 0.5f, transform.position.z), Quaternion.identity);
 				ObjectRecycler.GOInstantiate(CostumeChangeEffect2, new Vector3(transform.position.x, transform.position.y + 0.5f, transform.position.z), Quaternion.identity);		
-				GameObject GO5 = ObjectRecycler.GOInstantiate (SpiralMushroomSuit, new Vector3 (transform.position.x, transform.position.y, transform.position.z), Quaternion.identity) as GameObject;			
-				GO5.transform.parent = transform;
+				GameObject spiral = ObjectRecycler.GOInstantiate (SpiralMushroomSuit, new Vector3 (transform.position.x, transform.position.y, transform.position.z), Quaternion.identity);			
+				spiral.transform.parent = transform;
 
 				PowerUpTimer = 25;
 				MagnetTimer = 0;
@@ -2031,9 +2008,9 @@ public class DomoScript : MonoBehaviour {
 	public virtual void GenerateFoodList () {
 		int i = 1;
 
-		GameObject Temp = GameObject.Find("TextData");
+		GameObject textDataObject = GameObject.Find("TextData");
 
-		if (Temp != null) {
+		if (textDataObject != null) {
 			TextData = (TextDataScript)GameObject.Find("TextData").GetComponent (typeof(TextDataScript));
 
 			i = 1;

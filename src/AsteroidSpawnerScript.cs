@@ -14,8 +14,7 @@ public class AsteroidSpawnerScript : MonoBehaviour {
 	/// </summary>
 	public void Update () 
 	{
-		float tempy = Domo.transform.position.y;
-		transform.position = new Vector3(transform.position.x, tempy, transform.position.z);
+		transform.position = new Vector3(transform.position.x, Domo.transform.position.y, transform.position.z);
 		
 		// PreviousAsteroid starts at 0, so the first spawn waits until ten seconds of game time.
 		if(Time.time > PreviousAsteroid + 10)

@@ -28,21 +28,17 @@ public class DomoLetterScript : MonoBehaviour
 		// 1 or more plays at full volume.
 		this.audio.volume = PlayerPrefs.GetInt("SFXVolume");
 		// All letters start fully transparent.
-		int D_AlphaA = 0;
 		Color D_Color = this.D.renderer.material.color;
-		D_Color.a = (float)D_AlphaA;
+		D_Color.a = 0;
 		this.D.renderer.material.color = D_Color;
-		int O1_AlphaA = 0;
 		Color O1_Color = this.O1.renderer.material.color;
-		O1_Color.a = (float)O1_AlphaA;
+		O1_Color.a = 0;
 		this.O1.renderer.material.color = O1_Color;
-		int M_AlphaA = 0;
 		Color M_Color = this.M.renderer.material.color;
-		M_Color.a = (float)M_AlphaA;
+		M_Color.a = 0;
 		this.M.renderer.material.color = M_Color;
-		int O2_AlphaA = 0;
 		Color O2_Color = this.O2.renderer.material.color;
-		O2_Color.a = (float)O2_AlphaA;
+		O2_Color.a = 0;
 		this.O2.renderer.material.color = O2_Color;
 		this.TheDomoScript = (DomoScript)this.Domo.GetComponent(typeof(DomoScript));
 	}
@@ -53,21 +49,17 @@ public class DomoLetterScript : MonoBehaviour
 		{
 			// The alphas applied here were set by the previous frame's branch, so a change in
 			// Letter shows one frame later.
-			float D_AlphaB = this.D_Alpha;
 			Color D_Color = this.D.renderer.material.color;
-			D_Color.a = D_AlphaB;
+			D_Color.a = this.D_Alpha;
 			this.D.renderer.material.color = D_Color;
-			float O1_AlphaB = this.O1_Alpha;
 			Color O1_Color = this.O1.renderer.material.color;
-			O1_Color.a = O1_AlphaB;
+			O1_Color.a = this.O1_Alpha;
 			this.O1.renderer.material.color = O1_Color;
-			float M_AlphaB = this.M_Alpha;
 			Color M_Color = this.M.renderer.material.color;
-			M_Color.a = M_AlphaB;
+			M_Color.a = this.M_Alpha;
 			this.M.renderer.material.color = M_Color;
-			float O2_AlphaB = this.O2_Alpha;
 			Color O2_Color = this.O2.renderer.material.color;
-			O2_Color.a = O2_AlphaB;
+			O2_Color.a = this.O2_Alpha;
 			this.O2.renderer.material.color = O2_Color;
 			// Letter 0 hides every letter; each collected letter goes to full alpha and the rest
 			// stay at half.
@@ -137,21 +129,17 @@ public class DomoLetterScript : MonoBehaviour
 		else
 		{
 			// After game over all letters are kept fully transparent every frame.
-			int D_AlphaC = 0;
 			Color D_Color = this.D.renderer.material.color;
-			D_Color.a = (float)D_AlphaC;
+			D_Color.a = 0;
 			this.D.renderer.material.color = D_Color;
-			int O1_AlphaC = 0;
 			Color O1_Color = this.O1.renderer.material.color;
-			O1_Color.a = (float)O1_AlphaC;
+			O1_Color.a = 0;
 			this.O1.renderer.material.color = O1_Color;
-			int M_AlphaC = 0;
 			Color M_Color = this.M.renderer.material.color;
-			M_Color.a = (float)M_AlphaC;
+			M_Color.a = 0;
 			this.M.renderer.material.color = M_Color;
-			int O2_AlphaC = 0;
 			Color O2_Color = this.O2.renderer.material.color;
-			O2_Color.a = (float)O2_AlphaC;
+			O2_Color.a = 0;
 			this.O2.renderer.material.color = O2_Color;
 		}
 	}

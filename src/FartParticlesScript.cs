@@ -16,11 +16,7 @@ public class FartParticlesScript : MonoBehaviour
 		// The effect snaps to Domo's position every frame.
 		var position = transform.position;
 		position.x = Domo.transform.position.x;
-		transform.position = position;
-		position = transform.position;
 		position.y = Domo.transform.position.y;
-		transform.position = position;
-		position = transform.position;
 		position.z = Domo.transform.position.z;
 		transform.position = position;
 		if (Timer > 100)

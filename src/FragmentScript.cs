@@ -9,12 +9,11 @@ public class FragmentScript : MonoBehaviour
 	}
 	public virtual void Start()
 	{
-		Vector3 _this = transform.eulerAngles;
+		Vector3 angles = transform.eulerAngles;
 		// Random.Range with int bounds excludes the upper bound, so the tilt is between -15 and
 		// +15 degrees.
-		float value = transform.eulerAngles.z + UnityEngine.Random.Range(-15, 16);
-		_this.z = value;
-		transform.eulerAngles = _this;
+		angles.z = transform.eulerAngles.z + UnityEngine.Random.Range(-15, 16);
+		transform.eulerAngles = angles;
 		// The push is applied once, at spawn, in the fragment's own tilted up direction.
 		rigidbody.AddRelativeForce(Vector3.up * (float)300);
 		return;

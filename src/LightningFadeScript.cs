@@ -33,8 +33,8 @@ public class LightningFadeScript : MonoBehaviour
     }
     
     // set the alpha value
-    Color Temp1 = this.renderer.material.color;
-    Temp1.a = this.Alpha;
-    this.renderer.material.color = Temp1;
+    Color color = this.renderer.material.color;
+    color.a = this.Alpha;
+    this.renderer.material.color = color;
   } // function Update
 }

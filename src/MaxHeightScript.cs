@@ -24,9 +24,9 @@ public class MaxHeightScript : MonoBehaviour
 		{
 			this.MaxHeight = this.Domo.transform.position.y;
 		}
-		var Temp1 = (Vector3 )(this.transform.position);
-		Temp1.y = this.MaxHeight;
-		this.transform.position = Temp1;
+		var position = this.transform.position;
+		position.y = this.MaxHeight;
+		this.transform.position = position;
 	}
 	
 	virtual public void Main()

@@ -32,16 +32,16 @@ public class MovingCloudScript : MonoBehaviour
 		{
 			if (this.Spring > 5)
 			{
-				var Temp1 = (Vector3 )(this.transform.position);
-				Temp1.y = this.transform.position.y - 0.05f;
-				this.transform.position = Temp1;
+				var position = this.transform.position;
+				position.y -= 0.05f;
+				this.transform.position = position;
 			}
 			
 			if (this.Spring < 6)
 			{
-				var Temp2 = (Vector3 )(this.transform.position);
-				Temp2.y = this.transform.position.y + 0.05f;
-				this.transform.position = Temp2;
+				var position = this.transform.position;
+				position.y += 0.05f;
+				this.transform.position = position;
 			}
 			
 			// Shrinking starts on the last spring frame, together with a burst of particles at the
@@ -60,13 +60,10 @@ public class MovingCloudScript : MonoBehaviour
 		{
 			if (this.transform.localScale.x > 66)
 			{
-				var Temp3 = (Vector3 )(this.transform.localScale);
-				Temp3.z = this.transform.localScale.z - 1;
-				this.transform.localScale = Temp3;
-				
-				var Temp4 = (Vector3 )(this.transform.localScale);
-				Temp4.x = this.transform.localScale.x - 1;
-				this.transform.localScale = Temp4;
+				var scale = this.transform.localScale;
+				scale.z -= 1;
+				scale.x -= 1;
+				this.transform.localScale = scale;
 			}
 		}
 		
@@ -86,13 +83,10 @@ public class MovingCloudScript : MonoBehaviour
 		{
 			if (this.transform.localScale.x > 33)
 			{
-				var Temp5 = (Vector3 )(this.transform.localScale);
-				Temp5.z = this.transform.localScale.z - 1;
-				this.transform.localScale = Temp5;
-				
-				var Temp6 = (Vector3 )(this.transform.localScale);
-				Temp6.x = this.transform.localScale.x - 1;
-				this.transform.localScale = Temp6;
+				var scale = this.transform.localScale;
+				scale.z -= 1;
+				scale.x -= 1;
+				this.transform.localScale = scale;
 			}
 		}
 		
@@ -111,13 +105,10 @@ public class MovingCloudScript : MonoBehaviour
 		{
 			if (this.transform.localScale.x > 0)
 			{
-				var Temp7 = (Vector3 )(this.transform.localScale);
-				Temp7.z = this.transform.localScale.z - 1;
-				this.transform.localScale = Temp7;
-				
-				var Temp8 = (Vector3 )(this.transform.localScale);
-				Temp8.x = this.transform.localScale.x - 1;
-				this.transform.localScale = Temp8;
+				var scale = this.transform.localScale;
+				scale.z -= 1;
+				scale.x -= 1;
+				this.transform.localScale = scale;
 			}
 		}
 		

@@ -23,15 +23,15 @@ public class MovingSpikeCloudScript : MonoBehaviour
 		Position = Random.Range(1,3);
 		if (Position == 1)
 		{
-			var Temp1 = this.transform.localPosition;
-			Temp1.x = -3 + (Random.value * 2);
-			this.transform.localPosition = Temp1;
+			var position = this.transform.localPosition;
+			position.x = -3 + (Random.value * 2);
+			this.transform.localPosition = position;
 		}
 		else
 		{
-			var Temp2 = this.transform.localPosition;
-			Temp2.x = 3 - (Random.value * 2);
-			this.transform.localPosition = Temp2;
+			var position = this.transform.localPosition;
+			position.x = 3 - (Random.value * 2);
+			this.transform.localPosition = position;
 		}
 		
 		if (TSGame.GetInstance() && TSGame.GetInstance().level_name == "Level_02")
@@ -80,15 +80,15 @@ public class MovingSpikeCloudScript : MonoBehaviour
 	{
 		if(Direction == 1)
 		{
-			var Temp1 = this.transform.position;
-			Temp1.x = this.transform.position.x - (Speed * Time.deltaTime);
-			this.transform.position = Temp1;
+			var position = this.transform.position;
+			position.x -= Speed * Time.deltaTime;
+			this.transform.position = position;
 		}
 		else if(Direction == 2)
 		{
-			var Temp2 = this.transform.position;
-			Temp2.x = this.transform.position.x + (Speed * Time.deltaTime);
-			this.transform.position = Temp2;
+			var position = this.transform.position;
+			position.x += Speed * Time.deltaTime;
+			this.transform.position = position;
 		}
 		
 		// The bounds are checked after moving, so the cloud can pass x ±3 by one frame's movement
@@ -117,18 +117,18 @@ public class MovingSpikeCloudScript : MonoBehaviour
 				{
 					if (this.Warning != null)
 					{
-						var Temp3 = this.Warning.transform.position;
-						Temp3.x = this.transform.localPosition.x;
-						this.Warning.transform.position = Temp3;
+						var warningPosition = this.Warning.transform.position;
+						warningPosition.x = this.transform.localPosition.x;
+						this.Warning.transform.position = warningPosition;
 					}
 				}
 				else
 				{
 					if (this.Warning != null)
 					{
-						var Temp4 = this.Warning.transform.position;
-						Temp4.x = this.transform.localPosition.x * -1;
-						this.Warning.transform.position = Temp4;
+						var warningPosition = this.Warning.transform.position;
+						warningPosition.x = this.transform.localPosition.x * -1;
+						this.Warning.transform.position = warningPosition;
 					}
 				}
 				

@@ -33,9 +33,9 @@ public class NomNomNomScript : MonoBehaviour
 			if (this.Timer > 0 && this.Spawned == 0)
 			{
 				this.NewNom = ObjectRecycler.Fetch(this.Nom, new Vector3(this.transform.position.x - 0.5f, this.transform.position.y, this.transform.position.z), Quaternion.identity);
-				var Temp1 = (Vector3 )(this.NewNom.transform.localEulerAngles);
-				Temp1.z = 45;
-				this.NewNom.transform.localEulerAngles = Temp1;
+				var angles = this.NewNom.transform.localEulerAngles;
+				angles.z = 45;
+				this.NewNom.transform.localEulerAngles = angles;
 				this.NewNom.transform.parent = this.transform;
 				this.Spawned++;
 			}
@@ -52,9 +52,9 @@ public class NomNomNomScript : MonoBehaviour
 			if (this.Timer > 0.667f && this.Spawned == 2)
 			{
 				this.NewNom = ObjectRecycler.Fetch(this.Nom, new Vector3(this.transform.position.x + 0.5f, this.transform.position.y, this.transform.position.z), Quaternion.identity);							
-				var Temp2 = (Vector3 )(this.NewNom.transform.localEulerAngles);
-				Temp2.z = -45;
-				this.NewNom.transform.localEulerAngles = Temp2;
+				var angles = this.NewNom.transform.localEulerAngles;
+				angles.z = -45;
+				this.NewNom.transform.localEulerAngles = angles;
 				this.NewNom.transform.parent = this.transform;
 				this.Spawned++;
 				this.SpawnNoms = false;

@@ -43,10 +43,8 @@ public class TiltScript : MonoBehaviour
 			ObjectRecycler.GODestroy (gameObject);
 		} else {
 			
-			int alpha = 0;
-			
 			Color color = TiltGraphic.color;
-			color.a = alpha;
+			color.a = 0;
 			TiltGraphic.color = color;
 		}
 		

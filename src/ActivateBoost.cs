@@ -39,20 +39,18 @@ public class ActivateBoost : MonoBehaviour
 
     public virtual void OnClick()
     {
-        bool trueVar = true;
-
         // Selecting needs at least one saved boost and the flag not already set. Otherwise nothing
         // is spent or changed.
         if (Selected != true)
         {
             if (Boost == 1)
             {
-                if (PlayerPrefs.GetInt("DoubleGemBoosts") > 0 && TheDomoScript.DoubleGems != trueVar)
+                if (PlayerPrefs.GetInt("DoubleGemBoosts") > 0 && TheDomoScript.DoubleGems != true)
                 {
                     // For example, a DoubleGemBoosts count of 3 becomes 2 here and goes back to 3
                     // on deselect.
                     PlayerPrefs.SetInt("DoubleGemBoosts", (PlayerPrefs.GetInt("DoubleGemBoosts") - 1));
-                    TheDomoScript.DoubleGems = trueVar;
+                    TheDomoScript.DoubleGems = true;
                     Color highlightColor = Highlight.color;
                     highlightColor.a = 1;
                     Highlight.color = highlightColor;
@@ -63,7 +61,7 @@ public class ActivateBoost : MonoBehaviour
                     // refunded and cleared. UpdateBoosts and UpdateText run again afterwards so
                     // the icons and counts show the refund. With 2 double and 1 triple saved and
                     // triple selected, this click leaves 1 double and 2 triple.
-                    if (TripleGemsBoostScript.Selected == trueVar)
+                    if (TripleGemsBoostScript.Selected == true)
                     {
                         PlayerPrefs.SetInt("TripleGemBoosts", (PlayerPrefs.GetInt("TripleGemBoosts") + 1));
                         TheDomoScript.TripleGems = false;
@@ -80,10 +78,10 @@ public class ActivateBoost : MonoBehaviour
             }
             else if (Boost == 2)
             {
-                if (PlayerPrefs.GetInt("TripleGemBoosts") > 0 && TheDomoScript.TripleGems != trueVar)
+                if (PlayerPrefs.GetInt("TripleGemBoosts") > 0 && TheDomoScript.TripleGems != true)
                 {
                     PlayerPrefs.SetInt("TripleGemBoosts", (PlayerPrefs.GetInt("TripleGemBoosts") - 1));
-                    TheDomoScript.TripleGems = trueVar;
+                    TheDomoScript.TripleGems = true;
                     Color highlightColor = Highlight.color;
                     highlightColor.a = 1;
                     Highlight.color = highlightColor;
@@ -91,7 +89,7 @@ public class ActivateBoost : MonoBehaviour
                     TheActiveBoostsScript.UpdateBoosts();
                     BoostGroup.UpdateText();
                     // This mirrors the double gem case, refunding a selected double gem boost.
-                    if (DoubleGemsBoostScript.Selected == trueVar)
+                    if (DoubleGemsBoostScript.Selected == true)
                     {
                         PlayerPrefs.SetInt("DoubleGemBoosts", (PlayerPrefs.GetInt("DoubleGemBoosts") + 1));
                         TheDomoScript.DoubleGems = false;
@@ -106,10 +104,10 @@ public class ActivateBoost : MonoBehaviour
             }
             else if (Boost == 3)
             {
-                if (PlayerPrefs.GetInt("DoubleDiamondBoosts") > 0 && TheDomoScript.DoubleDiamonds != trueVar)
+                if (PlayerPrefs.GetInt("DoubleDiamondBoosts") > 0 && TheDomoScript.DoubleDiamonds != true)
                 {
                     PlayerPrefs.SetInt("DoubleDiamondBoosts", (PlayerPrefs.GetInt("DoubleDiamondBoosts") - 1));
-                    TheDomoScript.DoubleDiamonds = trueVar;
+                    TheDomoScript.DoubleDiamonds = true;
                     Color highlightColor = Highlight.color;
                     highlightColor.a = 1;
                     Highlight.color = highlightColor;
@@ -120,10 +118,10 @@ public class ActivateBoost : MonoBehaviour
             }
             else if (Boost == 4)
             {
-                if (PlayerPrefs.GetInt("HeadStartBoosts") > 0 && TheDomoScript.HeadStart != trueVar)
+                if (PlayerPrefs.GetInt("HeadStartBoosts") > 0 && TheDomoScript.HeadStart != true)
                 {
                     PlayerPrefs.SetInt("HeadStartBoosts", (PlayerPrefs.GetInt("HeadStartBoosts") - 1));
-                    TheDomoScript.HeadStart = trueVar;
+                    TheDomoScript.HeadStart = true;
                     Color highlightColor = Highlight.color;
                     highlightColor.a = 1;
                     Highlight.color = highlightColor;

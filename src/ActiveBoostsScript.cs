@@ -27,11 +27,9 @@ public class ActiveBoostsScript : MonoBehaviour
     /// </summary>
     public virtual void UpdateBoosts()
     {
-        bool trueVar = true;
-
-        if (TheDomoScript.DoubleGems == trueVar) Boost_1.SetActive(true); else Boost_1.SetActive(false);
-        if (TheDomoScript.TripleGems == trueVar) Boost_2.SetActive(true); else Boost_2.SetActive(false);
-        if (TheDomoScript.DoubleDiamonds == trueVar) Boost_3.SetActive(true); else Boost_3.SetActive(false);
+        if (TheDomoScript.DoubleGems == true) Boost_1.SetActive(true); else Boost_1.SetActive(false);
+        if (TheDomoScript.TripleGems == true) Boost_2.SetActive(true); else Boost_2.SetActive(false);
+        if (TheDomoScript.DoubleDiamonds == true) Boost_3.SetActive(true); else Boost_3.SetActive(false);
     }
 
     public virtual void Main() => Domo = GameObjectCache.Get("Domo");

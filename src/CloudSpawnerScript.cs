@@ -544,8 +544,7 @@ public class CloudSpawnerScript : MonoBehaviour
                     }
                     else
                     {
-                        int level = CurrentLevel;
-                        if (level == 2)
+                        if (CurrentLevel == 2)
                         {
                             // Level 2 splits evenly between pair and volcano.
                             HazardType = Random.Range(1,3);
@@ -560,7 +559,7 @@ public class CloudSpawnerScript : MonoBehaviour
                             }
                         }
 
-                        else if (level == 3)
+                        else if (CurrentLevel == 3)
                         {
                             // Level 3 splits in thirds among pair, volcano and teleport.
                             HazardType = Random.Range(1,4);

@@ -14,7 +14,7 @@ public class RotationScript : UnityEngine.MonoBehaviour
 
 	public virtual void Update()
 	{
-		((UnityEngine.Component)this).transform.eulerAngles = new UnityEngine.Vector3(270 + Rotate, 270f, 90f);
+		transform.eulerAngles = new UnityEngine.Vector3(270 + Rotate, 270f, 90f);
 		if (SpinRight == true)
 		{
 			Rotate += UnityEngine.Time.deltaTime;
@@ -29,14 +29,12 @@ public class RotationScript : UnityEngine.MonoBehaviour
 		// frame's delta.
 		if (Rotate > 1f)
 		{
-			bool num3;
-			SpinRight = (num3 = false);
+			SpinRight = false;
 		}
 
 		if (Rotate < -1f)
 		{
-			bool num5;
-			SpinRight = (num5 = true);
+			SpinRight = true;
 		}
 	}
 

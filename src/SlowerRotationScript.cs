@@ -14,7 +14,7 @@ public class SlowerRotationScript : UnityEngine.MonoBehaviour
 
 	public virtual void Update()
 	{
-		((UnityEngine.Component)this).transform.eulerAngles = new UnityEngine.Vector3(90 + Rotate, 270f, 90f);
+		transform.eulerAngles = new UnityEngine.Vector3(90 + Rotate, 270f, 90f);
 		if (SpinRight == true)
 		{
 			Rotate += 0.009f;
@@ -27,14 +27,12 @@ public class SlowerRotationScript : UnityEngine.MonoBehaviour
 
 		if (Rotate > 1f)
 		{
-			bool num3;
-			SpinRight = (num3 = false);
+			SpinRight = false;
 		}
 
 		if (Rotate < -1f)
 		{
-			bool num5;
-			SpinRight = (num5 = true);
+			SpinRight = true;
 		}
 	}
 

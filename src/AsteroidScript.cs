@@ -8,7 +8,7 @@ public class AsteroidScript : MonoBehaviour {
 	public void Start () 
 	{
 		// One-off push at spawn: slightly up and strongly along negative z.
-		rigidbody.AddForce(0, 130, 000-5000);
+		rigidbody.AddForce(0, 130, -5000);
 	}
 	
 	// Update is called once per frame

@@ -73,7 +73,7 @@ public class DeathScript : MonoBehaviour
 		ObjectRecycler.GOInstantiate(ResultsObjects, new Vector3(0, 0, 0), Quaternion.identity);
 		WaitingForCamera = true;
 		// A missing "Deaths" key reads as 0, so the first death stores 1.
-		PlayerPrefs.SetInt("Deaths", ((int)PlayerPrefs.GetInt("Deaths") + 1));
+		PlayerPrefs.SetInt("Deaths", (PlayerPrefs.GetInt("Deaths") + 1));
 		
 		PerLevelStats.AddDeath();
 		PerLevelStats.AddJumps(this.TheDomoScript.JumpAmount, this.TheDomoScript.MaxHeight, this.TheDomoScript.BestJumpHeight);

@@ -11,7 +11,7 @@ public class FoodVoiceScript : MonoBehaviour
 	{
 		// The stored SFXVolume integer is used directly as the volume, so 0 mutes and 1 is full
 		// volume.
-		audio.volume = (float)PlayerPrefs.GetInt("SFXVolume");
+		audio.volume = PlayerPrefs.GetInt("SFXVolume");
 		return;
 	}
 	

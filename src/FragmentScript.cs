@@ -15,7 +15,7 @@ public class FragmentScript : MonoBehaviour
 		angles.z = transform.eulerAngles.z + UnityEngine.Random.Range(-15, 16);
 		transform.eulerAngles = angles;
 		// The push is applied once, at spawn, in the fragment's own tilted up direction.
-		rigidbody.AddRelativeForce(Vector3.up * (float)300);
+		rigidbody.AddRelativeForce(Vector3.up * 300);
 		return;
 	}
 	
@@ -24,7 +24,7 @@ public class FragmentScript : MonoBehaviour
 		// Spin grows by 10 degrees per frame, not per second, so the spin speed follows the frame
 		// rate.
 		this.Spin += 10;
-		transform.eulerAngles = new Vector3((float)this.Spin, (float)this.Spin, (float)this.Spin);
+		transform.eulerAngles = new Vector3(this.Spin, this.Spin, this.Spin);
 		return;
 	}
 	

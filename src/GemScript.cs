@@ -49,7 +49,7 @@ public class GemScript : MonoBehaviour
 		Normal_X = (int)transform.localScale.x;
 		Normal_Y = (int)transform.localScale.y;
 		Normal_Z = (int)transform.localScale.z;
-		this.Spin = (float)UnityEngine.Random.Range(0, 360);
+		this.Spin = UnityEngine.Random.Range(0, 360);
 		PickColor();
 		return;
 	}
@@ -59,12 +59,12 @@ public class GemScript : MonoBehaviour
 		if (!Collected)
 		{
 			this.Spin += Time.deltaTime * 300;
-			transform.eulerAngles = new Vector3(this.Spin, this.Spin, (float)0);
+			transform.eulerAngles = new Vector3(this.Spin, this.Spin, 0);
 			if (MagnetTimer <= 0) return;
 			// The pull happens only while Domo is less than 4 units below the gem.
 			if (Domo.transform.position.y <= transform.position.y - 4) return;
 			// Both axes step at most 5 units per second toward Domo, and z is forced to 0.
-			transform.position = new Vector3(Mathf.MoveTowards(transform.position.x, Domo.transform.position.x, 5 * Time.deltaTime), Mathf.MoveTowards(transform.position.y, Domo.transform.position.y, 5 * Time.deltaTime), (float)0);
+			transform.position = new Vector3(Mathf.MoveTowards(transform.position.x, Domo.transform.position.x, 5 * Time.deltaTime), Mathf.MoveTowards(transform.position.y, Domo.transform.position.y, 5 * Time.deltaTime), 0);
 			if (AudioPlayed) return;
 			AudioPlayed = true;
 			// The sound plays only when SFXVolume is exactly 1, but AudioPlayed is already set, so
@@ -77,14 +77,14 @@ public class GemScript : MonoBehaviour
 			MyCollider.enabled = false;
 			// After collection the gem flies toward a point 5.5 below the camera centre, twice as
 			// fast while a costume is active.
-			transform.LookAt(new Vector3(MainCamera.transform.position.x, MainCamera.transform.position.y - 5.5f, (float)0));
+			transform.LookAt(new Vector3(MainCamera.transform.position.x, MainCamera.transform.position.y - 5.5f, 0));
 			if (TheDomoScript.CostumeTimer == 0)
 			{
-				transform.Translate(Vector3.forward * Time.deltaTime * (float)10);
+				transform.Translate(Vector3.forward * Time.deltaTime * 10);
 			}
 			else 
 			{
-				transform.Translate(Vector3.forward * Time.deltaTime * (float)20);
+				transform.Translate(Vector3.forward * Time.deltaTime * 20);
 			}
 			// It is released once it passes 5.4 below the camera, just short of the 5.5 target, so
 			// it returns to the pool before reaching that point.
@@ -108,11 +108,11 @@ public class GemScript : MonoBehaviour
 		Renderer r = (Renderer)GetComponent(typeof(Renderer));
 		// The upper bound is excluded, giving 1 to 5, one value for each of the five colours.
 		int randomValue = UnityEngine.Random.Range(1, 6);
-		Color red = new Color((float)1, (float)0, (float)0, (float)1);
-		Color yellow = new Color((float)1, (float)1, (float)0, (float)1);
-		Color green = new Color((float)0, (float)1, (float)0, (float)1);
-		Color cyan = new Color((float)0, (float)1, (float)1, (float)1);
-		Color magenta = new Color((float)1, (float)0, (float)1, (float)1);
+		Color red = new Color(1, 0, 0, 1);
+		Color yellow = new Color(1, 1, 0, 1);
+		Color green = new Color(0, 1, 0, 1);
+		Color cyan = new Color(0, 1, 1, 1);
+		Color magenta = new Color(1, 0, 1, 1);
 		// Reading renderer.material makes a per-instance material copy, so gems differ in colour.
 		if (randomValue == 1) r.material.color = red;
 		else if (randomValue == 2)

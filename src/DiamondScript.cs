@@ -51,18 +51,18 @@ public class DiamondScript : MonoBehaviour
 		if (this.FollowDomo == false)
         if (this.transform.position.y < this.StartPosition + 10)
         {
-            float z = Mathf.SmoothDamp(this.transform.position.y, this.StartPosition + 10, ref this.Velocity, this.Smooth);
+            float y = Mathf.SmoothDamp(this.transform.position.y, this.StartPosition + 10, ref this.Velocity, this.Smooth);
             Vector3 v = this.transform.position;
-            v.y = z;
+            v.y = y;
             this.transform.position = v;
         }
 		if (this.FollowDomo == true)
 		{
 			// Smooth time is a fifth of the rising one, so it tracks the player more tightly,
 			// aiming 1 unit above.
-			float z = Mathf.SmoothDamp(this.transform.position.y, this.Domo.transform.position.y + 1, ref this.Velocity, this.Smooth * 0.2f);
+			float y = Mathf.SmoothDamp(this.transform.position.y, this.Domo.transform.position.y + 1, ref this.Velocity, this.Smooth * 0.2f);
 			Vector3 v = this.transform.position;
-			v.y = z;
+			v.y = y;
 			this.transform.position = v;
 		}
 	}
@@ -75,9 +75,9 @@ public class DiamondScript : MonoBehaviour
 		int i = 1;
 		for (; i < 9; i++)
 		{
-            GameObject junk = ObjectRecycler.Fetch(this.SmallDiamond, this.transform.position, Quaternion.identity);
-			SmallDiamondScript Setting = (SmallDiamondScript)junk.GetComponent(typeof(SmallDiamondScript));
-			Setting.ID = i;
+            GameObject smallDiamond = ObjectRecycler.Fetch(this.SmallDiamond, this.transform.position, Quaternion.identity);
+			SmallDiamondScript smallDiamondScript = (SmallDiamondScript)smallDiamond.GetComponent(typeof(SmallDiamondScript));
+			smallDiamondScript.ID = i;
 		}
 		ObjectRecycler.Release(this.gameObject);
 	}

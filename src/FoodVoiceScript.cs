@@ -12,7 +12,6 @@ public class FoodVoiceScript : MonoBehaviour
 		// The stored SFXVolume integer is used directly as the volume, so 0 mutes and 1 is full
 		// volume.
 		audio.volume = PlayerPrefs.GetInt("SFXVolume");
-		return;
 	}
 	
 	/// <summary>
@@ -22,11 +21,9 @@ public class FoodVoiceScript : MonoBehaviour
 	{
 		audio.clip = ChocolateChipCookie;
 		audio.Play();
-		return;
 	}
 	
 	public virtual void Main()
 	{
-		return;
 	}
 }

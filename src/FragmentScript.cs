@@ -16,7 +16,6 @@ public class FragmentScript : MonoBehaviour
 		transform.eulerAngles = angles;
 		// The push is applied once, at spawn, in the fragment's own tilted up direction.
 		rigidbody.AddRelativeForce(Vector3.up * 300);
-		return;
 	}
 	
 	public virtual void Update()
@@ -25,11 +24,9 @@ public class FragmentScript : MonoBehaviour
 		// rate.
 		this.Spin += 10;
 		transform.eulerAngles = new Vector3(this.Spin, this.Spin, this.Spin);
-		return;
 	}
 	
 	public virtual void Main()
 	{
-		return;
 	}
 }

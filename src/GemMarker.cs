@@ -11,11 +11,9 @@ public class GemMarker : MonoBehaviour
 	{
 		// The fetched gem takes this marker's parent, so it moves with whatever holds the marker.
 		ObjectRecycler.Fetch(gem, transform.position, transform.rotation).transform.parent = transform.parent;
-		return;
 	}
 	
 	public virtual void Main()
 	{
-		return;
 	}
 }

@@ -23,7 +23,6 @@ public class GemScript : MonoBehaviour
 	{
 		// The scale is captured once so a recycled gem can be reset, whatever scale it ended with.
 		this.originalScale = transform.localScale;
-		return;
 	}
 	
 	public virtual void OnEnable()
@@ -51,7 +50,6 @@ public class GemScript : MonoBehaviour
 		Normal_Z = (int)transform.localScale.z;
 		this.Spin = UnityEngine.Random.Range(0, 360);
 		PickColor();
-		return;
 	}
 	
 	public virtual void Update()
@@ -91,7 +89,6 @@ public class GemScript : MonoBehaviour
 			if (transform.position.y >= MainCamera.transform.position.y - 5.4f) return;
 			ObjectRecycler.Release(gameObject);
 		}
-		return;
 	}
 	
 	public virtual void OnTriggerEnter(Collider other)
@@ -100,7 +97,6 @@ public class GemScript : MonoBehaviour
 		Collected = true;
 		// Unparenting stops the collected gem from being moved by its former parent.
 		if (transform.parent != null) transform.parent = null;
-		return;
 	}
 	
 	public virtual void PickColor()
@@ -131,11 +127,9 @@ public class GemScript : MonoBehaviour
 		{
 			r.material.color = magenta;
 		}
-		return;
 	}
 	
 	public virtual void Main()
 	{
-		return;
 	}
 }

@@ -11,11 +11,9 @@ public class GemWindowDoneButtonScript : MonoBehaviour
 	{
 		// The button only closes the SlideInScript window it was given.
 		Window.SlideAway();
-		return;
 	}
 	
 	public virtual void Main()
 	{
-		return;
 	}
 }

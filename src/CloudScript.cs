@@ -330,8 +330,8 @@ public class CloudScript : MonoBehaviour {
 			if ((ItemNumber > 6) && (ItemNumber < 51)) {
 				// FoodListLength must not exceed the length of FoodList. A food type outside 1–34
 				// leaves FoodPlease null when it is passed to Fetch.
-				int FD = Random.Range(0, TheDomoScript.FoodListLength);
-				this.FoodType = TheDomoScript.FoodList[FD];
+				int foodIndex = Random.Range(0, TheDomoScript.FoodListLength);
+				this.FoodType = TheDomoScript.FoodList[foodIndex];
 				switch (this.FoodType) {
 					case 1:
 						FoodPlease = Boba;
@@ -591,8 +591,8 @@ public class CloudScript : MonoBehaviour {
 		// This is checked separately from the roll above. While ChefTimer is above 50, each
 		// platform also spawns food at a random x between -3 and 3.
 		if ((TheDomoScript.ChefTimer > 50)) {
-			int FD = Random.Range(0, TheDomoScript.FoodListLength);
-			this.FoodType = TheDomoScript.FoodList[FD];
+			int foodIndex = Random.Range(0, TheDomoScript.FoodListLength);
+			this.FoodType = TheDomoScript.FoodList[foodIndex];
 			switch (this.FoodType) {
 				case 1:
 					FoodPlease = Boba;

@@ -7,11 +7,6 @@ public class CoinPickUpEffectScript : UnityEngine.MonoBehaviour
 	public int Spin;
 
 
-public CoinPickUpEffectScript()
-{
-}
-
-
 public virtual void Update()
 {
 	this.transform.eulerAngles = new UnityEngine.Vector3(this.Spin, 90, -90);

@@ -4,9 +4,6 @@ using UnityEngine;
 [Serializable]
 public class EnviornmentScript : MonoBehaviour
 {
-	public EnviornmentScript()
-	{
-	}
 	public GameObject Domo;
 	public void Update()
 	{

@@ -4,9 +4,6 @@ using UnityEngine;
 [Serializable]
 public class FartButtonScript : MonoBehaviour
 {
-	public FartButtonScript()
-	{
-	}
 	public GameObject Domo;
 	public DomoScript TheDomoScript;
 	public GameObject FartButtonTransparency;

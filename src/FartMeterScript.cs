@@ -4,9 +4,6 @@ using UnityEngine;
 [Serializable]
 public class FartMeterScript : MonoBehaviour
 {
-	public FartMeterScript()
-	{
-	}
 	GameObject Domo;
 	DomoScript TheDomoScript;
 	public AudioSource Jukebox;

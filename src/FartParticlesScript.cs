@@ -4,9 +4,6 @@ using UnityEngine;
 [Serializable]
 public class FartParticlesScript : MonoBehaviour
 {
-	public FartParticlesScript()
-	{
-	}
 	public GameObject Domo;
 	public int Timer;
 	public void Update()

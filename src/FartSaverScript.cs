@@ -4,9 +4,6 @@ using UnityEngine;
 [Serializable]
 public class FartSaverScript : MonoBehaviour
 {
-	public FartSaverScript()
-	{
-	}
 	public GameObject Domo;
 	public DomoScript TheDomoScript;
 	public GameObject MainCamera;

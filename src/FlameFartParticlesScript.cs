@@ -4,9 +4,6 @@ using UnityEngine;
 [Serializable]
 public class FlameFartParticlesScript : MonoBehaviour
 {
-	public FlameFartParticlesScript()
-	{
-	}
 	public GameObject Domo;
 	public float Limit;
 	public float Timer;

@@ -4,9 +4,6 @@ using UnityEngine;
 [Serializable]
 public class FloatingLetterScript : MonoBehaviour
 {
-	public FloatingLetterScript()
-	{
-	}
 	public GameObject DomoLetters;
 	public DomoLetterScript TheDomoLetterScript;
 	public GameObject NextLetter;

@@ -4,9 +4,6 @@ using UnityEngine;
 public class FoodVoiceScript : MonoBehaviour
 {
 	public AudioClip ChocolateChipCookie;
-	public FoodVoiceScript()
-	{
-	}
 	public virtual void Start()
 	{
 		// The stored SFXVolume integer is used directly as the volume, so 0 mutes and 1 is full

@@ -4,9 +4,6 @@ using UnityEngine;
 public class FragmentScript : MonoBehaviour
 {
 	public int Spin;
-	public FragmentScript()
-	{
-	}
 	public virtual void Start()
 	{
 		Vector3 angles = transform.eulerAngles;

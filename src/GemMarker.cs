@@ -4,9 +4,6 @@ using UnityEngine;
 public class GemMarker : MonoBehaviour
 {
 	public GameObject gem;
-	public GemMarker()
-	{
-	}
 	public virtual void OnEnable()
 	{
 		// The fetched gem takes this marker's parent, so it moves with whatever holds the marker.

@@ -25,8 +25,4 @@ public class GemMultiplierScript : UnityEngine.MonoBehaviour
 	public virtual void Main()
 	{
 	}
-
-	public GemMultiplierScript()
-	{
-	}
 }

@@ -16,9 +16,6 @@ public class GemScript : MonoBehaviour
 	private bool Collected;
 	private float Spin;
 	private Vector3 originalScale;
-	public GemScript()
-	{
-	}
 	public virtual void Awake()
 	{
 		// The scale is captured once so a recycled gem can be reset, whatever scale it ended with.

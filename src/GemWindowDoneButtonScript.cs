@@ -4,9 +4,6 @@ using UnityEngine;
 public class GemWindowDoneButtonScript : MonoBehaviour
 {
 	public SlideInScript Window;
-	public GemWindowDoneButtonScript()
-	{
-	}
 	public virtual void OnClick()
 	{
 		// The button only closes the SlideInScript window it was given.

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Array = System.Array;
 
 /// <summary>
 /// Drives the death sequence: GameOver records the run, then Update waits for the camera to rise

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Array = System.Array;
 
 /// <summary>
 /// Lives for two frames: on the second Update it removes itself and spawns Cloud in its place,

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Array = System.Array;
 
 /// <summary>
 /// Removes its object destroyTimer seconds after Start; the default is 1 second.

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Array = System.Array;
 
 /// <summary>
 /// A diamond that rises 10 units from where it appeared, or trails the player while a space suit is

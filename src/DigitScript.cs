@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Array = System.Array;
 
 /// <summary>
 /// Shows one digit of ValueScript, chosen by this object's name: "FirstDigit" to "FourthDigit".

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Array = System.Array;
 
 /// <summary>
 /// Fades in the four letters as Letter counts 0 to 4, and plays the voice once all four are lit.

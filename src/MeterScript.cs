@@ -1,7 +1,4 @@
-using Boo.Lang.Runtime;
 using UnityEngine;
-using System_Collections = System.Collections;
-using RuntimeServices = Boo.Lang.Runtime.RuntimeServices;
 
 /// <summary>
 /// 

@@ -62,12 +62,12 @@ public class TiltScript : MonoBehaviour
 			if (! (Timer >= 110)) {
 				if (Grow) {
 					Rotation += Time.deltaTime;					
-					if (!(Rotation <= 0.500000)) {
+					if (!(Rotation <= 0.5)) {
 						Grow = false;
 					}
 				} else {
 					Rotation -= Time.deltaTime;					
-					if (!(Rotation >= -0.500000)) {
+					if (!(Rotation >= -0.5)) {
 						Grow = true;
 					}
 				}				

@@ -231,35 +231,31 @@ public class BounceScript : MonoBehaviour
                 // resting on something. A sideways nudge of 0.2 gets it moving toward a slot.
                 if (Timer > 1 && rigidbody.velocity == new Vector3(0, 0, 0))
                 {
-                    float num = 0.2f;
                     Vector3 v = rigidbody.velocity;
-                    float num2 = v.x = num;
-                    Vector3 vector = rigidbody.velocity = v;
+                    v.x = 0.2f;
+                    rigidbody.velocity = v;
                 }
             }
             // Keeps the puck within the board's outer slot centres, -0.6 to 0.6. This matches the
             // range used by the debug drop positions.
             if (transform.position.x > 0.6f)
             {
-                float num3 = 0.6f;
                 Vector3 v2 = transform.position;
-                float num4 = v2.x = num3;
-                Vector3 vector2 = transform.position = v2;
+                v2.x = 0.6f;
+                transform.position = v2;
             }
             if (transform.position.x < -0.6f)
             {
-                float num5 = -0.6f;
                 Vector3 v3 = transform.position;
-                float num6 = v3.x = num5;
-                Vector3 vector3 = transform.position = v3;
+                v3.x = -0.6f;
+                transform.position = v3;
             }
             // Pins local Z to 0 so collisions cannot push the puck off the board plane.
             if (transform.localPosition.z != 0)
             {
-                int num7 = 0;
                 Vector3 v4 = transform.localPosition;
-                float num8 = v4.z = num7;
-                Vector3 vector4 = transform.localPosition = v4;
+                v4.z = 0;
+                transform.localPosition = v4;
             }
             // Prize reveal for the first slot. After one second the icon tilts -15 degrees and
             // eases toward RewardPosition, closing about a tenth of the gap per 1/100 s frame:
@@ -270,22 +266,18 @@ public class BounceScript : MonoBehaviour
                 RewardTimer = RewardTimer + Time.deltaTime;
                 if (RewardTimer > 1)
                 {
-                    int num9 = -15;
                     Vector3 v5 = Slot1Icon.transform.eulerAngles;
-                    float num10 = v5.x = num9;
-                    Vector3 vector5 = Slot1Icon.transform.eulerAngles = v5;
-                    float num11 = Mathf.Lerp(Slot1Icon.transform.localPosition.x, RewardPosition.transform.localPosition.x, Time.deltaTime * 10);
+                    v5.x = -15;
+                    Slot1Icon.transform.eulerAngles = v5;
                     Vector3 v6 = Slot1Icon.transform.localPosition;
-                    float num12 = v6.x = num11;
-                    Vector3 vector6 = Slot1Icon.transform.localPosition = v6;
-                    float num13 = Mathf.Lerp(Slot1Icon.transform.localPosition.y, RewardPosition.transform.localPosition.y, Time.deltaTime * 10);
+                    v6.x = Mathf.Lerp(Slot1Icon.transform.localPosition.x, RewardPosition.transform.localPosition.x, Time.deltaTime * 10);
+                    Slot1Icon.transform.localPosition = v6;
                     Vector3 v7 = Slot1Icon.transform.localPosition;
-                    float num14 = v7.y = num13;
-                    Vector3 vector7 = Slot1Icon.transform.localPosition = v7;
-                    float num15 = Mathf.Lerp(Slot1Icon.transform.localPosition.z, RewardPosition.transform.localPosition.z, Time.deltaTime * 10);
+                    v7.y = Mathf.Lerp(Slot1Icon.transform.localPosition.y, RewardPosition.transform.localPosition.y, Time.deltaTime * 10);
+                    Slot1Icon.transform.localPosition = v7;
                     Vector3 v8 = Slot1Icon.transform.localPosition;
-                    float num16 = v8.z = num15;
-                    Vector3 vector8 = Slot1Icon.transform.localPosition = v8;
+                    v8.z = Mathf.Lerp(Slot1Icon.transform.localPosition.z, RewardPosition.transform.localPosition.z, Time.deltaTime * 10);
+                    Slot1Icon.transform.localPosition = v8;
                 }
                 if (RewardTimer > 2)
                 {
@@ -293,10 +285,9 @@ public class BounceScript : MonoBehaviour
                     // later frames.
                     Reset();
                     TheDarknessScript.Activate = false;
-                    int num17 = 0;
                     Vector3 v9 = Slot1Icon.transform.eulerAngles;
-                    float num18 = v9.x = num17;
-                    Vector3 vector9 = Slot1Icon.transform.eulerAngles = v9;
+                    v9.x = 0;
+                    Slot1Icon.transform.eulerAngles = v9;
                     ObjectRecycler.Fetch(DiamondEffect, RewardPosition.transform.position, Quaternion.identity);
                     // Each slot icon's home X is its slot centre: -0.6, -0.4, -0.2, 0, 0.2, 0.4,
                     // 0.6 for slots 1 to 7.
@@ -309,31 +300,26 @@ public class BounceScript : MonoBehaviour
                 RewardTimer = RewardTimer + Time.deltaTime;
                 if (RewardTimer > 1)
                 {
-                    int num19 = -15;
                     Vector3 v10 = Slot2Icon.transform.eulerAngles;
-                    float num20 = v10.x = num19;
-                    Vector3 vector10 = Slot2Icon.transform.eulerAngles = v10;
-                    float num21 = Mathf.Lerp(Slot2Icon.transform.localPosition.x, RewardPosition.transform.localPosition.x, Time.deltaTime * 10);
+                    v10.x = -15;
+                    Slot2Icon.transform.eulerAngles = v10;
                     Vector3 v11 = Slot2Icon.transform.localPosition;
-                    float num22 = v11.x = num21;
-                    Vector3 vector11 = Slot2Icon.transform.localPosition = v11;
-                    float num23 = Mathf.Lerp(Slot2Icon.transform.localPosition.y, RewardPosition.transform.localPosition.y, Time.deltaTime * 10);
+                    v11.x = Mathf.Lerp(Slot2Icon.transform.localPosition.x, RewardPosition.transform.localPosition.x, Time.deltaTime * 10);
+                    Slot2Icon.transform.localPosition = v11;
                     Vector3 v12 = Slot2Icon.transform.localPosition;
-                    float num24 = v12.y = num23;
-                    Vector3 vector12 = Slot2Icon.transform.localPosition = v12;
-                    float num25 = Mathf.Lerp(Slot2Icon.transform.localPosition.z, RewardPosition.transform.localPosition.z, Time.deltaTime * 10);
+                    v12.y = Mathf.Lerp(Slot2Icon.transform.localPosition.y, RewardPosition.transform.localPosition.y, Time.deltaTime * 10);
+                    Slot2Icon.transform.localPosition = v12;
                     Vector3 v13 = Slot2Icon.transform.localPosition;
-                    float num26 = v13.z = num25;
-                    Vector3 vector13 = Slot2Icon.transform.localPosition = v13;
+                    v13.z = Mathf.Lerp(Slot2Icon.transform.localPosition.z, RewardPosition.transform.localPosition.z, Time.deltaTime * 10);
+                    Slot2Icon.transform.localPosition = v13;
                 }
                 if (RewardTimer > 2)
                 {
                     Reset();
                     TheDarknessScript.Activate = false;
-                    int num27 = 0;
                     Vector3 v14 = Slot2Icon.transform.eulerAngles;
-                    float num28 = v14.x = num27;
-                    Vector3 vector14 = Slot2Icon.transform.eulerAngles = v14;
+                    v14.x = 0;
+                    Slot2Icon.transform.eulerAngles = v14;
                     ObjectRecycler.Fetch(DiamondEffect, RewardPosition.transform.position, Quaternion.identity);
                     Slot2Icon.transform.localPosition = new Vector3(-0.4f, -1.25f, 0.049f);
                     audio.PlayOneShot(RewardSound);
@@ -344,31 +330,26 @@ public class BounceScript : MonoBehaviour
                 RewardTimer = RewardTimer + Time.deltaTime;
                 if (RewardTimer > 1)
                 {
-                    int num29 = -15;
                     Vector3 v15 = Slot3Icon.transform.eulerAngles;
-                    float num30 = v15.x = num29;
-                    Vector3 vector15 = Slot3Icon.transform.eulerAngles = v15;
-                    float num31 = Mathf.Lerp(Slot3Icon.transform.localPosition.x, RewardPosition.transform.localPosition.x, Time.deltaTime * 10);
+                    v15.x = -15;
+                    Slot3Icon.transform.eulerAngles = v15;
                     Vector3 v16 = Slot3Icon.transform.localPosition;
-                    float num32 = v16.x = num31;
-                    Vector3 vector16 = Slot3Icon.transform.localPosition = v16;
-                    float num33 = Mathf.Lerp(Slot3Icon.transform.localPosition.y, RewardPosition.transform.localPosition.y, Time.deltaTime * 10);
+                    v16.x = Mathf.Lerp(Slot3Icon.transform.localPosition.x, RewardPosition.transform.localPosition.x, Time.deltaTime * 10);
+                    Slot3Icon.transform.localPosition = v16;
                     Vector3 v17 = Slot3Icon.transform.localPosition;
-                    float num34 = v17.y = num33;
-                    Vector3 vector17 = Slot3Icon.transform.localPosition = v17;
-                    float num35 = Mathf.Lerp(Slot3Icon.transform.localPosition.z, RewardPosition.transform.localPosition.z, Time.deltaTime * 10);
+                    v17.y = Mathf.Lerp(Slot3Icon.transform.localPosition.y, RewardPosition.transform.localPosition.y, Time.deltaTime * 10);
+                    Slot3Icon.transform.localPosition = v17;
                     Vector3 v18 = Slot3Icon.transform.localPosition;
-                    float num36 = v18.z = num35;
-                    Vector3 vector18 = Slot3Icon.transform.localPosition = v18;
+                    v18.z = Mathf.Lerp(Slot3Icon.transform.localPosition.z, RewardPosition.transform.localPosition.z, Time.deltaTime * 10);
+                    Slot3Icon.transform.localPosition = v18;
                 }
                 if (RewardTimer > 2)
                 {
                     Reset();
                     TheDarknessScript.Activate = false;
-                    int num37 = 0;
                     Vector3 v19 = Slot3Icon.transform.eulerAngles;
-                    float num38 = v19.x = num37;
-                    Vector3 vector19 = Slot3Icon.transform.eulerAngles = v19;
+                    v19.x = 0;
+                    Slot3Icon.transform.eulerAngles = v19;
                     ObjectRecycler.Fetch(DiamondEffect, RewardPosition.transform.position, Quaternion.identity);
                     Slot3Icon.transform.localPosition = new Vector3(-0.2f, -1.25f, 0.049f);
                     audio.PlayOneShot(RewardSound);
@@ -381,31 +362,26 @@ public class BounceScript : MonoBehaviour
                 RewardTimer = RewardTimer + Time.deltaTime;
                 if (RewardTimer > 1)
                 {
-                    int num39 = -15;
                     Vector3 v20 = Slot4Icon.transform.eulerAngles;
-                    float num40 = v20.x = num39;
-                    Vector3 vector20 = Slot4Icon.transform.eulerAngles = v20;
-                    float num41 = Mathf.Lerp(Slot4Icon.transform.localPosition.x, 0, Time.deltaTime * 10);
+                    v20.x = -15;
+                    Slot4Icon.transform.eulerAngles = v20;
                     Vector3 v21 = Slot4Icon.transform.localPosition;
-                    float num42 = v21.x = num41;
-                    Vector3 vector21 = Slot4Icon.transform.localPosition = v21;
-                    float num43 = Mathf.Lerp(Slot4Icon.transform.localPosition.y, 1.15f, Time.deltaTime * 10);
+                    v21.x = Mathf.Lerp(Slot4Icon.transform.localPosition.x, 0, Time.deltaTime * 10);
+                    Slot4Icon.transform.localPosition = v21;
                     Vector3 v22 = Slot4Icon.transform.localPosition;
-                    float num44 = v22.y = num43;
-                    Vector3 vector22 = Slot4Icon.transform.localPosition = v22;
-                    float num45 = Mathf.Lerp(Slot4Icon.transform.localPosition.z, -2.9f, Time.deltaTime * 10);
+                    v22.y = Mathf.Lerp(Slot4Icon.transform.localPosition.y, 1.15f, Time.deltaTime * 10);
+                    Slot4Icon.transform.localPosition = v22;
                     Vector3 v23 = Slot4Icon.transform.localPosition;
-                    float num46 = v23.z = num45;
-                    Vector3 vector23 = Slot4Icon.transform.localPosition = v23;
+                    v23.z = Mathf.Lerp(Slot4Icon.transform.localPosition.z, -2.9f, Time.deltaTime * 10);
+                    Slot4Icon.transform.localPosition = v23;
                 }
                 if (RewardTimer > 2)
                 {
                     Reset();
                     TheDarknessScript.Activate = false;
-                    int num47 = 0;
                     Vector3 v24 = Slot4Icon.transform.eulerAngles;
-                    float num48 = v24.x = num47;
-                    Vector3 vector24 = Slot4Icon.transform.eulerAngles = v24;
+                    v24.x = 0;
+                    Slot4Icon.transform.eulerAngles = v24;
                     ObjectRecycler.Fetch(DiamondEffect, RewardPosition.transform.position, Quaternion.identity);
                     Slot4Icon.transform.localPosition = new Vector3(0, -1.25f, 0.049f);
                     audio.PlayOneShot(RewardSound);
@@ -419,31 +395,26 @@ public class BounceScript : MonoBehaviour
                 RewardTimer = RewardTimer + Time.deltaTime;
                 if (RewardTimer > 1)
                 {
-                    int num49 = -15;
                     Vector3 v25 = Slot5Icon.transform.eulerAngles;
-                    float num50 = v25.x = num49;
-                    Vector3 vector25 = Slot5Icon.transform.eulerAngles = v25;
-                    float num51 = Mathf.Lerp(Slot5Icon.transform.localPosition.x, RewardPosition.transform.localPosition.x, Time.deltaTime * 10);
+                    v25.x = -15;
+                    Slot5Icon.transform.eulerAngles = v25;
                     Vector3 v26 = Slot5Icon.transform.localPosition;
-                    float num52 = v26.x = num51;
-                    Vector3 vector26 = Slot5Icon.transform.localPosition = v26;
-                    float num53 = Mathf.Lerp(Slot5Icon.transform.localPosition.y, RewardPosition.transform.localPosition.y, Time.deltaTime * 10);
+                    v26.x = Mathf.Lerp(Slot5Icon.transform.localPosition.x, RewardPosition.transform.localPosition.x, Time.deltaTime * 10);
+                    Slot5Icon.transform.localPosition = v26;
                     Vector3 v27 = Slot5Icon.transform.localPosition;
-                    float num54 = v27.y = num53;
-                    Vector3 vector27 = Slot5Icon.transform.localPosition = v27;
-                    float num55 = Mathf.Lerp(Slot5Icon.transform.localPosition.z, RewardPosition.transform.localPosition.z, Time.deltaTime * 10);
+                    v27.y = Mathf.Lerp(Slot5Icon.transform.localPosition.y, RewardPosition.transform.localPosition.y, Time.deltaTime * 10);
+                    Slot5Icon.transform.localPosition = v27;
                     Vector3 v28 = Slot5Icon.transform.localPosition;
-                    float num56 = v28.z = num55;
-                    Vector3 vector28 = Slot5Icon.transform.localPosition = v28;
+                    v28.z = Mathf.Lerp(Slot5Icon.transform.localPosition.z, RewardPosition.transform.localPosition.z, Time.deltaTime * 10);
+                    Slot5Icon.transform.localPosition = v28;
                 }
                 if (RewardTimer > 2)
                 {
                     Reset();
                     TheDarknessScript.Activate = false;
-                    int num57 = 0;
                     Vector3 v29 = Slot5Icon.transform.eulerAngles;
-                    float num58 = v29.x = num57;
-                    Vector3 vector29 = Slot5Icon.transform.eulerAngles = v29;
+                    v29.x = 0;
+                    Slot5Icon.transform.eulerAngles = v29;
                     ObjectRecycler.Fetch(DiamondEffect, RewardPosition.transform.position, Quaternion.identity);
                     Slot5Icon.transform.localPosition = new Vector3(0.2f, -1.25f, 0.049f);
                     audio.PlayOneShot(RewardSound);
@@ -454,31 +425,26 @@ public class BounceScript : MonoBehaviour
                 RewardTimer = RewardTimer + Time.deltaTime;
                 if (RewardTimer > 1)
                 {
-                    int num59 = -15;
                     Vector3 v30 = Slot6Icon.transform.eulerAngles;
-                    float num60 = v30.x = num59;
-                    Vector3 vector30 = Slot6Icon.transform.eulerAngles = v30;
-                    float num61 = Mathf.Lerp(Slot6Icon.transform.localPosition.x, RewardPosition.transform.localPosition.x, Time.deltaTime * 10);
+                    v30.x = -15;
+                    Slot6Icon.transform.eulerAngles = v30;
                     Vector3 v31 = Slot6Icon.transform.localPosition;
-                    float num62 = v31.x = num61;
-                    Vector3 vector31 = Slot6Icon.transform.localPosition = v31;
-                    float num63 = Mathf.Lerp(Slot6Icon.transform.localPosition.y, RewardPosition.transform.localPosition.y, Time.deltaTime * 10);
+                    v31.x = Mathf.Lerp(Slot6Icon.transform.localPosition.x, RewardPosition.transform.localPosition.x, Time.deltaTime * 10);
+                    Slot6Icon.transform.localPosition = v31;
                     Vector3 v32 = Slot6Icon.transform.localPosition;
-                    float num64 = v32.y = num63;
-                    Vector3 vector32 = Slot6Icon.transform.localPosition = v32;
-                    float num65 = Mathf.Lerp(Slot6Icon.transform.localPosition.z, RewardPosition.transform.localPosition.z, Time.deltaTime * 10);
+                    v32.y = Mathf.Lerp(Slot6Icon.transform.localPosition.y, RewardPosition.transform.localPosition.y, Time.deltaTime * 10);
+                    Slot6Icon.transform.localPosition = v32;
                     Vector3 v33 = Slot6Icon.transform.localPosition;
-                    float num66 = v33.z = num65;
-                    Vector3 vector33 = Slot6Icon.transform.localPosition = v33;
+                    v33.z = Mathf.Lerp(Slot6Icon.transform.localPosition.z, RewardPosition.transform.localPosition.z, Time.deltaTime * 10);
+                    Slot6Icon.transform.localPosition = v33;
                 }
                 if (RewardTimer > 2)
                 {
                     Reset();
                     TheDarknessScript.Activate = false;
-                    int num67 = 0;
                     Vector3 v34 = Slot6Icon.transform.eulerAngles;
-                    float num68 = v34.x = num67;
-                    Vector3 vector34 = Slot6Icon.transform.eulerAngles = v34;
+                    v34.x = 0;
+                    Slot6Icon.transform.eulerAngles = v34;
                     ObjectRecycler.Fetch(DiamondEffect, RewardPosition.transform.position, Quaternion.identity);
                     Slot6Icon.transform.localPosition = new Vector3(0.4f, -1.25f, 0.049f);
                     audio.PlayOneShot(RewardSound);
@@ -489,31 +455,26 @@ public class BounceScript : MonoBehaviour
                 RewardTimer = RewardTimer + Time.deltaTime;
                 if (RewardTimer > 1)
                 {
-                    int num69 = -15;
                     Vector3 v35 = Slot7Icon.transform.eulerAngles;
-                    float num70 = v35.x = num69;
-                    Vector3 vector35 = Slot7Icon.transform.eulerAngles = v35;
-                    float num71 = Mathf.Lerp(Slot7Icon.transform.localPosition.x, RewardPosition.transform.localPosition.x, Time.deltaTime * 10);
+                    v35.x = -15;
+                    Slot7Icon.transform.eulerAngles = v35;
                     Vector3 v36 = Slot7Icon.transform.localPosition;
-                    float num72 = v36.x = num71;
-                    Vector3 vector36 = Slot7Icon.transform.localPosition = v36;
-                    float num73 = Mathf.Lerp(Slot7Icon.transform.localPosition.y, RewardPosition.transform.localPosition.y, Time.deltaTime * 10);
+                    v36.x = Mathf.Lerp(Slot7Icon.transform.localPosition.x, RewardPosition.transform.localPosition.x, Time.deltaTime * 10);
+                    Slot7Icon.transform.localPosition = v36;
                     Vector3 v37 = Slot7Icon.transform.localPosition;
-                    float num74 = v37.y = num73;
-                    Vector3 vector37 = Slot7Icon.transform.localPosition = v37;
-                    float num75 = Mathf.Lerp(Slot7Icon.transform.localPosition.z, RewardPosition.transform.localPosition.z, Time.deltaTime * 10);
+                    v37.y = Mathf.Lerp(Slot7Icon.transform.localPosition.y, RewardPosition.transform.localPosition.y, Time.deltaTime * 10);
+                    Slot7Icon.transform.localPosition = v37;
                     Vector3 v38 = Slot7Icon.transform.localPosition;
-                    float num76 = v38.z = num75;
-                    Vector3 vector38 = Slot7Icon.transform.localPosition = v38;
+                    v38.z = Mathf.Lerp(Slot7Icon.transform.localPosition.z, RewardPosition.transform.localPosition.z, Time.deltaTime * 10);
+                    Slot7Icon.transform.localPosition = v38;
                 }
                 if (RewardTimer > 2)
                 {
                     Reset();
                     TheDarknessScript.Activate = false;
-                    int num77 = 0;
                     Vector3 v39 = Slot7Icon.transform.eulerAngles;
-                    float num78 = v39.x = num77;
-                    Vector3 vector39 = Slot7Icon.transform.eulerAngles = v39;
+                    v39.x = 0;
+                    Slot7Icon.transform.eulerAngles = v39;
                     ObjectRecycler.Fetch(DiamondEffect, RewardPosition.transform.position, Quaternion.identity);
                     Slot7Icon.transform.localPosition = new Vector3(0.6f, -1.25f, 0.049f);
                     audio.PlayOneShot(RewardSound);
@@ -533,39 +494,34 @@ public class BounceScript : MonoBehaviour
         // the vertical speed, or with 1 if that is also zero, so the puck always moves sideways.
         if (rigidbody.velocity.x > -0.0001f && rigidbody.velocity.x < 0.0001f)
         {
-            float num = rigidbody.velocity.y;
             Vector3 v = rigidbody.velocity;
-            float num2 = v.x = num;
-            Vector3 vector = rigidbody.velocity = v;
+            v.x = rigidbody.velocity.y;
+            rigidbody.velocity = v;
             if (rigidbody.velocity.y == 0)
             {
-                int num3 = 1;
                 Vector3 v2 = rigidbody.velocity;
-                float num4 = v2.x = num3;
-                Vector3 vector2 = rigidbody.velocity = v2;
+                v2.x = 1;
+                rigidbody.velocity = v2;
             }
         }
         if (collision.gameObject.name == ("Wall"))
         {
             // The X speed is flipped first. The two checks then make sure the final X points away
             // from the wall, whatever direction the puck came from.
-            float num5 = rigidbody.velocity.x * -1;
             Vector3 v3 = rigidbody.velocity;
-            float num6 = v3.x = num5;
-            Vector3 vector3 = rigidbody.velocity = v3;
+            v3.x = rigidbody.velocity.x * -1;
+            rigidbody.velocity = v3;
             if (transform.position.x > collision.transform.position.x && rigidbody.velocity.x < 0)
             {
-                float num7 = rigidbody.velocity.x * -1;
                 Vector3 v4 = rigidbody.velocity;
-                float num8 = v4.x = num7;
-                Vector3 vector4 = rigidbody.velocity = v4;
+                v4.x = rigidbody.velocity.x * -1;
+                rigidbody.velocity = v4;
             }
             if (transform.position.x < collision.transform.position.x && rigidbody.velocity.x > 0)
             {
-                float num9 = rigidbody.velocity.x * -1;
                 Vector3 v5 = rigidbody.velocity;
-                float num10 = v5.x = num9;
-                Vector3 vector5 = rigidbody.velocity = v5;
+                v5.x = rigidbody.velocity.x * -1;
+                rigidbody.velocity = v5;
             }
         }
         // Slot bounds are 0.2 wide around each centre: below -0.5 is slot 1, then -0.3, -0.1, 0.1,
@@ -576,15 +532,13 @@ public class BounceScript : MonoBehaviour
             if (transform.position.x < -0.5f)
             {
                 Reward = 1;
-                int num11 = 0;
                 Color color = Slot1Cover.renderer.material.color;
-                float num12 = color.a = num11;
-                Color color2 = Slot1Cover.renderer.material.color = color;
+                color.a = 0;
+                Slot1Cover.renderer.material.color = color;
                 TheDarknessScript.Activate = true;
-                int num13 = 1;
                 Color color3 = Icon[0].color;
-                float num14 = color3.a = num13;
-                Color color4 = Icon[0].color = color3;
+                color3.a = 1;
+                Icon[0].color = color3;
                 // Every non-middle landing pays its shuffled prize and grows the diamond prize by
                 // one. Slots 5 to 7 use Icon and Rewards indices 3 to 5 because the middle slot
                 // has its own icon.
@@ -594,45 +548,39 @@ public class BounceScript : MonoBehaviour
             else if (transform.position.x < -0.3f)
             {
                 Reward = 2;
-                int num15 = 0;
                 Color color5 = Slot2Cover.renderer.material.color;
-                float num16 = color5.a = num15;
-                Color color6 = Slot2Cover.renderer.material.color = color5;
+                color5.a = 0;
+                Slot2Cover.renderer.material.color = color5;
                 TheDarknessScript.Activate = true;
-                int num17 = 1;
                 Color color7 = Icon[1].color;
-                float num18 = color7.a = num17;
-                Color color8 = Icon[1].color = color7;
+                color7.a = 1;
+                Icon[1].color = color7;
                 GiveReward(Rewards[1]);
                 PlayerPrefs.SetInt("DiamondReward", PlayerPrefs.GetInt("DiamondReward") + 1);
             }
             else if (transform.position.x < -0.1f)
             {
                 Reward = 3;
-                int num19 = 0;
                 Color color9 = Slot3Cover.renderer.material.color;
-                float num20 = color9.a = num19;
-                Color color10 = Slot3Cover.renderer.material.color = color9;
+                color9.a = 0;
+                Slot3Cover.renderer.material.color = color9;
                 TheDarknessScript.Activate = true;
-                int num21 = 1;
                 Color color11 = Icon[2].color;
-                float num22 = color11.a = num21;
-                Color color12 = Icon[2].color = color11;
+                color11.a = 1;
+                Icon[2].color = color11;
                 GiveReward(Rewards[2]);
                 PlayerPrefs.SetInt("DiamondReward", PlayerPrefs.GetInt("DiamondReward") + 1);
             }
             else if (transform.position.x < 0.1f)
             {
                 Reward = 4;
-                int num23 = 0;
                 Color color13 = Slot4Cover.renderer.material.color;
-                float num24 = color13.a = num23;
-                Color color14 = Slot4Cover.renderer.material.color = color13;
+                color13.a = 0;
+                Slot4Cover.renderer.material.color = color13;
                 TheDarknessScript.Activate = true;
-                int num25 = 1;
                 Color color15 = DiamondIcon.color;
-                float num26 = color15.a = num25;
-                Color color16 = DiamondIcon.color = color15;
+                color15.a = 1;
+                DiamondIcon.color = color15;
                 // The middle slot wins the whole accumulated diamond prize, paid with the totals in
                 // Reset. The prize is set back to 1 only after the reveal finishes in Update.
                 DiamondsWon += PlayerPrefs.GetInt("DiamondReward");
@@ -640,45 +588,39 @@ public class BounceScript : MonoBehaviour
             else if (transform.position.x < 0.3f)
             {
                 Reward = 5;
-                int num27 = 0;
                 Color color17 = Slot5Cover.renderer.material.color;
-                float num28 = color17.a = num27;
-                Color color18 = Slot5Cover.renderer.material.color = color17;
+                color17.a = 0;
+                Slot5Cover.renderer.material.color = color17;
                 TheDarknessScript.Activate = true;
-                int num29 = 1;
                 Color color19 = Icon[3].color;
-                float num30 = color19.a = num29;
-                Color color20 = Icon[3].color = color19;
+                color19.a = 1;
+                Icon[3].color = color19;
                 GiveReward(Rewards[3]);
                 PlayerPrefs.SetInt("DiamondReward", PlayerPrefs.GetInt("DiamondReward") + 1);
             }
             else if (transform.position.x < 0.5f)
             {
                 Reward = 6;
-                int num31 = 0;
                 Color color21 = Slot6Cover.renderer.material.color;
-                float num32 = color21.a = num31;
-                Color color22 = Slot6Cover.renderer.material.color = color21;
+                color21.a = 0;
+                Slot6Cover.renderer.material.color = color21;
                 TheDarknessScript.Activate = true;
-                int num33 = 1;
                 Color color23 = Icon[4].color;
-                float num34 = color23.a = num33;
-                Color color24 = Icon[4].color = color23;
+                color23.a = 1;
+                Icon[4].color = color23;
                 GiveReward(Rewards[4]);
                 PlayerPrefs.SetInt("DiamondReward", PlayerPrefs.GetInt("DiamondReward") + 1);
             }
             else
             {
                 Reward = 7;
-                int num35 = 0;
                 Color color25 = Slot7Cover.renderer.material.color;
-                float num36 = color25.a = num35;
-                Color color26 = Slot7Cover.renderer.material.color = color25;
+                color25.a = 0;
+                Slot7Cover.renderer.material.color = color25;
                 TheDarknessScript.Activate = true;
-                int num37 = 1;
                 Color color27 = Icon[5].color;
-                float num38 = color27.a = num37;
-                Color color28 = Icon[5].color = color27;
+                color27.a = 1;
+                Icon[5].color = color27;
                 GiveReward(Rewards[5]);
                 PlayerPrefs.SetInt("DiamondReward", PlayerPrefs.GetInt("DiamondReward") + 1);
             }
@@ -698,29 +640,25 @@ public class BounceScript : MonoBehaviour
             audio.PlayOneShot(Ding, 1);
             if (transform.position.x > collision.transform.position.x)
             {
-                float num39 = collision.relativeVelocity.y / Bouncibility;
                 Vector3 v6 = rigidbody.velocity;
-                float num40 = v6.x = num39;
-                Vector3 vector6 = rigidbody.velocity = v6;
+                v6.x = collision.relativeVelocity.y / Bouncibility;
+                rigidbody.velocity = v6;
             }
             else
             {
-                float num41 = -1 * (collision.relativeVelocity.y / Bouncibility);
                 Vector3 v7 = rigidbody.velocity;
-                float num42 = v7.x = num41;
-                Vector3 vector7 = rigidbody.velocity = v7;
+                v7.x = -1 * (collision.relativeVelocity.y / Bouncibility);
+                rigidbody.velocity = v7;
             }
-            float num43 = collision.relativeVelocity.y / Bouncibility;
             Vector3 v8 = rigidbody.velocity;
-            float num44 = v8.y = num43;
-            Vector3 vector8 = rigidbody.velocity = v8;
+            v8.y = collision.relativeVelocity.y / Bouncibility;
+            rigidbody.velocity = v8;
             // Vertical speed is forced upward so a peg hit always bounces the puck up.
             if (rigidbody.velocity.y < 0)
             {
-                float num45 = -1 * rigidbody.velocity.y;
                 Vector3 v9 = rigidbody.velocity;
-                float num46 = v9.y = num45;
-                Vector3 vector9 = rigidbody.velocity = v9;
+                v9.y = -1 * rigidbody.velocity.y;
+                rigidbody.velocity = v9;
             }
         }
     }
@@ -738,33 +676,29 @@ public class BounceScript : MonoBehaviour
             // freezes the puck in Y and Z and waits for the dragger.
             if (DEBUGLEFT == flag)
             {
-                float num = -0.6f;
                 Vector3 v = transform.position;
-                float num2 = v.x = num;
-                Vector3 vector = transform.position = v;
+                v.x = -0.6f;
+                transform.position = v;
             }
             else if (DEBUGRIGHT == flag)
             {
-                float num3 = 0.6f;
                 Vector3 v2 = transform.position;
-                float num4 = v2.x = num3;
-                Vector3 vector2 = transform.position = v2;
+                v2.x = 0.6f;
+                transform.position = v2;
             }
             else if (DEBUGRANDOM == flag)
             {
                 // The integer range -60 to 60, scaled by 0.01, gives drop points from -0.6 to 0.6
                 // in steps of 0.01.
-                float num5 = UnityEngine.Random.Range(-60, 61) * 0.01f;
                 Vector3 v3 = transform.position;
-                float num6 = v3.x = num5;
-                Vector3 vector3 = transform.position = v3;
+                v3.x = UnityEngine.Random.Range(-60, 61) * 0.01f;
+                transform.position = v3;
             }
             else
             {
-                int num7 = 0;
                 Vector3 v4 = transform.position;
-                float num8 = v4.x = num7;
-                Vector3 vector4 = transform.position = v4;
+                v4.x = 0;
+                transform.position = v4;
                 rigidbody.useGravity = false;
                 rigidbody.constraints = RigidbodyConstraints.FreezePositionY | RigidbodyConstraints.FreezePositionZ;
             }
@@ -775,14 +709,12 @@ public class BounceScript : MonoBehaviour
             RewardTimer = 0;
             Particles.SetActive(true);
             MyCollider.enabled = false;
-            int num9 = 0;
             Vector3 v5 = transform.localPosition;
-            float num10 = v5.y = num9;
-            Vector3 vector5 = transform.localPosition = v5;
-            int num11 = 0;
+            v5.y = 0;
+            transform.localPosition = v5;
             Vector3 v6 = Dragger.transform.position;
-            float num12 = v6.x = num11;
-            Vector3 vector6 = Dragger.transform.position = v6;
+            v6.x = 0;
+            Dragger.transform.position = v6;
             rigidbody.velocity = new Vector3(0, 0, 0);
             transform.eulerAngles = new Vector3(0, 0, 0);
             // Restarts the dragger's two-unit countdown and shows its timer and tilt hint before
@@ -820,62 +752,48 @@ public class BounceScript : MonoBehaviour
     /// </summary>
     public virtual void DarkenText()
     {
-        float num = 0.5f;
         Color color = Slot1Cover.renderer.material.color;
-        float num2 = color.a = num;
-        Color color2 = Slot1Cover.renderer.material.color = color;
-        float num3 = 0.5f;
+        color.a = 0.5f;
+        Slot1Cover.renderer.material.color = color;
         Color color3 = Slot2Cover.renderer.material.color;
-        float num4 = color3.a = num3;
-        Color color4 = Slot2Cover.renderer.material.color = color3;
-        float num5 = 0.5f;
+        color3.a = 0.5f;
+        Slot2Cover.renderer.material.color = color3;
         Color color5 = Slot3Cover.renderer.material.color;
-        float num6 = color5.a = num5;
-        Color color6 = Slot3Cover.renderer.material.color = color5;
-        float num7 = 0.5f;
+        color5.a = 0.5f;
+        Slot3Cover.renderer.material.color = color5;
         Color color7 = Slot4Cover.renderer.material.color;
-        float num8 = color7.a = num7;
-        Color color8 = Slot4Cover.renderer.material.color = color7;
-        float num9 = 0.5f;
+        color7.a = 0.5f;
+        Slot4Cover.renderer.material.color = color7;
         Color color9 = Slot5Cover.renderer.material.color;
-        float num10 = color9.a = num9;
-        Color color10 = Slot5Cover.renderer.material.color = color9;
-        float num11 = 0.5f;
+        color9.a = 0.5f;
+        Slot5Cover.renderer.material.color = color9;
         Color color11 = Slot6Cover.renderer.material.color;
-        float num12 = color11.a = num11;
-        Color color12 = Slot6Cover.renderer.material.color = color11;
-        float num13 = 0.5f;
+        color11.a = 0.5f;
+        Slot6Cover.renderer.material.color = color11;
         Color color13 = Slot7Cover.renderer.material.color;
-        float num14 = color13.a = num13;
-        Color color14 = Slot7Cover.renderer.material.color = color13;
-        float num15 = 0.5f;
+        color13.a = 0.5f;
+        Slot7Cover.renderer.material.color = color13;
         Color color15 = Icon[0].color;
-        float num16 = color15.a = num15;
-        Color color16 = Icon[0].color = color15;
-        float num17 = 0.5f;
+        color15.a = 0.5f;
+        Icon[0].color = color15;
         Color color17 = Icon[1].color;
-        float num18 = color17.a = num17;
-        Color color18 = Icon[1].color = color17;
-        float num19 = 0.5f;
+        color17.a = 0.5f;
+        Icon[1].color = color17;
         Color color19 = Icon[2].color;
-        float num20 = color19.a = num19;
-        Color color20 = Icon[2].color = color19;
-        float num21 = 0.5f;
+        color19.a = 0.5f;
+        Icon[2].color = color19;
         Color color21 = DiamondIcon.color;
-        float num22 = color21.a = num21;
-        Color color22 = DiamondIcon.color = color21;
-        float num23 = 0.5f;
+        color21.a = 0.5f;
+        DiamondIcon.color = color21;
         Color color23 = Icon[3].color;
-        float num24 = color23.a = num23;
-        Color color24 = Icon[3].color = color23;
-        float num25 = 0.5f;
+        color23.a = 0.5f;
+        Icon[3].color = color23;
         Color color25 = Icon[4].color;
-        float num26 = color25.a = num25;
-        Color color26 = Icon[4].color = color25;
-        float num27 = 0.5f;
+        color25.a = 0.5f;
+        Icon[4].color = color25;
         Color color27 = Icon[5].color;
-        float num28 = color27.a = num27;
-        Color color28 = Icon[5].color = color27;
+        color27.a = 0.5f;
+        Icon[5].color = color27;
     }
 
     /// <summary>

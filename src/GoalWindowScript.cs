@@ -1,4 +1,3 @@
-using Boo.Lang.Runtime;
 using System;
 using UnityEngine;
 [Serializable]
@@ -35,127 +34,127 @@ public class GoalWindowScript : MonoBehaviour
 		if (Goal == 1) 
 		{
 			// Count goals use 1 + n, so a stored Goal_1_Number of 0 reads "Launch Domo 1 Times".
-			this.Goal1Label.text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Launch Domo ", 1 + PlayerPrefs.GetInt("Goal_1_Number")), " Times"));
+			this.Goal1Label.text = "Launch Domo " + (1 + PlayerPrefs.GetInt("Goal_1_Number")) + " Times";
 		}
 		else if (Goal == 2)
 		{
 			// Distance goals use 100 steps, so n = 2 gives "Jump 300 Meters".
-			this.Goal1Label.text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Jump ", 100 + 100 * PlayerPrefs.GetInt("Goal_1_Number")), " Meters"));
+			this.Goal1Label.text = "Jump " + (100 + 100 * PlayerPrefs.GetInt("Goal_1_Number")) + " Meters";
 		}
 		else if (Goal == 3)
 		{
 			// The remaining count goals use 10 steps, so n = 0 gives 10 and n = 3 gives 40.
-			this.Goal1Label.text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Crumble ", 10 + 10 * PlayerPrefs.GetInt("Goal_1_Number")), " Platforms"));
+			this.Goal1Label.text = "Crumble " + (10 + 10 * PlayerPrefs.GetInt("Goal_1_Number")) + " Platforms";
 		}
 		else if (Goal == 4) 
 		{
-			this.Goal1Label.text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Collect ", 10 + 10 * PlayerPrefs.GetInt("Goal_1_Number")), " Gems"));
+			this.Goal1Label.text = "Collect " + (10 + 10 * PlayerPrefs.GetInt("Goal_1_Number")) + " Gems";
 		}
 		else if (Goal == 5) 
 		{
-			this.Goal1Label.text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Clear ", 10 + 10 * PlayerPrefs.GetInt("Goal_1_Number")), " Formations"));
+			this.Goal1Label.text = "Clear " + (10 + 10 * PlayerPrefs.GetInt("Goal_1_Number")) + " Formations";
 		}
 		else if (Goal == 6) 
 		{
-			this.Goal1Label.text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Collect ", 10 + 10 * PlayerPrefs.GetInt("Goal_1_Number")), " Diamonds"));
+			this.Goal1Label.text = "Collect " + (10 + 10 * PlayerPrefs.GetInt("Goal_1_Number")) + " Diamonds";
 		}
 		else if (Goal == 7)
 		{
-			this.Goal1Label.text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Eat ", 10 + 10 * PlayerPrefs.GetInt("Goal_1_Number")), " Food"));
+			this.Goal1Label.text = "Eat " + (10 + 10 * PlayerPrefs.GetInt("Goal_1_Number")) + " Food";
 		}
 		else if (Goal == 8)
 		{
-			this.Goal1Label.text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Collect ", 10 + 10 * PlayerPrefs.GetInt("Goal_1_Number")), " Pucks"));
+			this.Goal1Label.text = "Collect " + (10 + 10 * PlayerPrefs.GetInt("Goal_1_Number")) + " Pucks";
 		}
 		else if (Goal == 9)
 		{
-			this.Goal1Label.text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Collect ", 10 + 10 * PlayerPrefs.GetInt("Goal_1_Number")), " Costumes"));
+			this.Goal1Label.text = "Collect " + (10 + 10 * PlayerPrefs.GetInt("Goal_1_Number")) + " Costumes";
 		}
 		else if (Goal == 10)
 		{
-			this.Goal1Label.text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Spell DOMO ", 1 + PlayerPrefs.GetInt("Goal_1_Number")), " Times"));
+			this.Goal1Label.text = "Spell DOMO " + (1 + PlayerPrefs.GetInt("Goal_1_Number")) + " Times";
 		}
 		int Goal2 = PlayerPrefs.GetInt("Goal_2");
 		if (Goal2 == 1)
 		{
-			this.Goal2Label.text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Launch Domo ", 1 + PlayerPrefs.GetInt("Goal_2_Number")), " Times"));
+			this.Goal2Label.text = "Launch Domo " + (1 + PlayerPrefs.GetInt("Goal_2_Number")) + " Times";
 		}
 		else if (Goal2 == 2)
 		{
-			this.Goal2Label.text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Jump ", 100 + 100 * PlayerPrefs.GetInt("Goal_2_Number")), " Meters"));
+			this.Goal2Label.text = "Jump " + (100 + 100 * PlayerPrefs.GetInt("Goal_2_Number")) + " Meters";
 		}
 		else if (Goal2 == 3)
 		{
-			this.Goal2Label.text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Crumble ", 10 + 10 * PlayerPrefs.GetInt("Goal_2_Number")), " Platforms"));
+			this.Goal2Label.text = "Crumble " + (10 + 10 * PlayerPrefs.GetInt("Goal_2_Number")) + " Platforms";
 		}
 		else if (Goal2 == 4)
 		{
-			this.Goal2Label.text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Collect ", 10 + 10 * PlayerPrefs.GetInt("Goal_2_Number")), " Gems"));
+			this.Goal2Label.text = "Collect " + (10 + 10 * PlayerPrefs.GetInt("Goal_2_Number")) + " Gems";
 		}
 		else if (Goal2 == 5)
 		{
-			this.Goal2Label.text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Clear ", 10 + 10 * PlayerPrefs.GetInt("Goal_2_Number")), " Formations"));
+			this.Goal2Label.text = "Clear " + (10 + 10 * PlayerPrefs.GetInt("Goal_2_Number")) + " Formations";
 		}
 		else if (Goal2 == 6)
 		{
-			this.Goal2Label.text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Collect ", 10 + 10 * PlayerPrefs.GetInt("Goal_2_Number")), " Diamonds"));
+			this.Goal2Label.text = "Collect " + (10 + 10 * PlayerPrefs.GetInt("Goal_2_Number")) + " Diamonds";
 		}
 		else if (Goal2 == 7)
 		{
-			this.Goal2Label.text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Eat ", 10 + 10 * PlayerPrefs.GetInt("Goal_2_Number")), " Food"));
+			this.Goal2Label.text = "Eat " + (10 + 10 * PlayerPrefs.GetInt("Goal_2_Number")) + " Food";
 		}
 		else if (Goal2 == 8)
 		{
-			this.Goal2Label.text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Collect ", 10 + 10 * PlayerPrefs.GetInt("Goal_2_Number")), " Pucks"));
+			this.Goal2Label.text = "Collect " + (10 + 10 * PlayerPrefs.GetInt("Goal_2_Number")) + " Pucks";
 		}
 		else if (Goal2 == 9)
 		{
-			this.Goal2Label.text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Collect ", 10 + 10 * PlayerPrefs.GetInt("Goal_2_Number")), " Costumes"));
+			this.Goal2Label.text = "Collect " + (10 + 10 * PlayerPrefs.GetInt("Goal_2_Number")) + " Costumes";
 		}
 		else if (Goal2 == 10)
 		{
-			this.Goal2Label.text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Spell DOMO ", 1 + PlayerPrefs.GetInt("Goal_2_Number")), " Times"));
+			this.Goal2Label.text = "Spell DOMO " + (1 + PlayerPrefs.GetInt("Goal_2_Number")) + " Times";
 		}
 		int Goal3 = PlayerPrefs.GetInt("Goal_3");
 		if (Goal3 == 1) 
 		{
-			this.Goal3Label.text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Launch Domo ", 1 + PlayerPrefs.GetInt("Goal_3_Number")), " Times"));
+			this.Goal3Label.text = "Launch Domo " + (1 + PlayerPrefs.GetInt("Goal_3_Number")) + " Times";
 		}
 		else if (Goal3 == 2)
 		{
-			this.Goal3Label.text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Jump ", 100 + 100 * PlayerPrefs.GetInt("Goal_3_Number")), " Meters"));
+			this.Goal3Label.text = "Jump " + (100 + 100 * PlayerPrefs.GetInt("Goal_3_Number")) + " Meters";
 		}
 		else if (Goal3 == 3)
 		{
-			this.Goal3Label.text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Crumble ", 10 + 10 * PlayerPrefs.GetInt("Goal_3_Number")), " Platforms"));
+			this.Goal3Label.text = "Crumble " + (10 + 10 * PlayerPrefs.GetInt("Goal_3_Number")) + " Platforms";
 		}
 		else if (Goal3 == 4)
 		{
-			this.Goal3Label.text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Collect ", 10 + 10 * PlayerPrefs.GetInt("Goal_3_Number")), " Gems"));
+			this.Goal3Label.text = "Collect " + (10 + 10 * PlayerPrefs.GetInt("Goal_3_Number")) + " Gems";
 		}
 		else if (Goal3 == 5)
 		{
-			this.Goal3Label.text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Clear ", 10 + 10 * PlayerPrefs.GetInt("Goal_3_Number")), " Formations"));
+			this.Goal3Label.text = "Clear " + (10 + 10 * PlayerPrefs.GetInt("Goal_3_Number")) + " Formations";
 		}
 		else if (Goal3 == 6)
 		{
-			this.Goal3Label.text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Collect ", 10 + 10 * PlayerPrefs.GetInt("Goal_3_Number")), " Diamonds"));
+			this.Goal3Label.text = "Collect " + (10 + 10 * PlayerPrefs.GetInt("Goal_3_Number")) + " Diamonds";
 		}
 		else if (Goal3 == 7)
 		{
-			this.Goal3Label.text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Eat ", 10 + 10 * PlayerPrefs.GetInt("Goal_3_Number")), " Food"));
+			this.Goal3Label.text = "Eat " + (10 + 10 * PlayerPrefs.GetInt("Goal_3_Number")) + " Food";
 		}
 		else if (Goal3 == 8)
 		{
-			this.Goal3Label.text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Collect ", 10 + 10 * PlayerPrefs.GetInt("Goal_3_Number")), " Pucks"));
+			this.Goal3Label.text = "Collect " + (10 + 10 * PlayerPrefs.GetInt("Goal_3_Number")) + " Pucks";
 		}
 		else if (Goal3 == 9)
 		{
-			this.Goal3Label.text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Collect ", 10 + 10 * PlayerPrefs.GetInt("Goal_3_Number")), " Costumes"));
+			this.Goal3Label.text = "Collect " + (10 + 10 * PlayerPrefs.GetInt("Goal_3_Number")) + " Costumes";
 		}
 		else if (Goal3 == 10)
 		{
-			this.Goal3Label.text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Spell DOMO ", 1 + PlayerPrefs.GetInt("Goal_3_Number")), " Times"));
+			this.Goal3Label.text = "Spell DOMO " + (1 + PlayerPrefs.GetInt("Goal_3_Number")) + " Times";
 		}
 		return;
 	}

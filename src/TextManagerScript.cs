@@ -92,7 +92,7 @@ public class TextManagerScript : MonoBehaviour
 		{
 			TextData = (TextDataScript)GameObject.Find("TextData").GetComponent(typeof(TextDataScript));
 		}
-		Level.text = RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetInt("Level"));
+		Level.text = string.Empty + PlayerPrefs.GetInt("Level");
 		DistanceJumped.text = "0";
 		GemsCollected.text = "0";
 		DiamondsCollected.text = "0";
@@ -222,7 +222,7 @@ public class TextManagerScript : MonoBehaviour
 							{
 								DistanceJumpedNumber = DomoScript.MaxHeight;
 							}
-							DistanceJumped.text = RuntimeServices.op_Addition(string.Empty, Mathf.RoundToInt(DistanceJumpedNumber));
+							DistanceJumped.text = string.Empty + Mathf.RoundToInt(DistanceJumpedNumber);
 							if (TSGame.GetInstance().level_name == "Level_01")
 							{
 								if (DomoScript.MaxHeight > PlayerPrefs.GetInt("LV1_MaxHeight"))
@@ -271,7 +271,7 @@ public class TextManagerScript : MonoBehaviour
 								{
 									GemsCollectedNumber = DomoScript.GemsCollected;
 								}
-								GemsCollected.text = RuntimeServices.op_Addition(string.Empty, Mathf.RoundToInt(GemsCollectedNumber));
+								GemsCollected.text = string.Empty + Mathf.RoundToInt(GemsCollectedNumber);
 							}
 							else
 							{
@@ -282,7 +282,7 @@ public class TextManagerScript : MonoBehaviour
 									{
 										DiamondsCollectedNumber = DomoScript.DiamondsCollected;
 									}
-									DiamondsCollected.text = RuntimeServices.op_Addition(string.Empty, Mathf.RoundToInt(DiamondsCollectedNumber));
+									DiamondsCollected.text = string.Empty + Mathf.RoundToInt(DiamondsCollectedNumber);
 								}
 								else
 								{
@@ -293,7 +293,7 @@ public class TextManagerScript : MonoBehaviour
 										{
 											FoodCollectedNumber = FoodManagerScript.GetFoodEaten();
 										}
-										FoodCollected.text = RuntimeServices.op_Addition(string.Empty, Mathf.RoundToInt(FoodCollectedNumber));
+										FoodCollected.text = string.Empty + Mathf.RoundToInt(FoodCollectedNumber);
 									}
 									else
 									{
@@ -327,13 +327,13 @@ public class TextManagerScript : MonoBehaviour
 	{
 		EXP.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, EXPNumber), " / "), PlayerPrefs.GetInt("EXPGoal"));
 		DistanceJumpedNumber = DomoScript.MaxHeight;
-		DistanceJumped.text = RuntimeServices.op_Addition(string.Empty, DistanceJumpedNumber);
+		DistanceJumped.text = string.Empty + DistanceJumpedNumber;
 		GemsCollectedNumber = DomoScript.GemsCollected;
-		GemsCollected.text = RuntimeServices.op_Addition(string.Empty, GemsCollectedNumber);
+		GemsCollected.text = string.Empty + GemsCollectedNumber;
 		DiamondsCollectedNumber = DomoScript.DiamondsCollected;
-		DiamondsCollected.text = RuntimeServices.op_Addition(string.Empty, DiamondsCollectedNumber);
+		DiamondsCollected.text = string.Empty + DiamondsCollectedNumber;
 		FoodCollectedNumber = FoodManagerScript.GetFoodEaten();
-		FoodCollected.text = RuntimeServices.op_Addition(string.Empty, FoodCollectedNumber);
+		FoodCollected.text = string.Empty + FoodCollectedNumber;
 		PlayerPrefs.SetInt("Gems", PlayerPrefs.GetInt("Gems") + DomoScript.GemsCollected);
 		PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") + DomoScript.DiamondsCollected);
 		((ResultsFoodSpawnerScript)GameObject.Find("FoodSpawner").GetComponent(typeof(ResultsFoodSpawnerScript))).Proceed = true;
@@ -363,11 +363,11 @@ public class TextManagerScript : MonoBehaviour
 			PlayerPrefs.SetInt("EXPGoal", PlayerPrefs.GetInt("EXPGoal") + 100);
 		}
 		PlayerPrefs.SetInt("CurrentEXP", 0);
-		LevelUpLabel.text = RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetInt("Level"));
+		LevelUpLabel.text = string.Empty + PlayerPrefs.GetInt("Level");
 		// Uses the goal that was just reached, since EXPGoal is reloaded only afterwards.
 		DomoScript.EXP -= (int)EXPGoal;
 		EXPNumber = 0;
-		Level.text = RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetInt("Level"));
+		Level.text = string.Empty + PlayerPrefs.GetInt("Level");
 		EXPGoal = PlayerPrefs.GetInt("EXPGoal");
 		LevelUpWindow.gameObject.SetActive(true);
 		LevelUpRewards.ShowRewards();

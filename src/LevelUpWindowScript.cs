@@ -642,16 +642,9 @@ public class LevelUpWindowScript : MonoBehaviour
     /// </summary>
     public virtual void SetLayerRecursively(GameObject go)
     {
-        Transform C = null;
-        // Goes through the UnityScript runtime helper rather than a typed foreach. Update writes
-        // the cast item back to the enumerator after each step.
-        System.Collections.IEnumerator D = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(go.transform);
-        while (D.MoveNext()) {
-            object Item = D.Current;
-            C = ((Transform)Item);
-            C.gameObject.layer = 8;
-            this.SetLayerRecursively(C.gameObject);
-            UnityScript.Lang.UnityRuntimeServices.Update(D, C);
+        foreach (Transform child in go.transform) {
+            child.gameObject.layer = 8;
+            this.SetLayerRecursively(child.gameObject);
         }
     }
 

@@ -21,23 +21,17 @@ public class DraggerScript : UnityEngine.MonoBehaviour
 
 	public virtual void Update()
 	{
-		float num;
 		UnityEngine.Vector3 vector;
-		float num2;
 		UnityEngine.Vector3 vector2;
-		float num3;
 		UnityEngine.Vector3 vector3;
-		int num4;
 		UnityEngine.Vector3 vector4;
-		float num5;
 		UnityEngine.Vector3 vector5;
 		if (!this.PuckScript.Dropped)
 		{
 			// The step is a tenth of Momentum per frame and is not scaled by deltaTime, so the
 			// speed follows the frame rate. At the 1.5 cap that is 0.15 units per frame.
-			num = this.transform.position.x + this.Momentum * 0.1f;
 			vector = this.transform.position;
-			vector.x = num;
+			vector.x = this.transform.position.x + this.Momentum * 0.1f;
 			this.transform.position = vector;
 			// Tilt and each arrow key add 2 per second and stack with each other. The drag below
 			// takes 1 per second, so one held input nets +1 per second.
@@ -70,25 +64,22 @@ public class DraggerScript : UnityEngine.MonoBehaviour
 		// input reverses.
 		if (this.transform.position.x > 0.6f)
 		{
-			num2 = 0.6f;
 			vector2 = this.transform.position;
-			vector2.x = num2;
+			vector2.x = 0.6f;
 			this.transform.position = vector2;
 			this.Momentum = 0;
 		}
 		if (this.transform.position.x < -0.6f)
 		{
-			num3 = -0.6f;
 			vector3 = this.transform.position;
-			vector3.x = num3;
+			vector3.x = -0.6f;
 			this.transform.position = vector3;
 			this.Momentum = 0;
 		}
 		if (this.transform.localPosition.z != 0)
 		{
-			num4 = 0;
 			vector4 = this.transform.localPosition;
-			vector4.z = num4;
+			vector4.z = 0;
 			this.transform.localPosition = vector4;
 		}
 		// The ±1.5 cap applies after the edge check and also after the drop.
@@ -102,9 +93,8 @@ public class DraggerScript : UnityEngine.MonoBehaviour
 		}
 		if (!this.PuckScript.Dropped)
 		{
-			num5 = this.transform.position.x;
 			vector5 = this.Puck.transform.position;
-			vector5.x = num5;
+			vector5.x = this.transform.position.x;
 			this.Puck.transform.position = vector5;
 		}
 		if (this.Countdown > 0)

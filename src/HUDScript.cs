@@ -26,36 +26,29 @@ public class HUDScript : UnityEngine.MonoBehaviour
 	public virtual void Update()
 	{
 		bool flag = true;
-		int num;
 		UnityEngine.Vector3 vector;
-		int num2;
 		UnityEngine.Vector3 vector2;
-		float num3;
 		UnityEngine.Vector3 vector3;
-		float num4;
 		UnityEngine.Vector3 vector4;
 		if (this.Leave == flag)
 		{
 			// The jump is instant; Direction -1 gives x -325.
-			num = 325 * this.Direction;
 			vector = this.transform.localPosition;
-			vector.x = num;
+			vector.x = 325 * this.Direction;
 			this.transform.localPosition = vector;
 		}
 		else
 		{
 			// Whenever Leave is off, x is forced to 0 every frame, overriding any other x set
 			// while this is enabled.
-			num2 = 0;
 			vector2 = this.transform.localPosition;
-			vector2.x = num2;
+			vector2.x = 0;
 			this.transform.localPosition = vector2;
 		}
 		if (this.Enter == flag)
 		{
-			num3 = UnityEngine.Mathf.Lerp(this.transform.localPosition.y, (float)0, UnityEngine.Time.deltaTime * 5);
 			vector3 = this.transform.localPosition;
-			vector3.y = num3;
+			vector3.y = UnityEngine.Mathf.Lerp(this.transform.localPosition.y, 0, UnityEngine.Time.deltaTime * 5);
 			this.transform.localPosition = vector3;
 			// Lerp approaches 0 asymptotically, so arrival is counted once y is within 1.
 			if (this.transform.localPosition.y < 1f)
@@ -69,9 +62,8 @@ public class HUDScript : UnityEngine.MonoBehaviour
 		}
 		else
 		{
-			num4 = UnityEngine.Mathf.Lerp(this.transform.localPosition.y, (float)this.StartPosition, UnityEngine.Time.deltaTime * 5);
 			vector4 = this.transform.localPosition;
-			vector4.y = num4;
+			vector4.y = UnityEngine.Mathf.Lerp(this.transform.localPosition.y, this.StartPosition, UnityEngine.Time.deltaTime * 5);
 			this.transform.localPosition = vector4;
 			// Arrival is likewise counted once y is within 1 of the start.
 			if (UnityEngine.Mathf.Abs(this.transform.localPosition.y - this.StartPosition) < 1f)

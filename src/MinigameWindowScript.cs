@@ -28,11 +28,8 @@ public class MinigameWindowScript : UnityEngine.MonoBehaviour
 	public virtual void Update()
 	{
 		bool flag = true;
-		float num;
 		UnityEngine.Vector3 vector;
-		int num2;
 		UnityEngine.Vector3 vector2;
-		float num3;
 		UnityEngine.Vector3 vector3;
 		if (this.Enter == flag)
 		{
@@ -40,16 +37,14 @@ public class MinigameWindowScript : UnityEngine.MonoBehaviour
 			// Lerp only closes part of the gap each frame, so it never lands exactly on 0. The
 			// window snaps once it passes -1, which assumes it comes in from the left. From any x
 			// above -1 it snaps on the first frame.
-			num = UnityEngine.Mathf.Lerp(this.transform.localPosition.x, (float)0, UnityEngine.Time.deltaTime * 10);
 			vector = this.transform.localPosition;
-			vector.x = num;
+			vector.x = UnityEngine.Mathf.Lerp(this.transform.localPosition.x, 0, UnityEngine.Time.deltaTime * 10);
 			this.transform.localPosition = vector;
 			if (this.transform.localPosition.x > -1)
 			{
 				this.MinigameContinueButton.MyCollider.enabled = true;
-				num2 = 0;
 				vector2 = this.transform.localPosition;
-				vector2.x = num2;
+				vector2.x = 0;
 				this.transform.localPosition = vector2;
 				this.Enter = false;
 			}
@@ -57,9 +52,8 @@ public class MinigameWindowScript : UnityEngine.MonoBehaviour
 		if (this.Leave == flag)
 		{
 			this.DarknessScript.Activate = false;
-			num3 = UnityEngine.Mathf.Lerp(this.transform.localPosition.x, (float)700, UnityEngine.Time.deltaTime * 10);
 			vector3 = this.transform.localPosition;
-			vector3.x = num3;
+			vector3.x = UnityEngine.Mathf.Lerp(this.transform.localPosition.x, 700, UnityEngine.Time.deltaTime * 10);
 			this.transform.localPosition = vector3;
 			// The same asymptote applies, so the 699 threshold ends the slide and destroys the
 			// window once.

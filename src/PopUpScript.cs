@@ -42,9 +42,8 @@ public class PopUpScript : UnityEngine.MonoBehaviour
 		// force x back to 0 every frame.
 		this.TheResultsTextGroup = UnityEngine.GameObject.Find("ResultsTextGroup");
 		((HUDScript)this.TheResultsTextGroup.GetComponent(typeof(HUDScript))).enabled = false;
-		int num = -1000;
 		UnityEngine.Vector3 vector = this.TheResultsTextGroup.transform.position;
-		vector.x = num;
+		vector.x = -1000;
 		this.TheResultsTextGroup.transform.position = vector;
 		this.StartPosition = this.transform.position.y;
 		this.TheCameraTargetScript = ((CameraTargetScript)this.CameraTarget.GetComponent(typeof(CameraTargetScript)));
@@ -54,29 +53,21 @@ public class PopUpScript : UnityEngine.MonoBehaviour
 	public virtual void Update()
 	{
 		bool flag = true;
-		float num;
 		UnityEngine.Vector3 vector;
-		float num2;
 		UnityEngine.Vector3 vector2;
-		float num3;
 		UnityEngine.Vector3 vector3;
-		float num4;
 		UnityEngine.Vector3 vector4;
-		float num5;
 		UnityEngine.Vector3 vector5;
-		int num6;
 		UnityEngine.Vector3 vector6;
 		if (this.PopUp == flag)
 		{
 			// The Lerp heads for 1.85 but never reaches it, so the 1.8 threshold is what triggers
 			// minigame mode.
-			num = UnityEngine.Mathf.Lerp(this.transform.position.y, 1.85f, UnityEngine.Time.deltaTime * this.Speed);
 			vector = this.transform.position;
-			vector.y = num;
+			vector.y = UnityEngine.Mathf.Lerp(this.transform.position.y, 1.85f, UnityEngine.Time.deltaTime * this.Speed);
 			this.transform.position = vector;
-			num2 = -0.9f;
 			vector2 = this.transform.position;
-			vector2.z = num2;
+			vector2.z = -0.9f;
 			this.transform.position = vector2;
 			if (this.transform.position.y > 1.8f)
 			{
@@ -91,34 +82,30 @@ public class PopUpScript : UnityEngine.MonoBehaviour
 				// Tilt is kept in this field rather than read back, because eulerAngles reports
 				// 0..360 and -15 reads back as 345.
 				this.CameraRotation = UnityEngine.Mathf.Lerp(this.CameraRotation, (float)(-15), UnityEngine.Time.deltaTime * 5);
-				num3 = this.CameraRotation;
 				vector3 = this.TheMainCameraScript.transform.eulerAngles;
-				vector3.x = num3;
+				vector3.x = this.CameraRotation;
 				this.TheMainCameraScript.transform.eulerAngles = vector3;
 			}
 		}
 		else
 		{
 			// Sinks at 5 units per second; from 1.85 it reaches -0.315 in about 0.43 s.
-			num4 = this.transform.position.y - UnityEngine.Time.deltaTime * 5;
 			vector4 = this.transform.position;
-			vector4.y = num4;
+			vector4.y = this.transform.position.y - UnityEngine.Time.deltaTime * 5;
 			this.transform.position = vector4;
 			this.TheCameraTargetScript.Minigame = false;
 			this.TheMainCameraScript.Minigame = false;
 			// Lerp clamps t at 1, so below 100 fps this zeroes the tilt in one frame.
 			this.CameraRotation = UnityEngine.Mathf.Lerp(this.CameraRotation, (float)0, UnityEngine.Time.deltaTime * 100);
-			num5 = this.CameraRotation;
 			vector5 = this.TheMainCameraScript.transform.eulerAngles;
-			vector5.x = num5;
+			vector5.x = this.CameraRotation;
 			this.TheMainCameraScript.transform.eulerAngles = vector5;
 			if (this.transform.position.y < -0.315f)
 			{
 				// The tilt is forced to exactly 0 before the board goes, because the Lerp may not
 				// have finished.
-				num6 = 0;
 				vector6 = this.TheMainCameraScript.transform.eulerAngles;
-				vector6.x = num6;
+				vector6.x = 0;
 				this.TheMainCameraScript.transform.eulerAngles = vector6;
 				ObjectRecycler.GODestroy(this.gameObject);
 			}

@@ -214,17 +214,16 @@ public class BounceScript : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
         if (!Done)
         {
             // In any debug mode the stored puck count is refilled to 100 every frame until 100
             // drops are counted. This way Reset keeps re-dropping and never reaches the totals
             // screen early.
-            if ((DEBUGLEFT == flag || DEBUGRIGHT == flag || DEBUGRANDOM == flag) && DropCount < 100)
+            if ((DEBUGLEFT || DEBUGRIGHT || DEBUGRANDOM) && DropCount < 100)
             {
                 PlayerPrefs.SetInt("Pucks", 100);
             }
-            if (rigidbody.useGravity == flag)
+            if (rigidbody.useGravity)
             {
                 Timer = Timer + Time.deltaTime;
                 // A puck that has been falling for over a second with exactly zero velocity is
@@ -489,7 +488,6 @@ public class BounceScript : MonoBehaviour
     /// </summary>
     public virtual void OnCollisionEnter(Collision collision)
     {
-        bool flag = true;
         // A horizontal speed near zero would let the puck balance on a peg. It is replaced with
         // the vertical speed, or with 1 if that is also zero, so the puck always moves sideways.
         if (rigidbody.velocity.x > -0.0001f && rigidbody.velocity.x < 0.0001f)
@@ -626,7 +624,7 @@ public class BounceScript : MonoBehaviour
             }
             // Debug drops skip the reveal timing. Reset runs at once and the drop is counted
             // toward the 100-drop limit.
-            if (DEBUGLEFT == flag || DEBUGRIGHT == flag || DEBUGRANDOM == flag)
+            if (DEBUGLEFT || DEBUGRIGHT || DEBUGRANDOM)
             {
                 Reset();
                 DropCount++;
@@ -669,24 +667,23 @@ public class BounceScript : MonoBehaviour
     /// </summary>
     public virtual void Reset()
     {
-        bool flag = true;
         if (PlayerPrefs.GetInt("Pucks") > 0)
         {
             // Debug modes leave gravity on, so the puck drops again on its own. Only normal play
             // freezes the puck in Y and Z and waits for the dragger.
-            if (DEBUGLEFT == flag)
+            if (DEBUGLEFT)
             {
                 Vector3 v = transform.position;
                 v.x = -0.6f;
                 transform.position = v;
             }
-            else if (DEBUGRIGHT == flag)
+            else if (DEBUGRIGHT)
             {
                 Vector3 v2 = transform.position;
                 v2.x = 0.6f;
                 transform.position = v2;
             }
-            else if (DEBUGRANDOM == flag)
+            else if (DEBUGRANDOM)
             {
                 // The integer range -60 to 60, scaled by 0.01, gives drop points from -0.6 to 0.6
                 // in steps of 0.01.

@@ -28,12 +28,11 @@ public class DarknessScript : UnityEngine.MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		float num = this.Timer / 2;
 		UnityEngine.Color color = this.Sprite.color;
 		color.a = num;
 		this.Sprite.color = color;
-		if (this.Activate == flag)
+		if (this.Activate)
 		{
 			// Domo's layer switches between 0 and 4 together with the overlay collider.
 			this.Domo.layer = 0;

@@ -165,16 +165,15 @@ public class GoalWindowScript : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool T = true;
 		// The Goal1Notified check makes each goal's banner show only once, until the flag is
 		// cleared.
-		if (this.Goal1Complete == T && !this.Goal1Notified && !this.Goal2Notifying && !this.Goal3Notifying) 
+		if (this.Goal1Complete && !this.Goal1Notified && !this.Goal2Notifying && !this.Goal3Notifying)
 		{
 			this.Goal1Notifying = true;
 			this.Goal1Label.enabled = true;
 			this.Goal2Label.enabled = false;
 			this.Goal3Label.enabled = false;
-			if (this.DropDown == T) 
+			if (this.DropDown)
 			{
 				Vector3 position = transform.localPosition;
 				// The lerp eases the banner toward local y 420 and never lands exactly on it, so
@@ -208,13 +207,13 @@ public class GoalWindowScript : MonoBehaviour
 			// After about one second on screen, the banner starts moving back up.
 			if (this.Timer > 1) this.DropDown = false;
 		}
-		if (this.Goal2Complete == T && !this.Goal2Notified && !this.Goal1Notifying && !this.Goal3Notifying) 
+		if (this.Goal2Complete && !this.Goal2Notified && !this.Goal1Notifying && !this.Goal3Notifying)
 		{
 			this.Goal2Notifying = true;
 			this.Goal1Label.enabled = false;
 			this.Goal2Label.enabled = true;
 			this.Goal3Label.enabled = false;
-			if (this.DropDown == T) 
+			if (this.DropDown)
 			{
 				Vector3 position = transform.localPosition;
 				float value = Mathf.Lerp(transform.localPosition.y, 420, Time.deltaTime * 10);
@@ -239,13 +238,13 @@ public class GoalWindowScript : MonoBehaviour
 			if (transform.localPosition.y < 421) this.Timer += Time.deltaTime;
 			if (this.Timer > 1) this.DropDown = false;
 		}
-		if (this.Goal3Complete == T && !this.Goal3Notified && !this.Goal1Notifying && !this.Goal2Notifying) 
+		if (this.Goal3Complete && !this.Goal3Notified && !this.Goal1Notifying && !this.Goal2Notifying)
 		{
 			this.Goal3Notifying = true;
 			this.Goal1Label.enabled = false;
 			this.Goal2Label.enabled = false;
 			this.Goal3Label.enabled = true;
-			if (this.DropDown == T) 
+			if (this.DropDown)
 			{
 				Vector3 position = transform.localPosition;
 				float value = Mathf.Lerp(transform.localPosition.y, 420, Time.deltaTime * 10);

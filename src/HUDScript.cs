@@ -25,12 +25,11 @@ public class HUDScript : UnityEngine.MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		UnityEngine.Vector3 vector;
 		UnityEngine.Vector3 vector2;
 		UnityEngine.Vector3 vector3;
 		UnityEngine.Vector3 vector4;
-		if (this.Leave == flag)
+		if (this.Leave)
 		{
 			// The jump is instant; Direction -1 gives x -325.
 			vector = this.transform.localPosition;
@@ -45,7 +44,7 @@ public class HUDScript : UnityEngine.MonoBehaviour
 			vector2.x = 0;
 			this.transform.localPosition = vector2;
 		}
-		if (this.Enter == flag)
+		if (this.Enter)
 		{
 			vector3 = this.transform.localPosition;
 			vector3.y = UnityEngine.Mathf.Lerp(this.transform.localPosition.y, 0, UnityEngine.Time.deltaTime * 5);

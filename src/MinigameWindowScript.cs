@@ -27,11 +27,10 @@ public class MinigameWindowScript : UnityEngine.MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		UnityEngine.Vector3 vector;
 		UnityEngine.Vector3 vector2;
 		UnityEngine.Vector3 vector3;
-		if (this.Enter == flag)
+		if (this.Enter)
 		{
 			this.DarknessScript.Activate = true;
 			// Lerp only closes part of the gap each frame, so it never lands exactly on 0. The
@@ -49,7 +48,7 @@ public class MinigameWindowScript : UnityEngine.MonoBehaviour
 				this.Enter = false;
 			}
 		}
-		if (this.Leave == flag)
+		if (this.Leave)
 		{
 			this.DarknessScript.Activate = false;
 			vector3 = this.transform.localPosition;

@@ -52,14 +52,13 @@ public class PopUpScript : UnityEngine.MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		UnityEngine.Vector3 vector;
 		UnityEngine.Vector3 vector2;
 		UnityEngine.Vector3 vector3;
 		UnityEngine.Vector3 vector4;
 		UnityEngine.Vector3 vector5;
 		UnityEngine.Vector3 vector6;
-		if (this.PopUp == flag)
+		if (this.PopUp)
 		{
 			// The Lerp heads for 1.85 but never reaches it, so the 1.8 threshold is what triggers
 			// minigame mode.

@@ -117,10 +117,9 @@ public class ResultsFoodSpawnerScript : MonoBehaviour
 	
 	public virtual void Update (  )
 	{
-		bool flag2 = true ;
 		// Spitting waits for Proceed to be set and for the darkness to stop being active. It stops
 		// once Percent reaches 1.
-		if ( Proceed == flag2 && TheDarknessScript.Activate == false && (Percent < 1) )
+		if ( Proceed && TheDarknessScript.Activate == false && (Percent < 1) )
 		{
 			// The animation timer only advances while items are left, so FoodTimer never starts
 			// when nothing was eaten.

@@ -101,7 +101,6 @@ public class ScaleScript : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		if (!Debugging)
 		{
 			DomoPlatform.transform.position = PivotPoint.transform.position;
@@ -113,7 +112,7 @@ public class ScaleScript : MonoBehaviour
 			LeftFlap.transform.localScale = vector;
 			// Nothing below moves until the food spawner allows it and the darkness overlay is
 			// inactive.
-			if (FoodSpawner.Proceed == flag && TheDarknessScript.Activate == false)
+			if (FoodSpawner.Proceed && TheDarknessScript.Activate == false)
 			{
 				if (FoodSpawner.FoodSpat > 0)
 				{

@@ -159,13 +159,12 @@ public class TextManagerScript : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// Waits two frames before anything counts, giving other objects time to set their values.
 		if (Counter > 1)
 		{
 			if (transform.localPosition.y < 1)
 			{
-				if (UpdateEXP == flag)
+				if (UpdateEXP)
 				{
 					if (EXPNumber < DomoScript.EXP)
 					{
@@ -210,7 +209,7 @@ public class TextManagerScript : MonoBehaviour
 				}
 				else
 				{
-					if (UpdateText == flag)
+					if (UpdateText)
 					{
 						if (DistanceJumpedNumber < DomoScript.MaxHeight)
 						{
@@ -309,7 +308,7 @@ public class TextManagerScript : MonoBehaviour
 						}
 						// A click skips the rest of the count and banks everything at once, unless
 						// the count finished and banked in this same frame.
-						if (UpdateText == flag && Input.GetMouseButtonDown(0))
+						if (UpdateText && Input.GetMouseButtonDown(0))
 						{
 							UpdateLabels();
 						}

@@ -14,7 +14,7 @@ public class PegScript : UnityEngine.MonoBehaviour
 		if (collision.gameObject.name == "MinigamePuck")
 		{
 			ObjectRecycler.GOInstantiate(this.Sparkle, this.transform.position, UnityEngine.Quaternion.identity);
-			this.renderer.material.color = new UnityEngine.Color((float)1, (float)1, (float)1, 0.9f);
+			this.renderer.material.color = new UnityEngine.Color(1, 1, 1, 0.9f);
 			this.GemCounterScript.Gems = this.GemCounterScript.Gems + 1;
 		}
 	}

@@ -80,7 +80,7 @@ public class PopUpScript : UnityEngine.MonoBehaviour
 				}
 				// Tilt is kept in this field rather than read back, because eulerAngles reports
 				// 0..360 and -15 reads back as 345.
-				this.CameraRotation = UnityEngine.Mathf.Lerp(this.CameraRotation, (float)(-15), UnityEngine.Time.deltaTime * 5);
+				this.CameraRotation = UnityEngine.Mathf.Lerp(this.CameraRotation, -15, UnityEngine.Time.deltaTime * 5);
 				vector3 = this.TheMainCameraScript.transform.eulerAngles;
 				vector3.x = this.CameraRotation;
 				this.TheMainCameraScript.transform.eulerAngles = vector3;
@@ -95,7 +95,7 @@ public class PopUpScript : UnityEngine.MonoBehaviour
 			this.TheCameraTargetScript.Minigame = false;
 			this.TheMainCameraScript.Minigame = false;
 			// Lerp clamps t at 1, so below 100 fps this zeroes the tilt in one frame.
-			this.CameraRotation = UnityEngine.Mathf.Lerp(this.CameraRotation, (float)0, UnityEngine.Time.deltaTime * 100);
+			this.CameraRotation = UnityEngine.Mathf.Lerp(this.CameraRotation, 0, UnityEngine.Time.deltaTime * 100);
 			vector5 = this.TheMainCameraScript.transform.eulerAngles;
 			vector5.x = this.CameraRotation;
 			this.TheMainCameraScript.transform.eulerAngles = vector5;

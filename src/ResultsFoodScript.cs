@@ -14,8 +14,8 @@ public class ResultsFoodScript : UnityEngine.MonoBehaviour
 	public virtual void Start()
 	{
 		// A random spin plus a fixed push, applied once, throws the food toward the funnel.
-		this.transform.eulerAngles = new UnityEngine.Vector3((float)UnityEngine.Random.Range(0, 360), (float)UnityEngine.Random.Range(0, 360), (float)UnityEngine.Random.Range(0, 360));
-		this.rigidbody.AddForce((float)140, (float)375, (float)(-20));
+		this.transform.eulerAngles = new UnityEngine.Vector3(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(0, 360));
+		this.rigidbody.AddForce(140, 375, -20);
 	}
 
 	public virtual void Update()

@@ -92,7 +92,7 @@ public class TextManagerScript : MonoBehaviour
 		{
 			TextData = (TextDataScript)GameObject.Find("TextData").GetComponent(typeof(TextDataScript));
 		}
-		Level.text = RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetInt("Level"));
+		Level.text = string.Empty + PlayerPrefs.GetInt("Level");
 		DistanceJumped.text = "0";
 		GemsCollected.text = "0";
 		DiamondsCollected.text = "0";
@@ -159,13 +159,12 @@ public class TextManagerScript : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// Waits two frames before anything counts, giving other objects time to set their values.
 		if (Counter > 1)
 		{
 			if (transform.localPosition.y < 1)
 			{
-				if (UpdateEXP == flag)
+				if (UpdateEXP)
 				{
 					if (EXPNumber < DomoScript.EXP)
 					{
@@ -210,7 +209,7 @@ public class TextManagerScript : MonoBehaviour
 				}
 				else
 				{
-					if (UpdateText == flag)
+					if (UpdateText)
 					{
 						if (DistanceJumpedNumber < DomoScript.MaxHeight)
 						{
@@ -222,7 +221,7 @@ public class TextManagerScript : MonoBehaviour
 							{
 								DistanceJumpedNumber = DomoScript.MaxHeight;
 							}
-							DistanceJumped.text = RuntimeServices.op_Addition(string.Empty, Mathf.RoundToInt(DistanceJumpedNumber));
+							DistanceJumped.text = string.Empty + Mathf.RoundToInt(DistanceJumpedNumber);
 							if (TSGame.GetInstance().level_name == "Level_01")
 							{
 								if (DomoScript.MaxHeight > PlayerPrefs.GetInt("LV1_MaxHeight"))
@@ -271,7 +270,7 @@ public class TextManagerScript : MonoBehaviour
 								{
 									GemsCollectedNumber = DomoScript.GemsCollected;
 								}
-								GemsCollected.text = RuntimeServices.op_Addition(string.Empty, Mathf.RoundToInt(GemsCollectedNumber));
+								GemsCollected.text = string.Empty + Mathf.RoundToInt(GemsCollectedNumber);
 							}
 							else
 							{
@@ -282,7 +281,7 @@ public class TextManagerScript : MonoBehaviour
 									{
 										DiamondsCollectedNumber = DomoScript.DiamondsCollected;
 									}
-									DiamondsCollected.text = RuntimeServices.op_Addition(string.Empty, Mathf.RoundToInt(DiamondsCollectedNumber));
+									DiamondsCollected.text = string.Empty + Mathf.RoundToInt(DiamondsCollectedNumber);
 								}
 								else
 								{
@@ -293,7 +292,7 @@ public class TextManagerScript : MonoBehaviour
 										{
 											FoodCollectedNumber = FoodManagerScript.GetFoodEaten();
 										}
-										FoodCollected.text = RuntimeServices.op_Addition(string.Empty, Mathf.RoundToInt(FoodCollectedNumber));
+										FoodCollected.text = string.Empty + Mathf.RoundToInt(FoodCollectedNumber);
 									}
 									else
 									{
@@ -309,7 +308,7 @@ public class TextManagerScript : MonoBehaviour
 						}
 						// A click skips the rest of the count and banks everything at once, unless
 						// the count finished and banked in this same frame.
-						if (UpdateText == flag && Input.GetMouseButtonDown(0))
+						if (UpdateText && Input.GetMouseButtonDown(0))
 						{
 							UpdateLabels();
 						}
@@ -327,13 +326,13 @@ public class TextManagerScript : MonoBehaviour
 	{
 		EXP.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, EXPNumber), " / "), PlayerPrefs.GetInt("EXPGoal"));
 		DistanceJumpedNumber = DomoScript.MaxHeight;
-		DistanceJumped.text = RuntimeServices.op_Addition(string.Empty, DistanceJumpedNumber);
+		DistanceJumped.text = string.Empty + DistanceJumpedNumber;
 		GemsCollectedNumber = DomoScript.GemsCollected;
-		GemsCollected.text = RuntimeServices.op_Addition(string.Empty, GemsCollectedNumber);
+		GemsCollected.text = string.Empty + GemsCollectedNumber;
 		DiamondsCollectedNumber = DomoScript.DiamondsCollected;
-		DiamondsCollected.text = RuntimeServices.op_Addition(string.Empty, DiamondsCollectedNumber);
+		DiamondsCollected.text = string.Empty + DiamondsCollectedNumber;
 		FoodCollectedNumber = FoodManagerScript.GetFoodEaten();
-		FoodCollected.text = RuntimeServices.op_Addition(string.Empty, FoodCollectedNumber);
+		FoodCollected.text = string.Empty + FoodCollectedNumber;
 		PlayerPrefs.SetInt("Gems", PlayerPrefs.GetInt("Gems") + DomoScript.GemsCollected);
 		PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") + DomoScript.DiamondsCollected);
 		((ResultsFoodSpawnerScript)GameObject.Find("FoodSpawner").GetComponent(typeof(ResultsFoodSpawnerScript))).Proceed = true;
@@ -363,11 +362,11 @@ public class TextManagerScript : MonoBehaviour
 			PlayerPrefs.SetInt("EXPGoal", PlayerPrefs.GetInt("EXPGoal") + 100);
 		}
 		PlayerPrefs.SetInt("CurrentEXP", 0);
-		LevelUpLabel.text = RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetInt("Level"));
+		LevelUpLabel.text = string.Empty + PlayerPrefs.GetInt("Level");
 		// Uses the goal that was just reached, since EXPGoal is reloaded only afterwards.
 		DomoScript.EXP -= (int)EXPGoal;
 		EXPNumber = 0;
-		Level.text = RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetInt("Level"));
+		Level.text = string.Empty + PlayerPrefs.GetInt("Level");
 		EXPGoal = PlayerPrefs.GetInt("EXPGoal");
 		LevelUpWindow.gameObject.SetActive(true);
 		LevelUpRewards.ShowRewards();

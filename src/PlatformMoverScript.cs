@@ -16,7 +16,7 @@ public class PlatformMoverScript : UnityEngine.MonoBehaviour
 	/// SmoothDamp velocity, carried between frames; one value for every target, so a new selection
 	/// starts with the old speed.
 	/// </summary>
-	private float Speed = 1f;
+	private float Velocity = 1f;
 
 	public float SmoothTime = 0.5f;
 
@@ -59,17 +59,17 @@ public class PlatformMoverScript : UnityEngine.MonoBehaviour
 			{
 				// With SmoothTime 0.5 the platform covers most of the gap within about a second
 				// and only approaches the target, never snapping to it.
-				float x = UnityEngine.Mathf.SmoothDamp(transform.position.x, 0f, ref Speed, SmoothTime);
+				float x = UnityEngine.Mathf.SmoothDamp(transform.position.x, 0f, ref Velocity, SmoothTime);
 				UnityEngine.Vector3 position = transform.position;
 				position.x = x;
 				transform.position = position;
-				// Return after the single matching move so only one SmoothDamp updates Speed per
+				// Return after the single matching move so only one SmoothDamp updates Velocity per
 				// frame.
 				return;
 			}
 			if (TheLevelSelectScript.LevelSelected == 2)
 			{
-				float x = UnityEngine.Mathf.SmoothDamp(transform.position.x, -10f, ref Speed, SmoothTime);
+				float x = UnityEngine.Mathf.SmoothDamp(transform.position.x, -10f, ref Velocity, SmoothTime);
 				UnityEngine.Vector3 position = transform.position;
 				position.x = x;
 				transform.position = position;
@@ -77,7 +77,7 @@ public class PlatformMoverScript : UnityEngine.MonoBehaviour
 			}
 			if (TheLevelSelectScript.LevelSelected == 3)
 			{
-				float x = UnityEngine.Mathf.SmoothDamp(transform.position.x, 10f, ref Speed, SmoothTime);
+				float x = UnityEngine.Mathf.SmoothDamp(transform.position.x, 10f, ref Velocity, SmoothTime);
 				UnityEngine.Vector3 position = transform.position;
 				position.x = x;
 				transform.position = position;
@@ -106,7 +106,7 @@ public class PlatformMoverScript : UnityEngine.MonoBehaviour
 			}
 			if (TheLevelSelectScript.LevelSelected == 1)
 			{
-				float x = UnityEngine.Mathf.SmoothDamp(transform.position.x, 10f, ref Speed, SmoothTime);
+				float x = UnityEngine.Mathf.SmoothDamp(transform.position.x, 10f, ref Velocity, SmoothTime);
 				UnityEngine.Vector3 position = transform.position;
 				position.x = x;
 				transform.position = position;
@@ -114,7 +114,7 @@ public class PlatformMoverScript : UnityEngine.MonoBehaviour
 			}
 			if (TheLevelSelectScript.LevelSelected == 2)
 			{
-				float x = UnityEngine.Mathf.SmoothDamp(transform.position.x, 0f, ref Speed, SmoothTime);
+				float x = UnityEngine.Mathf.SmoothDamp(transform.position.x, 0f, ref Velocity, SmoothTime);
 				UnityEngine.Vector3 position = transform.position;
 				position.x = x;
 				transform.position = position;
@@ -122,7 +122,7 @@ public class PlatformMoverScript : UnityEngine.MonoBehaviour
 			}
 			if (TheLevelSelectScript.LevelSelected == 3)
 			{
-				float x = UnityEngine.Mathf.SmoothDamp(transform.position.x, -10f, ref Speed, SmoothTime);
+				float x = UnityEngine.Mathf.SmoothDamp(transform.position.x, -10f, ref Velocity, SmoothTime);
 				UnityEngine.Vector3 position = transform.position;
 				position.x = x;
 				transform.position = position;
@@ -151,7 +151,7 @@ public class PlatformMoverScript : UnityEngine.MonoBehaviour
 			}
 			if (TheLevelSelectScript.LevelSelected == 1)
 			{
-				float x = UnityEngine.Mathf.SmoothDamp(transform.position.x, -10f, ref Speed, SmoothTime);
+				float x = UnityEngine.Mathf.SmoothDamp(transform.position.x, -10f, ref Velocity, SmoothTime);
 				UnityEngine.Vector3 position = transform.position;
 				position.x = x;
 				transform.position = position;
@@ -159,7 +159,7 @@ public class PlatformMoverScript : UnityEngine.MonoBehaviour
 			}
 			if (TheLevelSelectScript.LevelSelected == 2)
 			{
-				float x = UnityEngine.Mathf.SmoothDamp(transform.position.x, 10f, ref Speed, SmoothTime);
+				float x = UnityEngine.Mathf.SmoothDamp(transform.position.x, 10f, ref Velocity, SmoothTime);
 				UnityEngine.Vector3 position = transform.position;
 				position.x = x;
 				transform.position = position;
@@ -167,7 +167,7 @@ public class PlatformMoverScript : UnityEngine.MonoBehaviour
 			}
 			if (TheLevelSelectScript.LevelSelected == 3)
 			{
-				float x = UnityEngine.Mathf.SmoothDamp(transform.position.x, 0f, ref Speed, SmoothTime);
+				float x = UnityEngine.Mathf.SmoothDamp(transform.position.x, 0f, ref Velocity, SmoothTime);
 				UnityEngine.Vector3 position = transform.position;
 				position.x = x;
 				transform.position = position;
@@ -198,7 +198,7 @@ public class PlatformMoverScript : UnityEngine.MonoBehaviour
 			// is shown.
 			if (TheLevelSelectScript.LevelSelected == 1)
 			{
-				float x = UnityEngine.Mathf.SmoothDamp(transform.position.x, -10f, ref Speed, SmoothTime);
+				float x = UnityEngine.Mathf.SmoothDamp(transform.position.x, -10f, ref Velocity, SmoothTime);
 				UnityEngine.Vector3 position = transform.position;
 				position.x = x;
 				transform.position = position;
@@ -206,7 +206,7 @@ public class PlatformMoverScript : UnityEngine.MonoBehaviour
 			}
 			if (TheLevelSelectScript.LevelSelected == 3)
 			{
-				float x = UnityEngine.Mathf.SmoothDamp(transform.position.x, 10f, ref Speed, SmoothTime);
+				float x = UnityEngine.Mathf.SmoothDamp(transform.position.x, 10f, ref Velocity, SmoothTime);
 				UnityEngine.Vector3 position = transform.position;
 				position.x = x;
 				transform.position = position;
@@ -214,7 +214,7 @@ public class PlatformMoverScript : UnityEngine.MonoBehaviour
 			}
 			if (TheLevelSelectScript.LevelSelected == 4)
 			{
-				float x = UnityEngine.Mathf.SmoothDamp(transform.position.x, 0f, ref Speed, SmoothTime);
+				float x = UnityEngine.Mathf.SmoothDamp(transform.position.x, 0f, ref Velocity, SmoothTime);
 				UnityEngine.Vector3 position = transform.position;
 				position.x = x;
 				transform.position = position;

@@ -271,28 +271,20 @@ public class ListControllerScript : MonoBehaviour {
 			
 			//Menu1 is active, Menu2 is not
 			{
-				int targetZ = 0;
 				// Vector3 is a struct, so transform.position returns a copy. Its z has to be
 				// changed on a local and the whole vector written back, because assigning
 				// transform.position.z directly does not compile in C#.
 				Vector3 position = Menu1.transform.position;
-				float assignedZ;
-				// The int target converts implicitly to float. assignedZ and assignedPosition only
-				// receive the chained assignment results and are not read afterwards.
-				position.z = assignedZ = targetZ;
-				Vector3 assignedPosition;
-				Menu1.transform.position = assignedPosition = position;
+				position.z = 0;
+				Menu1.transform.position = position;
 			}
-			((Behaviour) Menu1Script).enabled = true;
+			Menu1Script.enabled = true;
 			{
-				int targetZ = 100;
 				Vector3 position = Menu2.transform.position;
-				float assignedZ;
-				position.z = assignedZ = targetZ;
-				Vector3 assignedPosition;
-				Menu2.transform.position = assignedPosition = position;
+				position.z = 100;
+				Menu2.transform.position = position;
 			}
-			((Behaviour) Menu2Script).enabled = false;
+			Menu2Script.enabled = false;
 			
 			// The heading text comes from the localization lookup at the moment of switching, so
 			// it reflects the language active then. A language change afterwards will not update
@@ -308,23 +300,17 @@ public class ListControllerScript : MonoBehaviour {
 			
 			//Menu1 is not, Menu2 is active
 			{
-				int targetZ = 100;
 				Vector3 position = Menu1.transform.position;
-				float assignedZ;
-				position.z = assignedZ = targetZ;
-				Vector3 assignedPosition;
-				Menu1.transform.position = assignedPosition = position;
+				position.z = 100;
+				Menu1.transform.position = position;
 			}
-			((Behaviour) Menu1Script).enabled = false;
+			Menu1Script.enabled = false;
 			{
-				int targetZ = 0;
 				Vector3 position = Menu2.transform.position;
-				float assignedZ;
-				position.z = assignedZ = targetZ;
-				Vector3 assignedPosition;
-				Menu2.transform.position = assignedPosition = position;
+				position.z = 0;
+				Menu2.transform.position = position;
 			}
-			((Behaviour) Menu2Script).enabled = true;
+			Menu2Script.enabled = true;
 			
 			CategoryText.text = LORNETIALocalization.Get("!!DOMO_STORE_FOOD");
 		} else if (Category == 3) {
@@ -337,23 +323,17 @@ public class ListControllerScript : MonoBehaviour {
 			
 			//both are not active
 			{
-				int targetZ = 100;
 				Vector3 position = Menu1.transform.position;
-				float assignedZ;
-				position.z = assignedZ = targetZ;
-				Vector3 assignedPosition;
-				Menu1.transform.position = assignedPosition = position;
+				position.z = 100;
+				Menu1.transform.position = position;
 			}
-			((Behaviour) Menu1Script).enabled = false;
+			Menu1Script.enabled = false;
 			{
-				int targetZ = 100;
 				Vector3 position = Menu2.transform.position;
-				float assignedZ;
-				position.z = assignedZ = targetZ;
-				Vector3 assignedPosition;
-				Menu2.transform.position = assignedPosition = position;
+				position.z = 100;
+				Menu2.transform.position = position;
 			}
-			((Behaviour) Menu2Script).enabled = false;
+			Menu2Script.enabled = false;
 			
 			CategoryText.text = LORNETIALocalization.Get("!!DOMO_STORE_GEM");
 		} else if (Category == 4) {
@@ -366,23 +346,17 @@ public class ListControllerScript : MonoBehaviour {
 			
 			//both are not active
 			{
-				int targetZ = 100;
 				Vector3 position = Menu1.transform.position;
-				float assignedZ;
-				position.z = assignedZ = targetZ;
-				Vector3 assignedPosition;
-				Menu1.transform.position = assignedPosition = position;
+				position.z = 100;
+				Menu1.transform.position = position;
 			}
-			((Behaviour) Menu1Script).enabled = false;
+			Menu1Script.enabled = false;
 			{
-				int targetZ = 100;
 				Vector3 position = Menu2.transform.position;
-				float assignedZ;
-				position.z = assignedZ = targetZ;
-				Vector3 assignedPosition;
-				Menu2.transform.position = assignedPosition = position;
+				position.z = 100;
+				Menu2.transform.position = position;
 			}
-			((Behaviour) Menu2Script).enabled = false;
+			Menu2Script.enabled = false;
 			
 			// Unlike the other branches, this heading is a literal and does not go through the
 			// localization lookup.
@@ -397,23 +371,17 @@ public class ListControllerScript : MonoBehaviour {
 			
 			//both are not active
 			{
-				int targetZ = 100;
 				Vector3 position = Menu1.transform.position;
-				float assignedZ;
-				position.z = assignedZ = targetZ;
-				Vector3 assignedPosition;
-				Menu1.transform.position = assignedPosition = position;
+				position.z = 100;
+				Menu1.transform.position = position;
 			}
-			((Behaviour) Menu1Script).enabled = false;
+			Menu1Script.enabled = false;
 			{
-				int targetZ = 100;
 				Vector3 position = Menu2.transform.position;
-				float assignedZ;
-				position.z = assignedZ = targetZ;
-				Vector3 assignedPosition;
-				Menu2.transform.position = assignedPosition = position;
+				position.z = 100;
+				Menu2.transform.position = position;
 			}
-			((Behaviour) Menu2Script).enabled = false;
+			Menu2Script.enabled = false;
 			
 			// Category 5 hides both lists in the same way as 3, 4 and 6.
 			CategoryText.text = LORNETIALocalization.Get("!!DOMO_STORE_GEMS_DIAMONDS");
@@ -427,23 +395,17 @@ public class ListControllerScript : MonoBehaviour {
 			
 			//both are not active
 			{
-				int targetZ = 100;
 				Vector3 position = Menu1.transform.position;
-				float assignedZ;
-				position.z = assignedZ = targetZ;
-				Vector3 assignedPosition;
-				Menu1.transform.position = assignedPosition = position;
+				position.z = 100;
+				Menu1.transform.position = position;
 			}
-			((Behaviour) Menu1Script).enabled = false;
+			Menu1Script.enabled = false;
 			{
-				int targetZ = 100;
 				Vector3 position = Menu2.transform.position;
-				float assignedZ;
-				position.z = assignedZ = targetZ;
-				Vector3 assignedPosition;
-				Menu2.transform.position = assignedPosition = position;
+				position.z = 100;
+				Menu2.transform.position = position;
 			}
-			((Behaviour) Menu2Script).enabled = false;
+			Menu2Script.enabled = false;
 			
 			// Category 6 hides both lists in the same way as 3, 4 and 5.
 			CategoryText.text = LORNETIALocalization.Get("!!DOMO_STORE_TURN_OFF_ADS");

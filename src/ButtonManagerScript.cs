@@ -20,12 +20,11 @@ public class ButtonManagerScript : MonoBehaviour
 	/// </summary>
 	public virtual void ClosePrevious()
 	{
-		bool flag = true;
 		if (Previous != null)
 		{
 			if (Current == Previous)
 			{
-				if (PreviousOpen == flag)
+				if (PreviousOpen == true)
 				{
 					PreviousOpen = false;
 				}
@@ -39,7 +38,7 @@ public class ButtonManagerScript : MonoBehaviour
 			}
 			else
 			{
-				if (PreviousOpen == flag)
+				if (PreviousOpen == true)
 				{
 					Previous.Play(true);
 				}

@@ -109,12 +109,10 @@ public class ExitButtonScript : MonoBehaviour {
 				MenuDomo.GenerateSkinList();
 				MenuDomo.ChangeSkin();
 			}
-			GameObject domo = null;
-			domo = GameObject.Find("ScaleDomo");
-			SkinChangeScript schanger = null;
+			GameObject domo = GameObject.Find("ScaleDomo");
 			if(domo!=null){
-				schanger = (SkinChangeScript)domo.GetComponent (typeof(SkinChangeScript));
-				schanger.ChangeSkin();
+				SkinChangeScript skinChanger = (SkinChangeScript)domo.GetComponent (typeof(SkinChangeScript));
+				skinChanger.ChangeSkin();
 			}
 			StoreManager.Category = 7;
 			StoreManager.Move = true;

@@ -13,10 +13,9 @@ public class HideForGoals : MonoBehaviour
 		// where it was left.
 		if (MainCamera.transform.position.y < 20)
 		{
-			Vector3 _this = transform.position;
-			float value = MainCamera.transform.position.y - 7.5f;
-			_this.y = value;
-			transform.position = _this;
+			Vector3 position = transform.position;
+			position.y = MainCamera.transform.position.y - 7.5f;
+			transform.position = position;
 		}
 		return;
 	}

@@ -24,7 +24,7 @@ public class LeftArrowScript : MonoBehaviour
 	
 	public virtual void OnMouseDown()
 	{
-		if ((bool) (Ready))
+		if (Ready)
 		{
 			// There is no lower bound here; SwipeScript is left to clamp or wrap the value.
 			TheLevelSelectScript.LevelSelected -= 1;
@@ -39,7 +39,7 @@ public class LeftArrowScript : MonoBehaviour
 	{
 		// Unlocks and restores full colour once 0.5 s have passed since LastTouch, e.g. a tap at
 		// 3.0 s re-arms at 3.5 s.
-		if ((bool) !((bool) (Time.time <= LastTouch + 0.5f)))
+		if (!(Time.time <= LastTouch + 0.5f))
 		{
 			Ready = true;
 			renderer.material.color = new Color(1, 1, 1, 1);

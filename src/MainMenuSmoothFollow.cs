@@ -21,11 +21,9 @@ public class MainMenuSmoothFollow : MonoBehaviour
 
 	public virtual void Update()
 	{
-		float newY;
-		Vector3 position;
-		newY = Mathf.SmoothDamp(((Component) this).transform.position.y, this.target.position.y, ref this.velocity.y, this.smoothTime);
-		position = ((Component) this).transform.position;
+		float newY = Mathf.SmoothDamp(this.transform.position.y, this.target.position.y, ref this.velocity.y, this.smoothTime);
+		Vector3 position = this.transform.position;
 		position.y = newY;
-		((Component) this).transform.position = position;
+		this.transform.position = position;
 	}
 }

@@ -51,9 +51,8 @@ public class MenuDomoScript : MonoBehaviour
 
 	public virtual void Start()
 	{
-		GameObject textDataObject;
-		textDataObject = GameObject.Find("TextData");
-		if ((UnityEngine.Object) (textDataObject) != (UnityEngine.Object) null)
+		GameObject textDataObject = GameObject.Find("TextData");
+		if (textDataObject != null)
 		{
 			this.TextData = (TextDataScript) GameObject.Find("TextData").GetComponent(typeof(TextDataScript));
 		}
@@ -67,7 +66,7 @@ public class MenuDomoScript : MonoBehaviour
 	public virtual void Update()
 	{
 		// Any upward speed plays the jump animation; zero or falling plays the fall animation.
-		if (!((bool) (((Component) this).rigidbody.velocity.y <= 0)))
+		if (!(rigidbody.velocity.y <= 0))
 		{
 			this.Model.animation.CrossFade("domo_jump");
 		}
@@ -77,13 +76,12 @@ public class MenuDomoScript : MonoBehaviour
 		}
 		// Vertical speed is cleared before the impulse so every jump reaches the same height
 		// whatever the fall speed.
-		if ((bool) (JumpUp == true))
+		if (JumpUp == true)
 		{
-			Vector3 velocity;
-			velocity = ((Component) this).rigidbody.velocity;
+			Vector3 velocity = rigidbody.velocity;
 			velocity.y = 0;
-			((Component) this).rigidbody.velocity = velocity;
-			((Component) this).rigidbody.AddForce(((Component) this).transform.up * 22, ForceMode.Impulse);
+			rigidbody.velocity = velocity;
+			rigidbody.AddForce(transform.up * 22, ForceMode.Impulse);
 			JumpUp = false;
 		}
 	}
@@ -92,13 +90,12 @@ public class MenuDomoScript : MonoBehaviour
 	{
 		// Bounces only while falling and when no big jump is pending, so a landing cannot cancel a
 		// JumpUp.
-		if ((bool) (this.Model.animation.IsPlaying("domo_fall") && !(JumpUp)))
+		if (this.Model.animation.IsPlaying("domo_fall") && !JumpUp)
 		{
-			Vector3 velocity;
-			velocity = ((Component) this).rigidbody.velocity;
+			Vector3 velocity = rigidbody.velocity;
 			velocity.y = 0;
-			((Component) this).rigidbody.velocity = velocity;
-			((Component) this).rigidbody.AddForce(((Component) this).transform.up * 10, ForceMode.Impulse);
+			rigidbody.velocity = velocity;
+			rigidbody.AddForce(transform.up * 10, ForceMode.Impulse);
 		}
 	}
 

@@ -24,9 +24,9 @@ public class PauseButtonJiggleScript : MonoBehaviour
 	
 	virtual public void  Update()
 	{
-		var Temp1 = (Vector3 )(this.transform.eulerAngles);
-		Temp1.z = this.StartRotation + this.Rotation;
-		this.transform.eulerAngles = Temp1;
+		Vector3 angles = this.transform.eulerAngles;
+		angles.z = this.StartRotation + this.Rotation;
+		this.transform.eulerAngles = angles;
 		
 		if (this.SpinRight == true)
 		{

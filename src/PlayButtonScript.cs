@@ -33,11 +33,6 @@ public class PlayButtonScript : UnityEngine.MonoBehaviour
 
 	public virtual void Update()
 	{
-		float num;
-		UnityEngine.Color color;
-		float num2;
-		UnityEngine.Color color2;
-		Analytics instance;
 		if (Tapped == true)
 		{
 			// Grows 10 per second, so the threshold of 5 is about half a second after the tap.
@@ -48,19 +43,13 @@ public class PlayButtonScript : UnityEngine.MonoBehaviour
 			{
 				FadeIn += UnityEngine.Time.deltaTime;
 				LoadingScreen.SetActive(true);
-				num = FadeIn;
-				color = LoadingScreen.renderer.material.color;
-				float num4;
-				color.a = num4 = num;
-				UnityEngine.Color color5;
-				LoadingScreen.renderer.material.color = color5 = color;
-				((UIWidget)NowLoading).gameObject.SetActive(true);
-				num2 = FadeIn;
-				color2 = ((UIWidget)NowLoading).color;
-				float num5;
-				color2.a = num5 = num2;
-				UnityEngine.Color color7;
-				((UIWidget)NowLoading).color = color7 = color2;
+				UnityEngine.Color color = LoadingScreen.renderer.material.color;
+				color.a = FadeIn;
+				LoadingScreen.renderer.material.color = color;
+				NowLoading.gameObject.SetActive(true);
+				UnityEngine.Color loadingColor = NowLoading.color;
+				loadingColor.a = FadeIn;
+				NowLoading.color = loadingColor;
 				// Game time is sped up from here onward, including into the loaded level.
 				UnityEngine.Time.timeScale = 1.3f;
 			}
@@ -68,13 +57,11 @@ public class PlayButtonScript : UnityEngine.MonoBehaviour
 			// restarts the wait.
 			if (!(SwipeWait <= 5f) && SwipeScript.Swiping == true)
 			{
-				bool num6;
-				Tapped = (num6 = false);
-				float num7;
-				SwipeWait = (num7 = 0f);
+				Tapped = false;
+				SwipeWait = 0f;
 				FadeIn = 0f;
 				LoadingScreen.SetActive(false);
-				((UIWidget)NowLoading).gameObject.SetActive(false);
+				NowLoading.gameObject.SetActive(false);
 			}
 		}
 		// Once alpha passes 1: the first frame shows the tip and resets run analytics, and only a
@@ -84,7 +71,7 @@ public class PlayButtonScript : UnityEngine.MonoBehaviour
 			if (!LoadingScreenTip.activeInHierarchy)
 			{
 				LoadingScreenTip.SetActive(true);
-				instance = Analytics.GetInstance();
+				Analytics.GetInstance();
 				Analytics.ResetRunAnalytics();
 			}
 			else if (SwipeScript.LevelSelected == 1)

@@ -19,7 +19,7 @@ public class RightArrowScript : UnityEngine.MonoBehaviour
 
 	public virtual void Start()
 	{
-		((UnityEngine.Component)this).audio.volume = UnityEngine.PlayerPrefs.GetInt("SFXVolume");
+		audio.volume = UnityEngine.PlayerPrefs.GetInt("SFXVolume");
 		TheLevelSelectScript = (SwipeScript)LevelSelect.GetComponent(typeof(SwipeScript));
 	}
 
@@ -29,12 +29,10 @@ public class RightArrowScript : UnityEngine.MonoBehaviour
 		{
 			// No upper bound here; it depends on SwipeScript to clamp LevelSelected.
 			TheLevelSelectScript.LevelSelected = TheLevelSelectScript.LevelSelected + 1;
-			float num;
-			LastTouch = (num = UnityEngine.Time.time);
-			bool num2;
-			Ready = (num2 = false);
-			((UnityEngine.Component)this).renderer.material.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1f);
-			((UnityEngine.Component)this).audio.PlayOneShot(ClickSound);
+			LastTouch = UnityEngine.Time.time;
+			Ready = false;
+			renderer.material.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1f);
+			audio.PlayOneShot(ClickSound);
 		}
 	}
 
@@ -43,9 +41,8 @@ public class RightArrowScript : UnityEngine.MonoBehaviour
 		// Time.time runs with timeScale, so the cooldown is measured in game time.
 		if (UnityEngine.Time.time > LastTouch + 0.5f)
 		{
-			bool num2;
-			Ready = (num2 = true);
-			((UnityEngine.Component)this).renderer.material.color = new UnityEngine.Color(1f, 1f, 1f, 1f);
+			Ready = true;
+			renderer.material.color = new UnityEngine.Color(1f, 1f, 1f, 1f);
 		}
 	}
 

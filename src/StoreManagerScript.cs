@@ -888,20 +888,19 @@ public class StoreManagerScript : MonoBehaviour
 	{
 		// Categories 1..6 each map to one of the six tabs. Any other value, including 0 and 7,
 		// leaves the tab colours and CategoryName as they were, but still starts the slide.
-		int num = this.Category;
-		if (num != 1)
+		if (this.Category != 1)
 		{
-			if (num != 2)
+			if (this.Category != 2)
 			{
-				if (num != 3)
+				if (this.Category != 3)
 				{
-					if (num != 4)
+					if (this.Category != 4)
 					{
-						if (num != 5)
+						if (this.Category != 5)
 						{
 							// Category values 7 and above land in this empty branch. Only Move
 							// changes for them.
-							if (num != 6)
+							if (this.Category != 6)
 							{
 							}
 							else

@@ -20,12 +20,10 @@ public class StoreScript : MonoBehaviour
 	}
 	
 	public virtual void  Update () {
-		bool hi = true;
-		
 		// Sliding in eases toward x = 0 by a fraction 3*deltaTime of the gap each frame, so it is
 		// snapped once under 0.01.
 		if (!Done) {
-			if (SlideIn==hi) {
+			if (SlideIn==true) {
 				transform.position = new Vector3(Mathf.Lerp(transform.position.x, 0, Time.deltaTime * 3),transform.position.y,transform.position.z);
 				if (transform.position.x<0.01f) {
 					if (TSGame.IsFreeVersion()) {

@@ -21,7 +21,7 @@ public class TapOptions : MonoBehaviour {
 	{
 		// Rotate is an offset of at most five degrees around a base pitch of 353, so the button
 		// rocks between 348 and 358.
-		transform.eulerAngles = new Vector3(353+(float)(Rotate),(float)(90),(float)(270));
+		transform.eulerAngles = new Vector3(353+Rotate,90,270);
 		if(Tapped == true)
 		{
 			// Timer counts frames rather than seconds, so the wiggle and fade speed follow the

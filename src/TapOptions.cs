@@ -53,11 +53,9 @@ public class TapOptions : MonoBehaviour {
 		{
 			OptionsMenu.SetActive(true);
 			FadeIn += 0.1f;
-			{
-				Color menuColor = OptionsMenu.renderer.material.color;
-				menuColor.a = FadeIn;
-				OptionsMenu.renderer.material.color = menuColor;
-			}
+			Color menuColor = OptionsMenu.renderer.material.color;
+			menuColor.a = FadeIn;
+			OptionsMenu.renderer.material.color = menuColor;
 		}
 		if(Timer > 40 && Input.anyKey)
 		{
@@ -66,11 +64,9 @@ public class TapOptions : MonoBehaviour {
 		if(FadeOut == true)
 		{
 			FadeIn -= 0.1f;
-			{
-				Color menuColor = OptionsMenu.renderer.material.color;
-				menuColor.a = FadeIn;
-				OptionsMenu.renderer.material.color = menuColor;
-			}
+			Color menuColor = OptionsMenu.renderer.material.color;
+			menuColor.a = FadeIn;
+			OptionsMenu.renderer.material.color = menuColor;
 			Rotate = 0;
 		}
 		// This resets every field so the next tap starts the wiggle and fade from scratch.

@@ -26,16 +26,12 @@ public class TapPlay : MonoBehaviour {
 		// happens once per tap.
 		if(!(MenuDomo.transform.position.y <= transform.position.y) && Tapped == true)
 		{
-			{
-				Vector3 velocity = MenuDomo.rigidbody.velocity;
-				velocity.y = -10;
-				MenuDomo.rigidbody.velocity = velocity;
-			}
-			{
-				Vector3 targetPosition = CameraTarget.transform.position;
-				targetPosition.y = 20;
-				CameraTarget.transform.position = targetPosition;
-			}
+			Vector3 velocity = MenuDomo.rigidbody.velocity;
+			velocity.y = -10;
+			MenuDomo.rigidbody.velocity = velocity;
+			Vector3 targetPosition = CameraTarget.transform.position;
+			targetPosition.y = 20;
+			CameraTarget.transform.position = targetPosition;
 			((MenuDomoScript)MenuDomo.GetComponent(typeof(MenuDomoScript))).JumpUp = true;
 			Tapped = false;
 		}
@@ -45,16 +41,12 @@ public class TapPlay : MonoBehaviour {
 			// roughly holds while it stretches.
 			if(transform.localScale.z < 5.5f)
 			{
-				{
-					Vector3 scale = transform.localScale;
-					scale.z = transform.localScale.z + Time.deltaTime*2;
-					transform.localScale = scale;
-				}
-				{
-					Vector3 scale = transform.localScale;
-					scale.x = transform.localScale.x - Time.deltaTime*2;
-					transform.localScale = scale;
-				}
+				Vector3 scale = transform.localScale;
+				scale.z = transform.localScale.z + Time.deltaTime*2;
+				transform.localScale = scale;
+				scale = transform.localScale;
+				scale.x = transform.localScale.x - Time.deltaTime*2;
+				transform.localScale = scale;
 			}
 			// Once z passes 5.4 the stretch ends, and the branch below shrinks z back toward 5.
 			if(transform.localScale.z > 5.4f)
@@ -66,16 +58,12 @@ public class TapPlay : MonoBehaviour {
 		{
 			if(!(transform.localScale.z <= 5))
 			{
-				{
-					Vector3 scale = transform.localScale;
-					scale.z = transform.localScale.z - Time.deltaTime*2;
-					transform.localScale = scale;
-				}
-				{
-					Vector3 scale = transform.localScale;
-					scale.x = transform.localScale.x + Time.deltaTime*2;
-					transform.localScale = scale;
-				}
+				Vector3 scale = transform.localScale;
+				scale.z = transform.localScale.z - Time.deltaTime*2;
+				transform.localScale = scale;
+				scale = transform.localScale;
+				scale.x = transform.localScale.x + Time.deltaTime*2;
+				transform.localScale = scale;
 			}
 		}
 	}

@@ -26,16 +26,12 @@ public class TapPlayButton : MonoBehaviour {
 	{
 		if(!(MenuDomo.transform.position.y <= transform.position.y) && Tapped == true)
 		{
-			{
-				Vector3 velocity = MenuDomo.rigidbody.velocity;
-				velocity.y = -10;
-				MenuDomo.rigidbody.velocity = velocity;
-			}
-			{
-				Vector3 targetPosition = CameraTarget.transform.position;
-				targetPosition.y = 40;
-				CameraTarget.transform.position = targetPosition;
-			}
+			Vector3 velocity = MenuDomo.rigidbody.velocity;
+			velocity.y = -10;
+			MenuDomo.rigidbody.velocity = velocity;
+			Vector3 targetPosition = CameraTarget.transform.position;
+			targetPosition.y = 40;
+			CameraTarget.transform.position = targetPosition;
 			((MenuDomoScript)MenuDomo.GetComponent(typeof(MenuDomoScript))).JumpUp = true;
 			// SwipeWait delays checking the swipe state for a few frames after the tap.
 			SwipeWait += 1;

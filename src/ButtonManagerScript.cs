@@ -10,10 +10,6 @@ public class ButtonManagerScript : MonoBehaviour
 
 	public bool PreviousOpen;
 
-	public ButtonManagerScript()
-	{
-	}
-
 	/// <summary>
 	/// Tracks which tweened panel is open; clicking a different button plays the open one in
 	/// reverse before marking the new one open.

@@ -76,10 +76,6 @@ public class CreditsButtonScript : MonoBehaviour
 		}
     }
 
-    public CreditsButtonScript()
-    {
-    }
-
     public virtual void Main()
     {
     }

@@ -6,9 +6,6 @@ public class HelpButtonScript : MonoBehaviour
 	public GameObject HowToPlay;
 	public GameObject HowToPlayDarkness;
 	public int ID;
-	public HelpButtonScript()
-	{
-	}
 	public virtual void OnClick()
 	{
 		// ID 1 opens the help; any other ID closes it.
@@ -33,11 +30,9 @@ public class HelpButtonScript : MonoBehaviour
 			}
 			Debug.Log("You clicked me.");
 		}
-		return;
 	}
 	
 	public virtual void Main()
 	{
-		return;
 	}
 }

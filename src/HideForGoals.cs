@@ -4,9 +4,6 @@ using UnityEngine;
 public class HideForGoals : MonoBehaviour
 {
 	public GameObject MainCamera;
-	public HideForGoals()
-	{
-	}
 	public virtual void Update()
 	{
 		// The button follows 7.5 below the camera only until the camera reaches y 20, then stays
@@ -17,7 +14,6 @@ public class HideForGoals : MonoBehaviour
 			position.y = MainCamera.transform.position.y - 7.5f;
 			transform.position = position;
 		}
-		return;
 	}
 	
 	public virtual void OnMouseDown()
@@ -25,11 +21,9 @@ public class HideForGoals : MonoBehaviour
 		// Clicks load the Store only while the object is left of x 0.
 		if (transform.position.x >= 0) return;
 		Application.LoadLevel("Store");
-		return;
 	}
 	
 	public virtual void Main()
 	{
-		return;
 	}
 }

@@ -1,5 +1,4 @@
 using UnityEngine;
-using System_Collections = System.Collections;
 
 public class PauseButtonJiggleScript : MonoBehaviour
 {

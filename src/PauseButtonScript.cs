@@ -1,5 +1,4 @@
 using UnityEngine;
-using System_Collections = System.Collections;
 using UnityScript.Lang;
 
 public class PauseButtonScript : MonoBehaviour

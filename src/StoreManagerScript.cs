@@ -1,6 +1,5 @@
 using System;
 using UnityScript.Lang;
-using uei = UnityEngine.Internal;
 using UnityEngine;
 
 [Serializable]

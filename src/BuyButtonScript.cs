@@ -76,9 +76,9 @@ public class BuyButtonScript : MonoBehaviour
 	
 	// Sending purchase data out to analytics
 	public virtual void SendOnInAppPurchase(object category, object name, object mvalue) {
-		Analytics amz = Analytics.GetInstance ();
-		if (amz != null) {
-			amz.SendOnInAppPurchase(category, name, mvalue);
+		Analytics analytics = Analytics.GetInstance ();
+		if (analytics != null) {
+			analytics.SendOnInAppPurchase(category, name, mvalue);
 		}
 	}
 	

@@ -16,14 +16,13 @@ public class CreditsScript : MonoBehaviour {
 	/// </summary>
 	public virtual void Start () {
 
-		GameObject TD;
 		Vector3 position = transform.localPosition;
 		position.y = -3000;
 		transform.localPosition = position;
 
-		TD = GameObject.Find("TextData");
-		if (TD != null) {
-			TextData = TD.GetComponent(typeof(TextDataScript)) as TextDataScript;
+		GameObject textDataObject = GameObject.Find("TextData");
+		if (textDataObject != null) {
+			TextData = textDataObject.GetComponent(typeof(TextDataScript)) as TextDataScript;
 			Credits();
 		}
 

@@ -23,10 +23,10 @@ public class PadlockScript : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void Awake()
 	{
-		UnityEngine.GameObject gameObject = UnityEngine.GameObject.Find("StoreButton");
-		if (gameObject)
+		UnityEngine.GameObject storeButtonObject = UnityEngine.GameObject.Find("StoreButton");
+		if (storeButtonObject)
 		{
-			StoreButton = (StoreButtonScript)gameObject.GetComponent(typeof(StoreButtonScript));
+			StoreButton = (StoreButtonScript)storeButtonObject.GetComponent(typeof(StoreButtonScript));
 		}
 	}
 

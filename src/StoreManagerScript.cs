@@ -457,10 +457,10 @@ public class StoreManagerScript : MonoBehaviour
 	{
 		// FeltStore may be null. Update checks it before the "l" and "up" keys change Level.
 		this.FeltStore = GameObject.Find("FeltStore");
-		GameObject gameObject = GameObject.Find("TextData");
-		if (gameObject != null)
+		GameObject textDataObject = GameObject.Find("TextData");
+		if (textDataObject != null)
 		{
-			this.TextData = (TextDataScript) gameObject.GetComponent(typeof(TextDataScript));
+			this.TextData = (TextDataScript) textDataObject.GetComponent(typeof(TextDataScript));
 			// ChangeCategory runs first so the tab colours and category name match the Category
 			// set in the inspector. It also sets Move, so the panel slides to that page on the
 			// first frames.

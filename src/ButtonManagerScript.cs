@@ -10,22 +10,17 @@ public class ButtonManagerScript : MonoBehaviour
 
 	public bool PreviousOpen;
 
-	public ButtonManagerScript()
-	{
-	}
-
 	/// <summary>
 	/// Tracks which tweened panel is open; clicking a different button plays the open one in
 	/// reverse before marking the new one open.
 	/// </summary>
 	public virtual void ClosePrevious()
 	{
-		bool flag = true;
 		if (Previous != null)
 		{
 			if (Current == Previous)
 			{
-				if (PreviousOpen == flag)
+				if (PreviousOpen == true)
 				{
 					PreviousOpen = false;
 				}
@@ -39,7 +34,7 @@ public class ButtonManagerScript : MonoBehaviour
 			}
 			else
 			{
-				if (PreviousOpen == flag)
+				if (PreviousOpen == true)
 				{
 					Previous.Play(true);
 				}

@@ -1,5 +1,4 @@
 using UnityEngine;
-using System_Collections = System.Collections;
 
 public class PauseButtonJiggleScript : MonoBehaviour
 {
@@ -24,9 +23,9 @@ public class PauseButtonJiggleScript : MonoBehaviour
 	
 	virtual public void  Update()
 	{
-		var Temp1 = (Vector3 )(this.transform.eulerAngles);
-		Temp1.z = this.StartRotation + this.Rotation;
-		this.transform.eulerAngles = Temp1;
+		Vector3 angles = this.transform.eulerAngles;
+		angles.z = this.StartRotation + this.Rotation;
+		this.transform.eulerAngles = angles;
 		
 		if (this.SpinRight == true)
 		{

@@ -1,6 +1,5 @@
 using System;
 using UnityScript.Lang;
-using uei = UnityEngine.Internal;
 using UnityEngine;
 
 [Serializable]
@@ -458,10 +457,10 @@ public class StoreManagerScript : MonoBehaviour
 	{
 		// FeltStore may be null. Update checks it before the "l" and "up" keys change Level.
 		this.FeltStore = GameObject.Find("FeltStore");
-		GameObject gameObject = GameObject.Find("TextData");
-		if (gameObject != null)
+		GameObject textDataObject = GameObject.Find("TextData");
+		if (textDataObject != null)
 		{
-			this.TextData = (TextDataScript) gameObject.GetComponent(typeof(TextDataScript));
+			this.TextData = (TextDataScript) textDataObject.GetComponent(typeof(TextDataScript));
 			// ChangeCategory runs first so the tab colours and category name match the Category
 			// set in the inspector. It also sets Move, so the panel slides to that page on the
 			// first frames.
@@ -888,20 +887,19 @@ public class StoreManagerScript : MonoBehaviour
 	{
 		// Categories 1..6 each map to one of the six tabs. Any other value, including 0 and 7,
 		// leaves the tab colours and CategoryName as they were, but still starts the slide.
-		int num = this.Category;
-		if (num != 1)
+		if (this.Category != 1)
 		{
-			if (num != 2)
+			if (this.Category != 2)
 			{
-				if (num != 3)
+				if (this.Category != 3)
 				{
-					if (num != 4)
+					if (this.Category != 4)
 					{
-						if (num != 5)
+						if (this.Category != 5)
 						{
 							// Category values 7 and above land in this empty branch. Only Move
 							// changes for them.
-							if (num != 6)
+							if (this.Category != 6)
 							{
 							}
 							else

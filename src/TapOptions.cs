@@ -21,7 +21,7 @@ public class TapOptions : MonoBehaviour {
 	{
 		// Rotate is an offset of at most five degrees around a base pitch of 353, so the button
 		// rocks between 348 and 358.
-		transform.eulerAngles = new Vector3(353+(float)(Rotate),(float)(90),(float)(270));
+		transform.eulerAngles = new Vector3(353+Rotate,90,270);
 		if(Tapped == true)
 		{
 			// Timer counts frames rather than seconds, so the wiggle and fade speed follow the
@@ -53,11 +53,9 @@ public class TapOptions : MonoBehaviour {
 		{
 			OptionsMenu.SetActive(true);
 			FadeIn += 0.1f;
-			{
-				Color menuColor = OptionsMenu.renderer.material.color;
-				menuColor.a = FadeIn;
-				OptionsMenu.renderer.material.color = menuColor;
-			}
+			Color menuColor = OptionsMenu.renderer.material.color;
+			menuColor.a = FadeIn;
+			OptionsMenu.renderer.material.color = menuColor;
 		}
 		if(Timer > 40 && Input.anyKey)
 		{
@@ -66,11 +64,9 @@ public class TapOptions : MonoBehaviour {
 		if(FadeOut == true)
 		{
 			FadeIn -= 0.1f;
-			{
-				Color menuColor = OptionsMenu.renderer.material.color;
-				menuColor.a = FadeIn;
-				OptionsMenu.renderer.material.color = menuColor;
-			}
+			Color menuColor = OptionsMenu.renderer.material.color;
+			menuColor.a = FadeIn;
+			OptionsMenu.renderer.material.color = menuColor;
 			Rotate = 0;
 		}
 		// This resets every field so the next tap starts the wiggle and fade from scratch.

@@ -2,13 +2,14 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// UnityScript's callable types, as its compiler named them (used in TSGame).
+/// UnityScript's callable types (used in TSGame): a call when a fade or load is done, a call with
+/// whether a download succeeded, and a call that takes a downloaded asset bundle.
 /// </summary>
 public sealed class CompilerGenerated
 {
-	public delegate void ao();
+	public delegate void DoneCallback();
 
-	public delegate void ap(bool success);
+	public delegate void SuccessCallback(bool success);
 
-	public delegate void aq(AssetBundle bundle);
+	public delegate void BundleCallback(AssetBundle bundle);
 }

@@ -43,10 +43,10 @@ public class TSGame : MonoBehaviour
 	private float DEFAULT_FADE_SPEED = 4f;
 	private int FADE_DONE_COUNT = 3;
 	private float fade_speed = 4f;
-	private CompilerGenerated.ao fade_callback;
+	private CompilerGenerated.DoneCallback fade_callback;
 	private Color fade_color = new Color((float)0, (float)0, (float)0);
 	private AsyncOperation asyncoperation;
-	private CompilerGenerated.ao asyncoperationcallback;
+	private CompilerGenerated.DoneCallback asyncoperationcallback;
 	private AudioSource gui_audiosource2;
 	private AudioListener listener;
 	private WWW www_download;
@@ -209,7 +209,7 @@ public class TSGame : MonoBehaviour
 				asyncoperationcallback = null;
 			}
 		}
-		CompilerGenerated.ao callback;
+		CompilerGenerated.DoneCallback callback;
 		if (framerate_guitexts != null) {
 			frame_count++;
 			framerate_timer += guiDelta;
@@ -389,7 +389,7 @@ public class TSGame : MonoBehaviour
 		FadeTo((float)0, DEFAULT_FADE_SPEED, null);
 	}
 
-	public virtual void FadeIn(CompilerGenerated.ao callback)
+	public virtual void FadeIn(CompilerGenerated.DoneCallback callback)
 	{
 		FadeTo((float)0, DEFAULT_FADE_SPEED, callback);
 	}
@@ -409,7 +409,7 @@ public class TSGame : MonoBehaviour
 		FadeTo((float)1, DEFAULT_FADE_SPEED, null);
 	}
 
-	public virtual void FadeOut(CompilerGenerated.ao callback)
+	public virtual void FadeOut(CompilerGenerated.DoneCallback callback)
 	{
 		FadeTo((float)1, DEFAULT_FADE_SPEED, callback);
 	}
@@ -424,7 +424,7 @@ public class TSGame : MonoBehaviour
 		FadeTo((float)1, speed, null);
 	}
 
-	public virtual void FadeTo(float alpha, float speed, CompilerGenerated.ao _callback)
+	public virtual void FadeTo(float alpha, float speed, CompilerGenerated.DoneCallback _callback)
 	{
 		Time.timeScale = (float)1;
 		dest_fade_alpha = alpha;
@@ -532,15 +532,15 @@ public class TSGame : MonoBehaviour
 		scene_assetbundle = bundle;
 	}
 
-	public virtual bool LoadSceneAssets(CompilerGenerated.ap callback, bool load)
+	public virtual bool LoadSceneAssets(CompilerGenerated.SuccessCallback callback, bool load)
 	{
 		string url = StandIn.Settings.SceneBundleUrl;
 		int num = 1;
-		StartCoroutine_Auto(LoadTrackedAssetBundle(url, num, load, new CompilerGenerated.aq(this.SetSceneBundle), callback));
+		StartCoroutine_Auto(LoadTrackedAssetBundle(url, num, load, new CompilerGenerated.BundleCallback(this.SetSceneBundle), callback));
 		return Caching.IsVersionCached(url, num);
 	}
 
-	public virtual IEnumerator LoadTrackedAssetBundle(string url, int version, bool load, CompilerGenerated.aq bundle_callback, CompilerGenerated.ap callback)
+	public virtual IEnumerator LoadTrackedAssetBundle(string url, int version, bool load, CompilerGenerated.BundleCallback bundle_callback, CompilerGenerated.SuccessCallback callback)
 	{
 		if ((object)www_download != null) yield break;
 		www_download = WWW.LoadFromCacheOrDownload(url, version);

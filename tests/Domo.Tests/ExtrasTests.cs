@@ -167,7 +167,7 @@ public class ExtrasTests
 	}
 
 	/// <summary>Starts TSGame's scene bundle download from the boot scene, with the address set to url.</summary>
-	static TSGame Bundle(string url, CompilerGenerated.ap callback)
+	static TSGame Bundle(string url, CompilerGenerated.SuccessCallback callback)
 	{
 		Game.Fresh();
 		Game.Load("FirstSceneToLoad");

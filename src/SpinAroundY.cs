@@ -5,7 +5,7 @@ using UnityEngine;
 /// Spins the object around its Y axis.
 /// </summary>
 [Serializable]
-public class al : MonoBehaviour
+public class SpinAroundY : MonoBehaviour
 {
 	public float Spin;
 	

@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 using UnityEngine;
-using Boo.Lang.Runtime;
-using UnityScript.Lang;
 
 [Serializable]
 public class TSGame : MonoBehaviour
@@ -97,15 +95,9 @@ public class TSGame : MonoBehaviour
 	{
 		if ((UnityEngine.Object)obj.guiText) ((Behaviour)obj.guiText).enabled = show;
 		if ((UnityEngine.Object)obj.guiTexture) ((Behaviour)obj.guiTexture).enabled = show;
-		Transform transform;
-		IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(obj.transform);
-		while (enumerator.MoveNext()) {
-			object current = enumerator.Current;
-			if (!(current is Transform)) current = RuntimeServices.Coerce(current, typeof(Transform));
-			transform = (Transform)current;
+		foreach (Transform transform in obj.transform) {
 			if ((UnityEngine.Object)((Component)transform).gameObject) {
 				ShowGUIElements(((Component)transform).gameObject, show);
-				UnityRuntimeServices.Update(enumerator, transform);
 			}
 		}
 	}
@@ -168,25 +160,14 @@ public class TSGame : MonoBehaviour
 
 	public virtual void Start()
 	{
-		object[] all = (TSGame[])UnityEngine.Object.FindObjectsOfType(typeof(TSGame));
-		int index = 0;
-		object[] items = all;
-		for (int length = items.Length; index < length; index++) {
-			object item = items[index];
-			if (!(item is TSGame)) item = RuntimeServices.Coerce(item, typeof(TSGame));
-			if (!(((UnityEngine.Object)((Component)(TSGame)item).gameObject).name == "AutomaticallyCreatedDomoGame")) {
-				object item2 = items[index];
-				if (!(item2 is TSGame)) item2 = RuntimeServices.Coerce(item2, typeof(TSGame));
-				if (!(((UnityEngine.Object)((Component)(TSGame)item2).gameObject).name == "DomoGame.prefab")) {
+		foreach (TSGame item in (TSGame[])UnityEngine.Object.FindObjectsOfType(typeof(TSGame))) {
+			if (!(((UnityEngine.Object)((Component)item).gameObject).name == "AutomaticallyCreatedDomoGame")) {
+				if (!(((UnityEngine.Object)((Component)item).gameObject).name == "DomoGame.prefab")) {
 					continue;
 				}
 			}
-			object item3 = items[index];
-			if (!(item3 is TSGame)) item3 = RuntimeServices.Coerce(item3, typeof(TSGame));
-			if ((UnityEngine.Object)(TSGame)item3 != (UnityEngine.Object)this) {
-				object item4 = items[index];
-				if (!(item4 is TSGame)) item4 = RuntimeServices.Coerce(item4, typeof(TSGame));
-				UnityEngine.Object.DestroyImmediate((TSGame)item4);
+			if ((UnityEngine.Object)item != (UnityEngine.Object)this) {
+				UnityEngine.Object.DestroyImmediate(item);
 			}
 		}
 		if ((UnityEngine.Object)busyIcon != (UnityEngine.Object)null) NGUITools.SetActive(busyIcon, false);
@@ -200,7 +181,7 @@ public class TSGame : MonoBehaviour
 			lastGUIUpdate = Time.realtimeSinceStartup;
 			lastGUIUpdateValid = true;
 		}
-		if (!RuntimeServices.EqualityOperator(asyncoperation, null) && asyncoperation.isDone) {
+		if (asyncoperation != null && asyncoperation.isDone) {
 			asyncoperation = null;
 			lastGUIUpdateValid = false;
 			guiDelta = 0;
@@ -319,7 +300,7 @@ public class TSGame : MonoBehaviour
 
 	public static void PlayRandomSound(GameObject obj, AudioClip[] clips)
 	{
-		if (clips != null && UnityScript.Lang.Extensions.get_length(clips) > 0) GetInstance().PlaySound(obj, clips[GetRandomIndex(UnityScript.Lang.Extensions.get_length(clips))], true, false, false);
+		if (clips != null && clips.Length > 0) GetInstance().PlaySound(obj, clips[GetRandomIndex(clips.Length)], true, false, false);
 	}
 
 	public virtual AudioSource PlayMusic(GameObject obj, AudioClip audioclip)
@@ -358,8 +339,7 @@ public class TSGame : MonoBehaviour
 
 	public static bool IsAtomic(Type t)
 	{
-		Type type = t;
-		return !(RuntimeServices.EqualityOperator(type, typeof(char)) || RuntimeServices.EqualityOperator(type, typeof(byte)) || RuntimeServices.EqualityOperator(type, typeof(short)) || RuntimeServices.EqualityOperator(type, typeof(int)) || RuntimeServices.EqualityOperator(type, typeof(long)) || RuntimeServices.EqualityOperator(type, typeof(float)) || RuntimeServices.EqualityOperator(type, typeof(double)) || RuntimeServices.EqualityOperator(type, typeof(string)) || RuntimeServices.EqualityOperator(type, typeof(bool))) ? (false) : (true);
+		return t == typeof(char) || t == typeof(byte) || t == typeof(short) || t == typeof(int) || t == typeof(long) || t == typeof(float) || t == typeof(double) || t == typeof(string) || t == typeof(bool);
 	}
 
 	public static bool IsAtomic(object value)
@@ -475,16 +455,10 @@ public class TSGame : MonoBehaviour
 				bounds = ((Component)t).collider.bounds;
 				if (bounds.size.x > 0 || (bounds.size.y > 0 || !(bounds.size.z <= 0))) flag = false;
 			} else bounds.Encapsulate(((Component)t).collider.bounds);
-		Transform transform;
 		Bounds boundsRecursive;
-		IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(t);
-		while (enumerator.MoveNext()) {
-			object current = enumerator.Current;
-			if (!(current is Transform)) current = RuntimeServices.Coerce(current, typeof(Transform));
-			transform = (Transform)current;
+		foreach (Transform transform in t) {
 			if ((UnityEngine.Object)transform != (UnityEngine.Object)null) {
 				boundsRecursive = GetBoundsRecursive(transform);
-				UnityRuntimeServices.Update(enumerator, transform);
 				if (!(boundsRecursive.size.x > 0)) if (!(boundsRecursive.size.y > 0)) if (boundsRecursive.size.z <= 0) {
 							continue;
 						}
@@ -535,9 +509,9 @@ public class TSGame : MonoBehaviour
 	public virtual bool LoadSceneAssets(CompilerGenerated.SuccessCallback callback, bool load)
 	{
 		string url = StandIn.Settings.SceneBundleUrl;
-		int num = 1;
-		StartCoroutine_Auto(LoadTrackedAssetBundle(url, num, load, new CompilerGenerated.BundleCallback(this.SetSceneBundle), callback));
-		return Caching.IsVersionCached(url, num);
+		int version = 1;
+		StartCoroutine(LoadTrackedAssetBundle(url, version, load, SetSceneBundle, callback));
+		return Caching.IsVersionCached(url, version);
 	}
 
 	public virtual IEnumerator LoadTrackedAssetBundle(string url, int version, bool load, CompilerGenerated.BundleCallback bundle_callback, CompilerGenerated.SuccessCallback callback)

@@ -91,7 +91,6 @@ namespace UnityEngine
 		internal bool awoken, started, mainDone;
 		public static void print(object message) { Debug.Log(message); }
 		public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
-		public Coroutine StartCoroutine_Auto(IEnumerator routine) { return StartCoroutine(routine); }
 		public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.AddInvoke(this, methodName, time, repeatRate); }
 		public void CancelInvoke(string methodName) { Engine.CancelInvoke(this, methodName); }
 	}

@@ -1,4 +1,4 @@
-// Stands in for Boo.Lang.Runtime.RuntimeServices, the UnityScript runtime helpers the decompiled code calls: string +, ==, and casts.
+// Stands in for Boo.Lang.Runtime.RuntimeServices, the UnityScript runtime helpers the decompiled code calls: string + and ==.
 using System;
 using System.Globalization;
 
@@ -26,14 +26,6 @@ namespace Boo.Lang.Runtime
 			if (IsNumber(lhs) && IsNumber(rhs))
 				return Convert.ToDouble(lhs, CultureInfo.InvariantCulture) == Convert.ToDouble(rhs, CultureInfo.InvariantCulture);
 			return lhs.Equals(rhs);
-		}
-
-		public static object Coerce(object value, Type toType)
-		{
-			if (value == null || toType.IsInstanceOfType(value)) return value;
-			if (IsNumber(value) && (toType.IsPrimitive || toType == typeof(decimal)))
-				return Convert.ChangeType(value, toType, CultureInfo.InvariantCulture);
-			return value;
 		}
 
 		static bool IsNumber(object o)

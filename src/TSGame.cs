@@ -15,11 +15,11 @@ public class TSGame : MonoBehaviour
 	[NonSerialized]
 	public static float guiDelta;
 	[NonSerialized]
-	public static float guiScale = (float)1;
+	public static float guiScale = 1;
 	[NonSerialized]
 	public static bool FINAL_BUILD = true;
 	public GUIText[] framerate_guitexts;
-	public float FRAMERATE_INTERVAL = (float)1;
+	public float FRAMERATE_INTERVAL = 1;
 	public AudioSource gui_audiosource;
 	[NonSerialized]
 	public static bool lastGUIUpdateValid;
@@ -27,7 +27,7 @@ public class TSGame : MonoBehaviour
 	public static float lastGUIUpdate;
 	private float framerate_timer;
 	private int frame_count;
-	private float framerate = (float)(-1);
+	private float framerate = -1;
 	[NonSerialized]
 	public static bool ENABLE_TSDEBUG = false;
 	public GameObject busyIcon;
@@ -35,14 +35,14 @@ public class TSGame : MonoBehaviour
 	private static TSGame the_instance;
 	[NonSerialized]
 	public static AssetBundle scene_assetbundle;
-	private float curr_fade_alpha = (float)1;
+	private float curr_fade_alpha = 1;
 	private float dest_fade_alpha;
 	private int fade_done_counter;
 	private float DEFAULT_FADE_SPEED = 4f;
 	private int FADE_DONE_COUNT = 3;
 	private float fade_speed = 4f;
 	private CompilerGenerated.DoneCallback fade_callback;
-	private Color fade_color = new Color((float)0, (float)0, (float)0);
+	private Color fade_color = new Color(0, 0, 0);
 	private AsyncOperation asyncoperation;
 	private CompilerGenerated.DoneCallback asyncoperationcallback;
 	private AudioSource gui_audiosource2;
@@ -52,29 +52,29 @@ public class TSGame : MonoBehaviour
 
 	public static TSGame GetInstance()
 	{
-		if (!((UnityEngine.Object)the_instance)) the_instance = (TSGame)UnityEngine.Object.FindObjectOfType(typeof(TSGame));
-		if (Application.isEditor && Application.isPlaying && !((UnityEngine.Object)the_instance)) {
+		if (!the_instance) the_instance = (TSGame)UnityEngine.Object.FindObjectOfType(typeof(TSGame));
+		if (Application.isEditor && Application.isPlaying && !the_instance) {
 			GameObject gameObject = (GameObject)Resources.Load("DomoGame");
-			if ((UnityEngine.Object)gameObject) {
+			if (gameObject) {
 				gameObject = ObjectRecycler.GOInstantiate(gameObject, Vector3.zero, Quaternion.identity);
-				if ((UnityEngine.Object)gameObject) {
+				if (gameObject) {
 					gameObject.name = "DomoGame.prefab";
 					the_instance = (TSGame)gameObject.GetComponent(typeof(TSGame));
-					if (!((UnityEngine.Object)the_instance)) {
+					if (!the_instance) {
 						ObjectRecycler.GODestroy(gameObject);
 						gameObject = null;
 					}
 				}
 			}
-			if (!((UnityEngine.Object)gameObject)) {
+			if (!gameObject) {
 				gameObject = new GameObject();
-				if ((UnityEngine.Object)gameObject) {
-					the_instance = (TSGame)(gameObject.AddComponent(typeof(TSGame)) as TSGame);
+				if (gameObject) {
+					the_instance = gameObject.AddComponent(typeof(TSGame)) as TSGame;
 					gameObject.name = "AutomaticallyCreatedDomoGame";
 				}
 			}
-			if ((UnityEngine.Object)gameObject) {
-				gameObject.transform.position = new Vector3((float)999999, (float)999999, (float)999999);
+			if (gameObject) {
+				gameObject.transform.position = new Vector3(999999, 999999, 999999);
 				UnityEngine.Object.DontDestroyOnLoad(gameObject);
 			}
 		}
@@ -83,7 +83,7 @@ public class TSGame : MonoBehaviour
 
 	public static void ShowObject(GameObject obj, bool show)
 	{
-		if (!(UnityEngine.Object)obj) return;
+		if (!obj) return;
 		Component[] componentsInChildren = obj.GetComponentsInChildren(typeof(Renderer));
 		int index = 0;
 		Component[] components = componentsInChildren;
@@ -93,11 +93,11 @@ public class TSGame : MonoBehaviour
 
 	public static void ShowGUIElements(GameObject obj, bool show)
 	{
-		if ((UnityEngine.Object)obj.guiText) ((Behaviour)obj.guiText).enabled = show;
-		if ((UnityEngine.Object)obj.guiTexture) ((Behaviour)obj.guiTexture).enabled = show;
+		if (obj.guiText) obj.guiText.enabled = show;
+		if (obj.guiTexture) obj.guiTexture.enabled = show;
 		foreach (Transform transform in obj.transform) {
-			if ((UnityEngine.Object)((Component)transform).gameObject) {
-				ShowGUIElements(((Component)transform).gameObject, show);
+			if (transform.gameObject) {
+				ShowGUIElements(transform.gameObject, show);
 			}
 		}
 	}
@@ -105,20 +105,20 @@ public class TSGame : MonoBehaviour
 	public virtual void Awake()
 	{
 		GameObject gameObject = new GameObject();
-		if ((UnityEngine.Object)gameObject != (UnityEngine.Object)null) {
+		if (gameObject != null) {
 			gameObject.name = "LORNETIAAndroidPlugin";
-			gameObject.transform.parent = ((Component)this).transform;
+			gameObject.transform.parent = transform;
 			gameObject.AddComponent(typeof(LORNETIAAndroidPlugin));
 		}
 		guiScale = 1;
-		if ((UnityEngine.Object)tsdebug != (UnityEngine.Object)null) if (Application.isPlaying && !FINAL_BUILD && ENABLE_TSDEBUG) ((Behaviour)tsdebug).enabled = true; else ((Behaviour)tsdebug).enabled = false;
-		if (Application.isPlaying && (UnityEngine.Object)fade_texture) {
-			((Behaviour)fade_texture).enabled = false;
+		if (tsdebug != null) if (Application.isPlaying && !FINAL_BUILD && ENABLE_TSDEBUG) tsdebug.enabled = true; else tsdebug.enabled = false;
+		if (Application.isPlaying && fade_texture) {
+			fade_texture.enabled = false;
 			Rect pixelInset = fade_texture.pixelInset;
-			pixelInset.x = (float)Screen.width * 0.5f * (float)(-1);
+			pixelInset.x = Screen.width * 0.5f * -1;
 			fade_texture.pixelInset = pixelInset;
 			pixelInset = fade_texture.pixelInset;
-			pixelInset.y = (float)Screen.height * 0.5f * (float)(-1);
+			pixelInset.y = Screen.height * 0.5f * -1;
 			fade_texture.pixelInset = pixelInset;
 			pixelInset = fade_texture.pixelInset;
 			pixelInset.width = Screen.width;
@@ -127,50 +127,50 @@ public class TSGame : MonoBehaviour
 			pixelInset.height = Screen.height;
 			fade_texture.pixelInset = pixelInset;
 		}
-		if (Application.isPlaying && (UnityEngine.Object)fade_camera) {
-			((Behaviour)fade_camera).enabled = false;
-			((Component)fade_camera).gameObject.SetActive(false);
+		if (Application.isPlaying && fade_camera) {
+			fade_camera.enabled = false;
+			fade_camera.gameObject.SetActive(false);
 		}
 		if (Application.isPlaying && framerate_guitexts != null) if (FINAL_BUILD) {
 				int index = 0;
 				GUIText[] texts = framerate_guitexts;
-				for (int index2 = texts.Length; index < index2; index++) if ((UnityEngine.Object)texts[index]) UnityEngine.Object.DestroyImmediate(texts[index], true);
+				for (int index2 = texts.Length; index < index2; index++) if (texts[index]) UnityEngine.Object.DestroyImmediate(texts[index], true);
 				framerate_guitexts = null;
 			} else {
 				Vector2 vector = default(Vector2);
 				int num = 0;
 				int index3 = 0;
 				GUIText[] texts2 = framerate_guitexts;
-				for (int length2 = texts2.Length; index3 < length2; index3++) if ((UnityEngine.Object)texts2[index3]) {
+				for (int length2 = texts2.Length; index3 < length2; index3++) if (texts2[index3]) {
 						if (num == 0) vector = texts2[index3].pixelOffset;
 						Vector2 pixelOffset = texts2[index3].pixelOffset;
 						texts2[index3].text = string.Empty;
 						Vector2 offset = texts2[index3].pixelOffset;
-						offset.x = (float)Screen.width * 0.5f * (float)(-1) + 5 + (pixelOffset.x - vector.x);
+						offset.x = Screen.width * 0.5f * -1 + 5 + (pixelOffset.x - vector.x);
 						texts2[index3].pixelOffset = offset;
 						offset = texts2[index3].pixelOffset;
-						offset.y = (float)Screen.height * 0.5f - 10 + (pixelOffset.y - vector.y);
+						offset.y = Screen.height * 0.5f - 10 + (pixelOffset.y - vector.y);
 						texts2[index3].pixelOffset = offset;
-						if (num == 0) texts2[index3].material.color = new Color((float)1, (float)1, (float)0, (float)1); else texts2[index3].material.color = new Color((float)0, (float)0, (float)0, (float)1);
+						if (num == 0) texts2[index3].material.color = new Color(1, 1, 0, 1); else texts2[index3].material.color = new Color(0, 0, 0, 1);
 						num++;
 					}
 			}
-		UnityEngine.Object.DontDestroyOnLoad(((Component)((Component)this).transform).gameObject);
+		UnityEngine.Object.DontDestroyOnLoad(transform.gameObject);
 	}
 
 	public virtual void Start()
 	{
 		foreach (TSGame item in (TSGame[])UnityEngine.Object.FindObjectsOfType(typeof(TSGame))) {
-			if (!(((UnityEngine.Object)((Component)item).gameObject).name == "AutomaticallyCreatedDomoGame")) {
-				if (!(((UnityEngine.Object)((Component)item).gameObject).name == "DomoGame.prefab")) {
+			if (!(item.gameObject.name == "AutomaticallyCreatedDomoGame")) {
+				if (!(item.gameObject.name == "DomoGame.prefab")) {
 					continue;
 				}
 			}
-			if ((UnityEngine.Object)item != (UnityEngine.Object)this) {
+			if (item != this) {
 				UnityEngine.Object.DestroyImmediate(item);
 			}
 		}
-		if ((UnityEngine.Object)busyIcon != (UnityEngine.Object)null) NGUITools.SetActive(busyIcon, false);
+		if (busyIcon != null) NGUITools.SetActive(busyIcon, false);
 		if (IsFreeVersion()) AdBinding.createAdBanner(false);
 	}
 
@@ -185,7 +185,7 @@ public class TSGame : MonoBehaviour
 			asyncoperation = null;
 			lastGUIUpdateValid = false;
 			guiDelta = 0;
-			if ((object)asyncoperationcallback != null) {
+			if (asyncoperationcallback != null) {
 				asyncoperationcallback();
 				asyncoperationcallback = null;
 			}
@@ -201,13 +201,13 @@ public class TSGame : MonoBehaviour
 				if (!(framerate < 0)) {
 					int index = 0;
 					GUIText[] texts = framerate_guitexts;
-					for (int length = texts.Length; index < length; index++) if ((UnityEngine.Object)texts[index]) texts[index].text = framerate.ToString("f2") + " fps";
+					for (int length = texts.Length; index < length; index++) if (texts[index]) texts[index].text = framerate.ToString("f2") + " fps";
 				}
 			}
 		}
-		if ((UnityEngine.Object)fade_texture) {
+		if (fade_texture) {
 			callback = null;
-			((Behaviour)fade_texture).enabled = curr_fade_alpha > (float)0;
+			fade_texture.enabled = curr_fade_alpha > 0;
 			fade_texture.color = new Color(fade_color.r, fade_color.g, fade_color.b, curr_fade_alpha);
 			if (!(curr_fade_alpha >= dest_fade_alpha)) {
 				curr_fade_alpha += guiDelta * fade_speed;
@@ -217,7 +217,7 @@ public class TSGame : MonoBehaviour
 				curr_fade_alpha -= guiDelta * fade_speed;
 				if (!(curr_fade_alpha >= dest_fade_alpha)) curr_fade_alpha = dest_fade_alpha;
 			}
-			else if (fade_done_counter < FADE_DONE_COUNT && (object)fade_callback != null) {
+			else if (fade_done_counter < FADE_DONE_COUNT && fade_callback != null) {
 				fade_done_counter++;
 				if (fade_done_counter >= FADE_DONE_COUNT) {
 					callback = fade_callback;
@@ -226,19 +226,19 @@ public class TSGame : MonoBehaviour
 				}
 			}
 		}
-		if ((UnityEngine.Object)fade_camera) {
-			((Component)fade_camera).gameObject.SetActive((curr_fade_alpha > 0));
-			((Behaviour)fade_camera).enabled = curr_fade_alpha > (float)0;
+		if (fade_camera) {
+			fade_camera.gameObject.SetActive((curr_fade_alpha > 0));
+			fade_camera.enabled = curr_fade_alpha > 0;
 		}
 	}
 
 	public static Font FixFontScale(Font font)
 	{
 		Font result = font;
-		if ((UnityEngine.Object)font != (UnityEngine.Object)null && guiScale == 0.5f) {
+		if (font != null && guiScale == 0.5f) {
 			string str = font.name + "@half";
 			Font font2 = (Font)Resources.Load(str);
-			if ((UnityEngine.Object)font2 != (UnityEngine.Object)null) {
+			if (font2 != null) {
 				result = font2;
 			}
 		}
@@ -248,7 +248,7 @@ public class TSGame : MonoBehaviour
 	public virtual AudioSource PlayOneShot(AudioClip audioclip, float volume, float pitch)
 	{
 		AudioSource audioSource = PlayGUISound(audioclip, true);
-		if ((UnityEngine.Object)audioSource != (UnityEngine.Object)null) {
+		if (audioSource != null) {
 			audioSource.volume = PlayerPrefs.GetInt("Options_Sound_On", 1) == 0 ? 0 : volume;
 			audioSource.pitch = pitch;
 		}
@@ -257,33 +257,33 @@ public class TSGame : MonoBehaviour
 
 	public virtual AudioSource PlayGUISound(AudioClip audioclip, bool oneshot)
 	{
-		if ((UnityEngine.Object)listener == (UnityEngine.Object)null) {
-			listener = (object)UnityEngine.Object.FindObjectOfType(typeof(AudioListener)) as AudioListener;
-			if ((UnityEngine.Object)listener == (UnityEngine.Object)null) {
+		if (listener == null) {
+			listener = UnityEngine.Object.FindObjectOfType(typeof(AudioListener)) as AudioListener;
+			if (listener == null) {
 				Camera main = Camera.main;
-				if ((UnityEngine.Object)main == (UnityEngine.Object)null) main = (object)UnityEngine.Object.FindObjectOfType(typeof(Camera)) as Camera;
-				if ((UnityEngine.Object)main != (UnityEngine.Object)null) listener = (AudioListener)((Component)main).gameObject.AddComponent(typeof(AudioListener));
+				if (main == null) main = UnityEngine.Object.FindObjectOfType(typeof(Camera)) as Camera;
+				if (main != null) listener = (AudioListener)main.gameObject.AddComponent(typeof(AudioListener));
 			}
 		}
-		if ((UnityEngine.Object)listener != (UnityEngine.Object)null) {
-			gui_audiosource2 = ((Component)listener).audio;
-			if ((UnityEngine.Object)gui_audiosource2 == (UnityEngine.Object)null) gui_audiosource2 = (AudioSource)((Component)listener).gameObject.AddComponent(typeof(AudioSource));
+		if (listener != null) {
+			gui_audiosource2 = listener.audio;
+			if (gui_audiosource2 == null) gui_audiosource2 = (AudioSource)listener.gameObject.AddComponent(typeof(AudioSource));
 		}
-		return (UnityEngine.Object)gui_audiosource2 != (UnityEngine.Object)null ? PlaySound(gui_audiosource2, audioclip, oneshot, true) : (!(bool)(UnityEngine.Object)gui_audiosource ? PlaySound(((Component)this).gameObject, audioclip, oneshot, true, false) : PlaySound(gui_audiosource, audioclip, oneshot, true));
+		return gui_audiosource2 != null ? PlaySound(gui_audiosource2, audioclip, oneshot, true) : (!gui_audiosource ? PlaySound(gameObject, audioclip, oneshot, true, false) : PlaySound(gui_audiosource, audioclip, oneshot, true));
 	}
 
 	public virtual AudioSource PlaySound(GameObject obj, AudioClip audioclip, bool oneshot, bool createnewaudiosource, bool NoStacking)
 	{
-		AudioSource audioSource = (object)obj.GetComponent(typeof(AudioSource)) as AudioSource;
-		if ((UnityEngine.Object)audioSource == (UnityEngine.Object)null || createnewaudiosource) audioSource = (object)obj.AddComponent(typeof(AudioSource)) as AudioSource;
+		AudioSource audioSource = obj.GetComponent(typeof(AudioSource)) as AudioSource;
+		if (audioSource == null || createnewaudiosource) audioSource = obj.AddComponent(typeof(AudioSource)) as AudioSource;
 		return PlaySound(audioSource, audioclip, oneshot, NoStacking);
 	}
 
 	public virtual AudioSource PlaySound(AudioSource audiosource, AudioClip audioclip, bool oneshot, bool NoStacking)
 	{
 		AudioSource audioSource;
-		if (!(bool)(UnityEngine.Object)audiosource) audioSource = null; else {
-			audiosource.volume = PlayerPrefs.GetInt("Options_Sound_On", 1) == 0 ? 0 : (float)1;
+		if (!audiosource) audioSource = null; else {
+			audiosource.volume = PlayerPrefs.GetInt("Options_Sound_On", 1) == 0 ? 0 : 1;
 			if (oneshot) audiosource.PlayOneShot(audioclip); else if (!NoStacking || !audiosource.isPlaying) {
 				audiosource.clip = audioclip;
 				audiosource.Play();
@@ -295,7 +295,7 @@ public class TSGame : MonoBehaviour
 
 	public virtual void PlaySound(AudioSource audiosource)
 	{
-		if ((bool)(UnityEngine.Object)audiosource) audiosource.Play();
+		if (audiosource) audiosource.Play();
 	}
 
 	public static void PlayRandomSound(GameObject obj, AudioClip[] clips)
@@ -305,16 +305,16 @@ public class TSGame : MonoBehaviour
 
 	public virtual AudioSource PlayMusic(GameObject obj, AudioClip audioclip)
 	{
-		AudioSource audioSource = (object)obj.GetComponent(typeof(AudioSource)) as AudioSource;
-		if ((UnityEngine.Object)audioSource == (UnityEngine.Object)null) audioSource = (object)obj.AddComponent(typeof(AudioSource)) as AudioSource;
+		AudioSource audioSource = obj.GetComponent(typeof(AudioSource)) as AudioSource;
+		if (audioSource == null) audioSource = obj.AddComponent(typeof(AudioSource)) as AudioSource;
 		return PlayMusic(audioSource, audioclip);
 	}
 
 	public virtual AudioSource PlayMusic(AudioSource audiosource, AudioClip audioclip)
 	{
 		AudioSource audioSource;
-		if (!(bool)(UnityEngine.Object)audiosource) audioSource = null; else {
-			audiosource.volume = PlayerPrefs.GetInt("Options_Music_On", 1) == 0 ? 0 : (float)1;
+		if (!audiosource) audioSource = null; else {
+			audiosource.volume = PlayerPrefs.GetInt("Options_Music_On", 1) == 0 ? 0 : 1;
 			audiosource.clip = audioclip;
 			audiosource.Play();
 			audioSource = audiosource;
@@ -366,55 +366,55 @@ public class TSGame : MonoBehaviour
 
 	public virtual void FadeIn()
 	{
-		FadeTo((float)0, DEFAULT_FADE_SPEED, null);
+		FadeTo(0, DEFAULT_FADE_SPEED, null);
 	}
 
 	public virtual void FadeIn(CompilerGenerated.DoneCallback callback)
 	{
-		FadeTo((float)0, DEFAULT_FADE_SPEED, callback);
+		FadeTo(0, DEFAULT_FADE_SPEED, callback);
 	}
 
 	public virtual void FadeIn(bool instant)
 	{
-		FadeTo(0, instant ? (float)0 : DEFAULT_FADE_SPEED, null);
+		FadeTo(0, instant ? 0 : DEFAULT_FADE_SPEED, null);
 	}
 
 	public virtual void FadeIn(float speed)
 	{
-		FadeTo((float)0, speed, null);
+		FadeTo(0, speed, null);
 	}
 
 	public virtual void FadeOut()
 	{
-		FadeTo((float)1, DEFAULT_FADE_SPEED, null);
+		FadeTo(1, DEFAULT_FADE_SPEED, null);
 	}
 
 	public virtual void FadeOut(CompilerGenerated.DoneCallback callback)
 	{
-		FadeTo((float)1, DEFAULT_FADE_SPEED, callback);
+		FadeTo(1, DEFAULT_FADE_SPEED, callback);
 	}
 
 	public virtual void FadeOut(bool instant)
 	{
-		FadeTo(1, instant ? (float)0 : DEFAULT_FADE_SPEED, null);
+		FadeTo(1, instant ? 0 : DEFAULT_FADE_SPEED, null);
 	}
 
 	public virtual void FadeOut(float speed)
 	{
-		FadeTo((float)1, speed, null);
+		FadeTo(1, speed, null);
 	}
 
 	public virtual void FadeTo(float alpha, float speed, CompilerGenerated.DoneCallback _callback)
 	{
-		Time.timeScale = (float)1;
+		Time.timeScale = 1;
 		dest_fade_alpha = alpha;
 		fade_done_counter = 0;
 		fade_speed = speed;
-		if (!(fade_speed > (float)0)) curr_fade_alpha = alpha;
+		if (!(fade_speed > 0)) curr_fade_alpha = alpha;
 		fade_callback = _callback;
 		if (curr_fade_alpha == dest_fade_alpha) {
 			fade_callback = null;
-			if ((object)_callback != null) _callback();
+			if (_callback != null) _callback();
 		}
 		else {
 			lastGUIUpdateValid = false;
@@ -450,14 +450,14 @@ public class TSGame : MonoBehaviour
 	public static Bounds GetBoundsRecursive(Transform t)
 	{
 		bool flag = true;
-		Bounds bounds = new Bounds(t.position, new Vector3((float)0, (float)0, (float)0));
-		if ((UnityEngine.Object)((Component)t).collider != (UnityEngine.Object)null) if (flag) {
-				bounds = ((Component)t).collider.bounds;
+		Bounds bounds = new Bounds(t.position, new Vector3(0, 0, 0));
+		if (t.collider != null) if (flag) {
+				bounds = t.collider.bounds;
 				if (bounds.size.x > 0 || (bounds.size.y > 0 || !(bounds.size.z <= 0))) flag = false;
-			} else bounds.Encapsulate(((Component)t).collider.bounds);
+			} else bounds.Encapsulate(t.collider.bounds);
 		Bounds boundsRecursive;
 		foreach (Transform transform in t) {
-			if ((UnityEngine.Object)transform != (UnityEngine.Object)null) {
+			if (transform != null) {
 				boundsRecursive = GetBoundsRecursive(transform);
 				if (!(boundsRecursive.size.x > 0)) if (!(boundsRecursive.size.y > 0)) if (boundsRecursive.size.z <= 0) {
 							continue;
@@ -474,26 +474,26 @@ public class TSGame : MonoBehaviour
 
 	public static float NormalizeDegrees(float deg)
 	{
-		deg = Mathf.Repeat(deg, (float)360);
+		deg = Mathf.Repeat(deg, 360);
 		if (!(deg <= 180)) deg -= 360;
 		return deg;
 	}
 
 	public static void EnableCamera(Camera cam, bool b)
 	{
-		if ((bool)(UnityEngine.Object)cam) {
-			((Behaviour)cam).enabled = b;
-			AudioListener component = (AudioListener)((Component)cam).gameObject.GetComponent(typeof(AudioListener));
-			if ((bool)(UnityEngine.Object)component) ((Behaviour)component).enabled = b;
+		if (cam) {
+			cam.enabled = b;
+			AudioListener component = (AudioListener)cam.gameObject.GetComponent(typeof(AudioListener));
+			if (component) component.enabled = b;
 		}
 	}
 
 	public virtual void ShowBusyIcon(bool show)
 	{
 		if (show) {
-			if ((UnityEngine.Object)busyIcon != (UnityEngine.Object)null) NGUITools.SetActive(busyIcon, true);
+			if (busyIcon != null) NGUITools.SetActive(busyIcon, true);
 		}
-		else if ((UnityEngine.Object)busyIcon != (UnityEngine.Object)null) NGUITools.SetActive(busyIcon, false);
+		else if (busyIcon != null) NGUITools.SetActive(busyIcon, false);
 	}
 
 	public virtual float GetDownloadProgress()
@@ -516,10 +516,10 @@ public class TSGame : MonoBehaviour
 
 	public virtual IEnumerator LoadTrackedAssetBundle(string url, int version, bool load, CompilerGenerated.BundleCallback bundle_callback, CompilerGenerated.SuccessCallback callback)
 	{
-		if ((object)www_download != null) yield break;
+		if (www_download != null) yield break;
 		www_download = WWW.LoadFromCacheOrDownload(url, version);
 		yield return www_download;
-		if (www_download.error != (string)null) {
+		if (www_download.error != null) {
 			Debug.Log("Download had errors " + www_download.error);
 			www_download.Dispose();
 			www_download = null;
@@ -542,7 +542,7 @@ public class TSGame : MonoBehaviour
 		GameObject gameObject = null;
 		LogoSequenceScript logoSequenceScript = null;
 		gameObject = GameObject.Find("Panel");
-		if (!(bool)(UnityEngine.Object)gameObject) Application.Quit(); else {
+		if (!gameObject) Application.Quit(); else {
 			logoSequenceScript = (LogoSequenceScript)gameObject.GetComponent(typeof(LogoSequenceScript));
 			logoSequenceScript.error_go.SetActive(true);
 		}

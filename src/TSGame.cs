@@ -84,10 +84,7 @@ public class TSGame : MonoBehaviour
 	public static void ShowObject(GameObject obj, bool show)
 	{
 		if (!obj) return;
-		Component[] componentsInChildren = obj.GetComponentsInChildren(typeof(Renderer));
-		int index = 0;
-		Component[] components = componentsInChildren;
-		for (int length = components.Length; index < length; index++) ((Renderer)components[index]).enabled = show;
+		foreach (Renderer renderer in obj.GetComponentsInChildren(typeof(Renderer))) renderer.enabled = show;
 		ShowGUIElements(obj, show);
 	}
 
@@ -132,26 +129,22 @@ public class TSGame : MonoBehaviour
 			fade_camera.gameObject.SetActive(false);
 		}
 		if (Application.isPlaying && framerate_guitexts != null) if (FINAL_BUILD) {
-				int index = 0;
-				GUIText[] texts = framerate_guitexts;
-				for (int index2 = texts.Length; index < index2; index++) if (texts[index]) UnityEngine.Object.DestroyImmediate(texts[index], true);
+				foreach (GUIText text in framerate_guitexts) if (text) UnityEngine.Object.DestroyImmediate(text, true);
 				framerate_guitexts = null;
 			} else {
 				Vector2 vector = default(Vector2);
 				int num = 0;
-				int index3 = 0;
-				GUIText[] texts2 = framerate_guitexts;
-				for (int length2 = texts2.Length; index3 < length2; index3++) if (texts2[index3]) {
-						if (num == 0) vector = texts2[index3].pixelOffset;
-						Vector2 pixelOffset = texts2[index3].pixelOffset;
-						texts2[index3].text = string.Empty;
-						Vector2 offset = texts2[index3].pixelOffset;
+				foreach (GUIText text in framerate_guitexts) if (text) {
+						if (num == 0) vector = text.pixelOffset;
+						Vector2 pixelOffset = text.pixelOffset;
+						text.text = string.Empty;
+						Vector2 offset = text.pixelOffset;
 						offset.x = Screen.width * 0.5f * -1 + 5 + (pixelOffset.x - vector.x);
-						texts2[index3].pixelOffset = offset;
-						offset = texts2[index3].pixelOffset;
+						text.pixelOffset = offset;
+						offset = text.pixelOffset;
 						offset.y = Screen.height * 0.5f - 10 + (pixelOffset.y - vector.y);
-						texts2[index3].pixelOffset = offset;
-						if (num == 0) texts2[index3].material.color = new Color(1, 1, 0, 1); else texts2[index3].material.color = new Color(0, 0, 0, 1);
+						text.pixelOffset = offset;
+						if (num == 0) text.material.color = new Color(1, 1, 0, 1); else text.material.color = new Color(0, 0, 0, 1);
 						num++;
 					}
 			}
@@ -199,9 +192,7 @@ public class TSGame : MonoBehaviour
 				framerate_timer = 0;
 				frame_count = 0;
 				if (!(framerate < 0)) {
-					int index = 0;
-					GUIText[] texts = framerate_guitexts;
-					for (int length = texts.Length; index < length; index++) if (texts[index]) texts[index].text = framerate.ToString("f2") + " fps";
+					foreach (GUIText text in framerate_guitexts) if (text) text.text = framerate.ToString("f2") + " fps";
 				}
 			}
 		}
@@ -324,17 +315,7 @@ public class TSGame : MonoBehaviour
 
 	public static bool DoRectanglesOverlap(Rect r1, Rect r2)
 	{
-		bool flag = !(r1.xMin > r2.xMax);
-		if (flag) {
-			flag = !(r1.xMax < r2.xMin);
-		}
-		if (flag) {
-			flag = !(r1.yMin > r2.yMax);
-		}
-		if (flag) {
-			flag = !(r1.yMax < r2.yMin);
-		}
-		return flag;
+		return !(r1.xMin > r2.xMax) && !(r1.xMax < r2.xMin) && !(r1.yMin > r2.yMax) && !(r1.yMax < r2.yMin);
 	}
 
 	public static bool IsAtomic(Type t)
@@ -430,11 +411,7 @@ public class TSGame : MonoBehaviour
 
 	public virtual bool IsScreenFading()
 	{
-		bool flag = !(curr_fade_alpha == dest_fade_alpha);
-		if (flag) {
-			flag = !(fade_speed == 0);
-		}
-		return flag;
+		return !(curr_fade_alpha == dest_fade_alpha) && !(fade_speed == 0);
 	}
 
 	public virtual float GetScreenFadeAlpha()
@@ -539,11 +516,9 @@ public class TSGame : MonoBehaviour
 
 	public virtual void ShowExitMessage()
 	{
-		GameObject gameObject = null;
-		LogoSequenceScript logoSequenceScript = null;
-		gameObject = GameObject.Find("Panel");
+		GameObject gameObject = GameObject.Find("Panel");
 		if (!gameObject) Application.Quit(); else {
-			logoSequenceScript = (LogoSequenceScript)gameObject.GetComponent(typeof(LogoSequenceScript));
+			LogoSequenceScript logoSequenceScript = (LogoSequenceScript)gameObject.GetComponent(typeof(LogoSequenceScript));
 			logoSequenceScript.error_go.SetActive(true);
 		}
 	}

@@ -7,7 +7,7 @@ public class AlignmentScript : UnityEngine.MonoBehaviour
 	{
 		// Resets world rotation every frame, so the object stays unrotated however its parent
 		// turns.
-		this.transform.eulerAngles = new UnityEngine.Vector3((float)0, (float)0, (float)0);
+		this.transform.eulerAngles = new UnityEngine.Vector3(0, 0, 0);
 	}
 
 	public virtual void Main()

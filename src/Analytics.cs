@@ -255,7 +255,7 @@ public class Analytics : MonoBehaviour
 		Domolytics.SendDiamondsCollected(DiamondsEarnedOnRun, BinRunCount, stageName);
 		Domolytics.SendFoodCollected(FoodEatenOnRun, BinRunCount, stageName);
 		Domolytics.SendTimeSpent(BinTimeSpent, BinRunCount, stageName);
-		Domolytics.SendCauseOfDeath((int)DeathCause, BinRunCount, stageName);
+		Domolytics.SendCauseOfDeath(DeathCause, BinRunCount, stageName);
 	}
 	/// <summary>
 	/// Sends the per-level binned stats tagged with the given level and the current stage index.
@@ -272,7 +272,7 @@ public class Analytics : MonoBehaviour
 		Domolytics.SendLevelDiamondsCollected(PerLevelStats.GetBinnedTotalDiamondsCollected(), Level, level_index);
 		Domolytics.SendLevelFoodCollected(PerLevelStats.GetBinnedTotalFoodCollected(), Level, level_index);
 		Domolytics.SendLevelTimeSpent(PerLevelStats.GetBinnedTotalTimeSpent(), Level, level_index);
-		Domolytics.SendLevelCauseOfDeath((int)DeathCause, Level, level_index);
+		Domolytics.SendLevelCauseOfDeath(DeathCause, Level, level_index);
 	}
 
 	public void SendOnBoostPurchase(object name)

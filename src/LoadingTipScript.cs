@@ -1,7 +1,5 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Loading screen that shows a random tip with either a 2D sprite or the 3D character in a costume.
@@ -30,20 +28,19 @@ public class LoadingTipScript : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		GameObject textDataObject;
-		textDataObject = GameObject.Find("TextData");
-		if ((UnityEngine.Object) (textDataObject) != (UnityEngine.Object) null)
+		GameObject textDataObject = GameObject.Find("TextData");
+		if (textDataObject != null)
 		{
 			TextData = (TextDataScript) textDataObject.GetComponent(typeof(TextDataScript));
 			UpdateLoadingTip();
 		}
-		if (BG_DL != (UnityEngine.Object) null)
+		if (BG_DL != null)
 		{
-			((Behaviour) BG_DL).enabled = false;
+			BG_DL.enabled = false;
 		}
-		if (Description_DL != (UnityEngine.Object) null)
+		if (Description_DL != null)
 		{
-			((Behaviour) Description_DL).enabled = false;
+			Description_DL.enabled = false;
 		}
 	}
 
@@ -62,48 +59,48 @@ public class LoadingTipScript : MonoBehaviour
 	{
 		// The int overload of Random.Range excludes its upper bound, so with a length of 10 ID
 		// falls in 1..9: every filled tip can be picked, and index 0 (left empty) never is.
-		ID = UnityEngine.Random.Range(1, Extensions.get_length((System.Array) TextData.LoadingText));
+		ID = UnityEngine.Random.Range(1, TextData.LoadingText.Length);
 		// Every costume part is switched off first, so parts from the previous tip never carry
 		// over.
 		Daredevil.enabled = false;
-		((Component) Daredevil).gameObject.SetActive(false);
+		Daredevil.gameObject.SetActive(false);
 		Scientist.enabled = false;
-		((Component) Scientist).gameObject.SetActive(false);
+		Scientist.gameObject.SetActive(false);
 		ScientistGlasses.enabled = false;
-		((Component) ScientistGlasses).gameObject.SetActive(false);
+		ScientistGlasses.gameObject.SetActive(false);
 		Chef.enabled = false;
-		((Component) Chef).gameObject.SetActive(false);
+		Chef.gameObject.SetActive(false);
 		Astronaut.enabled = false;
-		((Component) Astronaut).gameObject.SetActive(false);
+		Astronaut.gameObject.SetActive(false);
 		AstronautGlasses.enabled = false;
-		((Component) AstronautGlasses).gameObject.SetActive(false);
+		AstronautGlasses.gameObject.SetActive(false);
 		// Resets the character to its base scale, because "Giant" enlarges it to 80.
 		WholeDomo.transform.localScale = new Vector3(50, 50, 50);
 		// A LoadingModel of 0 means the tip uses the 2D image named by LoadingImage. Any other
 		// value uses the 3D character, with LoadingImage picking the costume.
 		if (TextData.LoadingModel[ID] == 0)
 		{
-			((Component) Sprite).gameObject.SetActive(true);
+			Sprite.gameObject.SetActive(true);
 			Sprite.spriteName = TextData.LoadingImage[ID];
 			Domo.SetActive(false);
 		}
 		else
 		{
-			((Component) Sprite).gameObject.SetActive(false);
+			Sprite.gameObject.SetActive(false);
 			WholeDomo.SetActive(true);
 			Domo.SetActive(true);
 			if (TextData.LoadingImage[ID] == "Daredevil")
 			{
-				((Component) Daredevil).gameObject.SetActive(true);
+				Daredevil.gameObject.SetActive(true);
 				Daredevil.enabled = true;
 			}
 			else
 			{
 				if (TextData.LoadingImage[ID] == "Scientist")
 				{
-					((Component) Scientist).gameObject.SetActive(true);
+					Scientist.gameObject.SetActive(true);
 					Scientist.enabled = true;
-					((Component) ScientistGlasses).gameObject.SetActive(true);
+					ScientistGlasses.gameObject.SetActive(true);
 					ScientistGlasses.enabled = true;
 				}
 				else
@@ -117,16 +114,16 @@ public class LoadingTipScript : MonoBehaviour
 					{
 						if (TextData.LoadingImage[ID] == "Chef")
 						{
-							((Component) Chef).gameObject.SetActive(true);
+							Chef.gameObject.SetActive(true);
 							Chef.enabled = true;
 						}
 						else
 						{
 							if (TextData.LoadingImage[ID] == "Astronaut")
 							{
-								((Component) Astronaut).gameObject.SetActive(true);
+								Astronaut.gameObject.SetActive(true);
 								Astronaut.enabled = true;
-								((Component) AstronautGlasses).gameObject.SetActive(true);
+								AstronautGlasses.gameObject.SetActive(true);
 								AstronautGlasses.enabled = true;
 							}
 						}

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -30,14 +29,14 @@ public class LogoSequenceScript : MonoBehaviour
 	public virtual void Start()
 	{
 		LoadingScreenTip.SetActive(false);
-		((Behaviour) LoadingScreenText).enabled = false;
-		((Behaviour) LoadingScreenBG).enabled = false;
-		((Behaviour) GarvetraLogo).enabled = false;
-		((Behaviour) LORNETIALogo).enabled = true;
+		LoadingScreenText.enabled = false;
+		LoadingScreenBG.enabled = false;
+		GarvetraLogo.enabled = false;
+		LORNETIALogo.enabled = true;
 		GarvetraLogo.color = new Color(1, 1, 1, 0);
 		LORNETIALogo.color = new Color(1, 1, 1, 0);
-		((Behaviour) loading_text).enabled = false;
-		((Behaviour) loading_bg).enabled = false;
+		loading_text.enabled = false;
+		loading_bg.enabled = false;
 		error_go.SetActive(false);
 	}
 
@@ -58,14 +57,14 @@ public class LogoSequenceScript : MonoBehaviour
 				Timer += Time.deltaTime;
 				// Fades in over the first 2 s at 1 alpha per second, then fades out until 5 s,
 				// then calls Finish.
-				if (!((bool) (Timer >= 2)))
+				if (!(Timer >= 2))
 				{
 					Alpha += Time.deltaTime;
 					LORNETIALogo.color = new Color(1, 1, 1, Alpha);
 				}
 				else
 				{
-					if (!((bool) (Timer >= 5)))
+					if (!(Timer >= 5))
 					{
 						Alpha -= Time.deltaTime;
 						LORNETIALogo.color = new Color(1, 1, 1, Alpha);
@@ -86,7 +85,7 @@ public class LogoSequenceScript : MonoBehaviour
 				// frame.
 				if (Load == true)
 				{
-					if (!((bool) (LoadingTimer <= 0)))
+					if (!(LoadingTimer <= 0))
 					{
 						StartAssetCheck();
 					}
@@ -101,8 +100,8 @@ public class LogoSequenceScript : MonoBehaviour
 		LORNETIALogo.color = new Color(1, 1, 1, 0);
 		Debug.Log("Game Center not available - TODO Load up fall back systems");
 		LoadingScreenTip.SetActive(true);
-		((Behaviour) LoadingScreenText).enabled = true;
-		((Behaviour) LoadingScreenBG).enabled = true;
+		LoadingScreenText.enabled = true;
+		LoadingScreenBG.enabled = true;
 		Load = true;
 	}
 
@@ -119,8 +118,8 @@ public class LogoSequenceScript : MonoBehaviour
 
 	public virtual void ProcessBundleProgress()
 	{
-		((Behaviour) loading_text).enabled = true;
-		((Behaviour) loading_bg).enabled = true;
+		loading_text.enabled = true;
+		loading_bg.enabled = true;
 		UpdateLoadingText("Domo Data");
 	}
 
@@ -130,14 +129,14 @@ public class LogoSequenceScript : MonoBehaviour
 		// The progress fraction is scaled to a percentage; values of 100 and above switch the
 		// label to the checking message.
 		prog = TSGame.GetInstance().GetDownloadProgress() * 100;
-		if (!((bool) (prog >= 100)))
+		if (!(prog >= 100))
 		{
 			// The "##" format shows no digits for 0, so at 0% the label ends with just "%".
-			loading_text.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(LORNETIALocalization.Get("!!DOMO_MAIN_DOWNLOADING"), asset_name), " "), ((float) prog).ToString("##")), "%");
+			loading_text.text = LORNETIALocalization.Get("!!DOMO_MAIN_DOWNLOADING") + asset_name + " " + prog.ToString("##") + "%";
 		}
 		else
 		{
-			loading_text.text = RuntimeServices.op_Addition(LORNETIALocalization.Get("!!DOMO_MAIN_cHECKING"), asset_name);
+			loading_text.text = LORNETIALocalization.Get("!!DOMO_MAIN_cHECKING") + asset_name;
 		}
 	}
 

@@ -15,14 +15,14 @@ public class NewsManager : MonoBehaviour
 	public virtual void Start()
 	{
 		// Kept across scene loads, so the window is found again lazily in each scene.
-		UnityEngine.Object.DontDestroyOnLoad(((Component) this).gameObject);
+		UnityEngine.Object.DontDestroyOnLoad(gameObject);
 		// This assumes a "TextData" object exists when the object starts.
 		TextData = (TextDataScript) GameObject.Find("TextData").GetComponent(typeof(TextDataScript));
 	}
 
 	public virtual void Init()
 	{
-		if ((bool) (m_NewsWindowGO))
+		if (m_NewsWindowGO)
 		{
 			m_NewsWindowSlide = (SlideInScript) m_NewsWindowGO.GetComponent(typeof(SlideInScript));
 			m_NewsWindow = (NewsWindow) m_NewsWindowGO.GetComponent(typeof(NewsWindow));
@@ -33,15 +33,15 @@ public class NewsManager : MonoBehaviour
 	{
 		// Only the object is looked up by name here. Components cached from an earlier scene are
 		// reused if Unity has not yet destroyed them.
-		if ((UnityEngine.Object) (m_NewsWindowGO) == (UnityEngine.Object) null)
+		if (m_NewsWindowGO == null)
 		{
 			m_NewsWindowGO = GameObject.Find("NewsWindow");
 		}
-		if ((UnityEngine.Object) (m_NewsWindowSlide) == (UnityEngine.Object) null)
+		if (m_NewsWindowSlide == null)
 		{
 			m_NewsWindowSlide = (SlideInScript) m_NewsWindowGO.GetComponent(typeof(SlideInScript));
 		}
-		if ((UnityEngine.Object) (m_NewsWindow) == (UnityEngine.Object) null)
+		if (m_NewsWindow == null)
 		{
 			m_NewsWindow = (NewsWindow) m_NewsWindowGO.GetComponent(typeof(NewsWindow));
 		}

@@ -23,11 +23,11 @@ public class NewsWindow : MonoBehaviour
 	/// </summary>
 	public virtual void SetMessage(string Title, string Message)
 	{
-		if ((bool) (m_Title))
+		if (m_Title)
 		{
 			m_Title.text = Title;
 		}
-		if ((bool) (m_TextMessage))
+		if (m_TextMessage)
 		{
 			m_TextMessage.text = Message;
 		}

@@ -1,14 +1,9 @@
-// Stands in for UnityScript.Lang (Extensions.get_length and UnityRuntimeServices), the UnityScript runtime helpers the decompiled code calls.
+// Stands in for UnityScript.Lang (UnityRuntimeServices), the UnityScript runtime helpers the decompiled code calls.
 using System;
 using System.Collections;
 
 namespace UnityScript.Lang
 {
-	public static class Extensions
-	{
-		public static int get_length(Array a) { return a.Length; }
-	}
-
 	public static class UnityRuntimeServices
 	{
 		// Enumerates what UnityScript's for-in would: an IEnumerable (e.g. a Transform's children) or an IEnumerator; null gives nothing.

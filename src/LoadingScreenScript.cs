@@ -22,13 +22,13 @@ public class LoadingScreenScript : MonoBehaviour
 	public virtual void  Start()
 	{
 		// set animation texture and text alpha to 1		
-		var Temp1 = (Color )(this.LoadingScreen.color);
-		Temp1.a = 1;
-		this.LoadingScreen.color = Temp1;
+		Color screenColor = this.LoadingScreen.color;
+		screenColor.a = 1;
+		this.LoadingScreen.color = screenColor;
 		
-		var Temp2 = (Color )(this.LoadingScreenLabel.color);
-		Temp2.a = 1;
-		this.LoadingScreenLabel.color = Temp2;
+		Color labelColor = this.LoadingScreenLabel.color;
+		labelColor.a = 1;
+		this.LoadingScreenLabel.color = labelColor;
 		
 		this.LoadingScreenTip.SetActive(false);		
 		this.Level_01 = GameObject.Find("Level_01");
@@ -64,19 +64,13 @@ public class LoadingScreenScript : MonoBehaviour
 			// not its own alpha.
 			if (this.LoadingScreen.color.a > 0)
 			{
-				float Alpha;
+				Color screenColor = this.LoadingScreen.color;
+				screenColor.a -= 0.333f;
+				this.LoadingScreen.color = screenColor;
 				
-				Alpha = this.LoadingScreen.color.a - 0.333f;
-				var Temp2 = (Color )(this.LoadingScreen.color);
-				Temp2.a = Alpha;
-				this.LoadingScreen.color = Temp2;
-				
-				float Alpha2;
-				
-				Alpha2 = this.LoadingScreenLabel.color.a - 0.333f;				
-				var Temp3 = (Color )(this.LoadingScreenLabel.color);
-				Temp3.a = Alpha2;
-				this.LoadingScreenLabel.color = Temp3;
+				Color labelColor = this.LoadingScreenLabel.color;
+				labelColor.a -= 0.333f;
+				this.LoadingScreenLabel.color = labelColor;
 			}						
 		}
 		else 

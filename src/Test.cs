@@ -25,9 +25,7 @@ public class Test : MonoBehaviour
 	}
 	
 	public virtual void  Update () {
-		bool ik = true;
-		
-		if (Grow==ik) {
+		if (Grow) {
 			// Only x is checked, so y and z follow it only while all three axes start equal.
 			if (transform.localScale.x<2) {
 				transform.localScale = new Vector3(transform.localScale.x + Time.deltaTime * (Speed),transform.localScale.y,transform.localScale.z);

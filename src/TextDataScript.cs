@@ -115,8 +115,8 @@ public class TextDataScript : MonoBehaviour
 			CurrentID = TFUtils.LoadInt (entry, "ID");
 			
 			// The first row whose ID is 0 ends the whole load, and rows after it are dropped, as
-			// is a row whose ID does not fit the array. The null test is always false for an int.
-			if (CurrentID >= Notifications.Length || CurrentID == null || CurrentID == 0)
+			// is a row whose ID does not fit the array.
+			if (CurrentID >= Notifications.Length || CurrentID == 0)
 				break;
 			
 			Notifications [CurrentID] = TFUtils.LoadString (entry, "Notification");
@@ -143,7 +143,7 @@ public class TextDataScript : MonoBehaviour
 			
 			// One array's Length guards writes to all five costume arrays, so all of them need the
 			// same size.
-			if (CurrentID >= CostumeName.Length || CurrentID == null || CurrentID == 0)
+			if (CurrentID >= CostumeName.Length || CurrentID == 0)
 				break;
 			
 			CostumeName [CurrentID] = TFUtils.LoadString (entry, "Name");
@@ -171,7 +171,7 @@ public class TextDataScript : MonoBehaviour
 		foreach (var entry in parsedResult) {
 			CurrentID = TFUtils.LoadInt (entry, "ID");
 			
-			if (CurrentID >= BoostName.Length || CurrentID == null || CurrentID == 0)
+			if (CurrentID >= BoostName.Length || CurrentID == 0)
 				break;
 			
 			BoostName [CurrentID] = TFUtils.LoadString (entry, "Name");
@@ -198,7 +198,7 @@ public class TextDataScript : MonoBehaviour
 		foreach (var entry in parsedResult) {
 			CurrentID = TFUtils.LoadInt (entry, "ID");
 			
-			if (CurrentID >= FoodName.Length || CurrentID == null || CurrentID == 0)
+			if (CurrentID >= FoodName.Length || CurrentID == 0)
 				break;
 			
 			FoodName [CurrentID] = TFUtils.LoadString (entry, "Name");
@@ -227,7 +227,7 @@ public class TextDataScript : MonoBehaviour
 		foreach (var entry in parsedResult) {
 			CurrentID = TFUtils.LoadInt (entry, "ID");
 
-			if (CurrentID >= SkinName.Length || CurrentID == null || CurrentID == 0)
+			if (CurrentID >= SkinName.Length || CurrentID == 0)
 				break;
 			
 			SkinName [CurrentID] = TFUtils.LoadString (entry, "Name");
@@ -257,7 +257,7 @@ public class TextDataScript : MonoBehaviour
 		foreach (var entry in parsedResult) {
 			CurrentID = TFUtils.LoadInt (entry, "ID");
 			
-			if (CurrentID >= DiamondName.Length || CurrentID == null || CurrentID == 0)
+			if (CurrentID >= DiamondName.Length || CurrentID == 0)
 				break;
 			
 			DiamondName[CurrentID] = TFUtils.LoadString(entry, "Name");
@@ -286,7 +286,7 @@ public class TextDataScript : MonoBehaviour
 		foreach (var entry in parsedResult) {
 			CurrentID = TFUtils.LoadInt (entry, "ID");
 			
-			if (CurrentID >= GemName.Length || CurrentID == null || CurrentID == 0)
+			if (CurrentID >= GemName.Length || CurrentID == 0)
 				break;
 			
 			GemName[CurrentID] = TFUtils.LoadString(entry, "Name");
@@ -316,7 +316,7 @@ public class TextDataScript : MonoBehaviour
 			
 			// Only LoadingText's Length is checked; LoadingModel and LoadingImage have to be at
 			// least as long.
-			if (CurrentID >= LoadingText.Length || CurrentID == null || CurrentID == 0)
+			if (CurrentID >= LoadingText.Length || CurrentID == 0)
 				break;
 			
 			LoadingText [CurrentID] = TFUtils.LoadString (entry, "Text");
@@ -342,7 +342,7 @@ public class TextDataScript : MonoBehaviour
 		foreach (var entry in parsedResult) {
 			CurrentID = TFUtils.LoadInt (entry, "ID");
 			
-			if (CurrentID >= CreditsText.Length || CurrentID == null || CurrentID == 0)
+			if (CurrentID >= CreditsText.Length || CurrentID == 0)
 				break;
 			
 			CreditsText [CurrentID] = TFUtils.LoadString (entry, "Text");
@@ -368,7 +368,7 @@ public class TextDataScript : MonoBehaviour
 			CurrentID = TFUtils.LoadInt (entry, "ID");
 			
 			// Unlock1 and Unlock2 are indexed by the same ID, so they need EXP's size.
-			if (CurrentID >= EXP.Length || CurrentID == null || CurrentID == 0)
+			if (CurrentID >= EXP.Length || CurrentID == 0)
 				break;
 
 			EXP [CurrentID] = TFUtils.LoadInt (entry, "EXP");
@@ -393,7 +393,7 @@ public class TextDataScript : MonoBehaviour
 		foreach (var entry in parsedResult) {
 			CurrentID = TFUtils.LoadInt (entry, "ID");
 			
-			if (CurrentID >= MiscPrice.Length || CurrentID == null || CurrentID == 0)
+			if (CurrentID >= MiscPrice.Length || CurrentID == 0)
 				break;
 			
 			MiscPrice [CurrentID] = TFUtils.LoadInt (entry, "Price");

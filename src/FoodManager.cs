@@ -43,9 +43,9 @@ public class FoodManager : MonoBehaviour {
 
 	public virtual void Awake() {
 		// Counts are reset to zero on every Awake.
-		FoodCounts = new int[34];
+		FoodCounts = new int[(int)FoodType.MAX_FOOD_ITEMS];
 
-		for (int i = 0; i < 34; i++)
+		for (int i = 0; i < (int)FoodType.MAX_FOOD_ITEMS; i++)
 			FoodCounts[i] = 0;
 
 

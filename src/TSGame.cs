@@ -113,14 +113,8 @@ public class TSGame : MonoBehaviour
 			fade_texture.enabled = false;
 			Rect pixelInset = fade_texture.pixelInset;
 			pixelInset.x = Screen.width * 0.5f * -1;
-			fade_texture.pixelInset = pixelInset;
-			pixelInset = fade_texture.pixelInset;
 			pixelInset.y = Screen.height * 0.5f * -1;
-			fade_texture.pixelInset = pixelInset;
-			pixelInset = fade_texture.pixelInset;
 			pixelInset.width = Screen.width;
-			fade_texture.pixelInset = pixelInset;
-			pixelInset = fade_texture.pixelInset;
 			pixelInset.height = Screen.height;
 			fade_texture.pixelInset = pixelInset;
 		}
@@ -140,8 +134,6 @@ public class TSGame : MonoBehaviour
 						text.text = string.Empty;
 						Vector2 offset = text.pixelOffset;
 						offset.x = Screen.width * 0.5f * -1 + 5 + (pixelOffset.x - vector.x);
-						text.pixelOffset = offset;
-						offset = text.pixelOffset;
 						offset.y = Screen.height * 0.5f - 10 + (pixelOffset.y - vector.y);
 						text.pixelOffset = offset;
 						if (num == 0) text.material.color = new Color(1, 1, 0, 1); else text.material.color = new Color(0, 0, 0, 1);
@@ -183,7 +175,6 @@ public class TSGame : MonoBehaviour
 				asyncoperationcallback = null;
 			}
 		}
-		CompilerGenerated.DoneCallback callback;
 		if (framerate_guitexts != null) {
 			frame_count++;
 			framerate_timer += guiDelta;
@@ -197,7 +188,6 @@ public class TSGame : MonoBehaviour
 			}
 		}
 		if (fade_texture) {
-			callback = null;
 			fade_texture.enabled = curr_fade_alpha > 0;
 			fade_texture.color = new Color(fade_color.r, fade_color.g, fade_color.b, curr_fade_alpha);
 			if (!(curr_fade_alpha >= dest_fade_alpha)) {
@@ -211,7 +201,7 @@ public class TSGame : MonoBehaviour
 			else if (fade_done_counter < FADE_DONE_COUNT && fade_callback != null) {
 				fade_done_counter++;
 				if (fade_done_counter >= FADE_DONE_COUNT) {
-					callback = fade_callback;
+					CompilerGenerated.DoneCallback callback = fade_callback;
 					fade_callback = null;
 					callback();
 				}
@@ -432,10 +422,9 @@ public class TSGame : MonoBehaviour
 				bounds = t.collider.bounds;
 				if (bounds.size.x > 0 || (bounds.size.y > 0 || !(bounds.size.z <= 0))) flag = false;
 			} else bounds.Encapsulate(t.collider.bounds);
-		Bounds boundsRecursive;
 		foreach (Transform transform in t) {
 			if (transform != null) {
-				boundsRecursive = GetBoundsRecursive(transform);
+				Bounds boundsRecursive = GetBoundsRecursive(transform);
 				if (!(boundsRecursive.size.x > 0)) if (!(boundsRecursive.size.y > 0)) if (boundsRecursive.size.z <= 0) {
 							continue;
 						}

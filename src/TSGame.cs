@@ -126,18 +126,18 @@ public class TSGame : MonoBehaviour
 				foreach (GUIText text in framerate_guitexts) if (text) UnityEngine.Object.DestroyImmediate(text, true);
 				framerate_guitexts = null;
 			} else {
-				Vector2 vector = default(Vector2);
-				int num = 0;
+				Vector2 firstOffset = default(Vector2);
+				int index = 0;
 				foreach (GUIText text in framerate_guitexts) if (text) {
-						if (num == 0) vector = text.pixelOffset;
+						if (index == 0) firstOffset = text.pixelOffset;
 						Vector2 pixelOffset = text.pixelOffset;
 						text.text = string.Empty;
 						Vector2 offset = text.pixelOffset;
-						offset.x = Screen.width * 0.5f * -1 + 5 + (pixelOffset.x - vector.x);
-						offset.y = Screen.height * 0.5f - 10 + (pixelOffset.y - vector.y);
+						offset.x = Screen.width * 0.5f * -1 + 5 + (pixelOffset.x - firstOffset.x);
+						offset.y = Screen.height * 0.5f - 10 + (pixelOffset.y - firstOffset.y);
 						text.pixelOffset = offset;
-						if (num == 0) text.material.color = new Color(1, 1, 0, 1); else text.material.color = new Color(0, 0, 0, 1);
-						num++;
+						if (index == 0) text.material.color = new Color(1, 1, 0, 1); else text.material.color = new Color(0, 0, 0, 1);
+						index++;
 					}
 			}
 		UnityEngine.Object.DontDestroyOnLoad(transform.gameObject);
@@ -208,7 +208,7 @@ public class TSGame : MonoBehaviour
 			}
 		}
 		if (fade_camera) {
-			fade_camera.gameObject.SetActive((curr_fade_alpha > 0));
+			fade_camera.gameObject.SetActive(curr_fade_alpha > 0);
 			fade_camera.enabled = curr_fade_alpha > 0;
 		}
 	}

@@ -4,9 +4,6 @@ using UnityEngine;
 [Serializable]
 public class FPSScript : MonoBehaviour
 {
-	public FPSScript()
-	{
-	}
 	bool show;
 	UILabel Label;
 	public void Start()

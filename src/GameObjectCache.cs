@@ -4,16 +4,12 @@ using UnityEngine;
 [Serializable]
 public class GameObjectCache : MonoBehaviour
 {
-	public GameObjectCache()
-	{
-	}
 	[NonSerialized]
 	public static Dictionary<string, GameObject> objectCache = new Dictionary<string, GameObject>();
 	
 	public static void Initialize()
 	{
 		objectCache.Clear();
-		return;
 	}
 	
 	public static GameObject Get(string name)
@@ -46,6 +42,5 @@ public class GameObjectCache : MonoBehaviour
 	
 	public virtual void Main()
 	{
-		return;
 	}
 }

@@ -262,16 +262,16 @@ public class TSGame : MonoBehaviour
 
 	public virtual AudioSource PlaySound(AudioSource audiosource, AudioClip audioclip, bool oneshot, bool NoStacking)
 	{
-		AudioSource audioSource;
-		if (!audiosource) audioSource = null; else {
+		AudioSource result;
+		if (!audiosource) result = null; else {
 			audiosource.volume = PlayerPrefs.GetInt("Options_Sound_On", 1) == 0 ? 0 : 1;
 			if (oneshot) audiosource.PlayOneShot(audioclip); else if (!NoStacking || !audiosource.isPlaying) {
 				audiosource.clip = audioclip;
 				audiosource.Play();
 			}
-			audioSource = audiosource;
+			result = audiosource;
 		}
-		return audioSource;
+		return result;
 	}
 
 	public virtual void PlaySound(AudioSource audiosource)
@@ -293,14 +293,14 @@ public class TSGame : MonoBehaviour
 
 	public virtual AudioSource PlayMusic(AudioSource audiosource, AudioClip audioclip)
 	{
-		AudioSource audioSource;
-		if (!audiosource) audioSource = null; else {
+		AudioSource result;
+		if (!audiosource) result = null; else {
 			audiosource.volume = PlayerPrefs.GetInt("Options_Music_On", 1) == 0 ? 0 : 1;
 			audiosource.clip = audioclip;
 			audiosource.Play();
-			audioSource = audiosource;
+			result = audiosource;
 		}
-		return audioSource;
+		return result;
 	}
 
 	public static bool DoRectanglesOverlap(Rect r1, Rect r2)
@@ -416,11 +416,11 @@ public class TSGame : MonoBehaviour
 
 	public static Bounds GetBoundsRecursive(Transform t)
 	{
-		bool flag = true;
+		bool empty = true;
 		Bounds bounds = new Bounds(t.position, new Vector3(0, 0, 0));
-		if (t.collider != null) if (flag) {
+		if (t.collider != null) if (empty) {
 				bounds = t.collider.bounds;
-				if (bounds.size.x > 0 || (bounds.size.y > 0 || !(bounds.size.z <= 0))) flag = false;
+				if (bounds.size.x > 0 || (bounds.size.y > 0 || !(bounds.size.z <= 0))) empty = false;
 			} else bounds.Encapsulate(t.collider.bounds);
 		foreach (Transform transform in t) {
 			if (transform != null) {
@@ -428,9 +428,9 @@ public class TSGame : MonoBehaviour
 				if (!(boundsRecursive.size.x > 0)) if (!(boundsRecursive.size.y > 0)) if (boundsRecursive.size.z <= 0) {
 							continue;
 						}
-				if (flag) {
+				if (empty) {
 					bounds = boundsRecursive;
-					flag = false;
+					empty = false;
 				}
 				else bounds.Encapsulate(boundsRecursive);
 			}

@@ -1,20 +1,15 @@
 using System;
 using System.Collections.Generic;
-using System.Collections.Generic;
 using UnityEngine;
 [Serializable]
 public class GameObjectCache : MonoBehaviour
 {
-	public GameObjectCache()
-	{
-	}
 	[NonSerialized]
 	public static Dictionary<string, GameObject> objectCache = new Dictionary<string, GameObject>();
 	
 	public static void Initialize()
 	{
 		objectCache.Clear();
-		return;
 	}
 	
 	public static GameObject Get(string name)
@@ -47,6 +42,5 @@ public class GameObjectCache : MonoBehaviour
 	
 	public virtual void Main()
 	{
-		return;
 	}
 }

@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 using UnityEngine;
-using Boo.Lang.Runtime;
-using UnityScript.Lang;
 
 [Serializable]
 public class TSGame : MonoBehaviour
@@ -17,11 +15,11 @@ public class TSGame : MonoBehaviour
 	[NonSerialized]
 	public static float guiDelta;
 	[NonSerialized]
-	public static float guiScale = (float)1;
+	public static float guiScale = 1;
 	[NonSerialized]
 	public static bool FINAL_BUILD = true;
 	public GUIText[] framerate_guitexts;
-	public float FRAMERATE_INTERVAL = (float)1;
+	public float FRAMERATE_INTERVAL = 1;
 	public AudioSource gui_audiosource;
 	[NonSerialized]
 	public static bool lastGUIUpdateValid;
@@ -29,7 +27,7 @@ public class TSGame : MonoBehaviour
 	public static float lastGUIUpdate;
 	private float framerate_timer;
 	private int frame_count;
-	private float framerate = (float)(-1);
+	private float framerate = -1;
 	[NonSerialized]
 	public static bool ENABLE_TSDEBUG = false;
 	public GameObject busyIcon;
@@ -37,16 +35,16 @@ public class TSGame : MonoBehaviour
 	private static TSGame the_instance;
 	[NonSerialized]
 	public static AssetBundle scene_assetbundle;
-	private float curr_fade_alpha = (float)1;
+	private float curr_fade_alpha = 1;
 	private float dest_fade_alpha;
 	private int fade_done_counter;
 	private float DEFAULT_FADE_SPEED = 4f;
 	private int FADE_DONE_COUNT = 3;
 	private float fade_speed = 4f;
-	private CompilerGenerated.ao fade_callback;
-	private Color fade_color = new Color((float)0, (float)0, (float)0);
+	private CompilerGenerated.DoneCallback fade_callback;
+	private Color fade_color = new Color(0, 0, 0);
 	private AsyncOperation asyncoperation;
-	private CompilerGenerated.ao asyncoperationcallback;
+	private CompilerGenerated.DoneCallback asyncoperationcallback;
 	private AudioSource gui_audiosource2;
 	private AudioListener listener;
 	private WWW www_download;
@@ -54,29 +52,29 @@ public class TSGame : MonoBehaviour
 
 	public static TSGame GetInstance()
 	{
-		if (!((UnityEngine.Object)the_instance)) the_instance = (TSGame)UnityEngine.Object.FindObjectOfType(typeof(TSGame));
-		if (Application.isEditor && Application.isPlaying && !((UnityEngine.Object)the_instance)) {
+		if (!the_instance) the_instance = (TSGame)UnityEngine.Object.FindObjectOfType(typeof(TSGame));
+		if (Application.isEditor && Application.isPlaying && !the_instance) {
 			GameObject gameObject = (GameObject)Resources.Load("DomoGame");
-			if ((UnityEngine.Object)gameObject) {
+			if (gameObject) {
 				gameObject = ObjectRecycler.GOInstantiate(gameObject, Vector3.zero, Quaternion.identity);
-				if ((UnityEngine.Object)gameObject) {
+				if (gameObject) {
 					gameObject.name = "DomoGame.prefab";
 					the_instance = (TSGame)gameObject.GetComponent(typeof(TSGame));
-					if (!((UnityEngine.Object)the_instance)) {
+					if (!the_instance) {
 						ObjectRecycler.GODestroy(gameObject);
 						gameObject = null;
 					}
 				}
 			}
-			if (!((UnityEngine.Object)gameObject)) {
+			if (!gameObject) {
 				gameObject = new GameObject();
-				if ((UnityEngine.Object)gameObject) {
-					the_instance = (TSGame)(gameObject.AddComponent(typeof(TSGame)) as TSGame);
+				if (gameObject) {
+					the_instance = gameObject.AddComponent(typeof(TSGame)) as TSGame;
 					gameObject.name = "AutomaticallyCreatedDomoGame";
 				}
 			}
-			if ((UnityEngine.Object)gameObject) {
-				gameObject.transform.position = new Vector3((float)999999, (float)999999, (float)999999);
+			if (gameObject) {
+				gameObject.transform.position = new Vector3(999999, 999999, 999999);
 				UnityEngine.Object.DontDestroyOnLoad(gameObject);
 			}
 		}
@@ -85,27 +83,18 @@ public class TSGame : MonoBehaviour
 
 	public static void ShowObject(GameObject obj, bool show)
 	{
-		if (!(UnityEngine.Object)obj) return;
-		Component[] componentsInChildren = obj.GetComponentsInChildren(typeof(Renderer));
-		int index = 0;
-		Component[] components = componentsInChildren;
-		for (int length = components.Length; index < length; index++) ((Renderer)components[index]).enabled = show;
+		if (!obj) return;
+		foreach (Renderer renderer in obj.GetComponentsInChildren(typeof(Renderer))) renderer.enabled = show;
 		ShowGUIElements(obj, show);
 	}
 
 	public static void ShowGUIElements(GameObject obj, bool show)
 	{
-		if ((UnityEngine.Object)obj.guiText) ((Behaviour)obj.guiText).enabled = show;
-		if ((UnityEngine.Object)obj.guiTexture) ((Behaviour)obj.guiTexture).enabled = show;
-		Transform transform;
-		IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(obj.transform);
-		while (enumerator.MoveNext()) {
-			object current = enumerator.Current;
-			if (!(current is Transform)) current = RuntimeServices.Coerce(current, typeof(Transform));
-			transform = (Transform)current;
-			if ((UnityEngine.Object)((Component)transform).gameObject) {
-				ShowGUIElements(((Component)transform).gameObject, show);
-				UnityRuntimeServices.Update(enumerator, transform);
+		if (obj.guiText) obj.guiText.enabled = show;
+		if (obj.guiTexture) obj.guiTexture.enabled = show;
+		foreach (Transform transform in obj.transform) {
+			if (transform.gameObject) {
+				ShowGUIElements(transform.gameObject, show);
 			}
 		}
 	}
@@ -113,83 +102,60 @@ public class TSGame : MonoBehaviour
 	public virtual void Awake()
 	{
 		GameObject gameObject = new GameObject();
-		if ((UnityEngine.Object)gameObject != (UnityEngine.Object)null) {
+		if (gameObject != null) {
 			gameObject.name = "LORNETIAAndroidPlugin";
-			gameObject.transform.parent = ((Component)this).transform;
+			gameObject.transform.parent = transform;
 			gameObject.AddComponent(typeof(LORNETIAAndroidPlugin));
 		}
 		guiScale = 1;
-		if ((UnityEngine.Object)tsdebug != (UnityEngine.Object)null) if (Application.isPlaying && !FINAL_BUILD && ENABLE_TSDEBUG) ((Behaviour)tsdebug).enabled = true; else ((Behaviour)tsdebug).enabled = false;
-		if (Application.isPlaying && (UnityEngine.Object)fade_texture) {
-			((Behaviour)fade_texture).enabled = false;
+		if (tsdebug != null) if (Application.isPlaying && !FINAL_BUILD && ENABLE_TSDEBUG) tsdebug.enabled = true; else tsdebug.enabled = false;
+		if (Application.isPlaying && fade_texture) {
+			fade_texture.enabled = false;
 			Rect pixelInset = fade_texture.pixelInset;
-			pixelInset.x = (float)Screen.width * 0.5f * (float)(-1);
-			fade_texture.pixelInset = pixelInset;
-			pixelInset = fade_texture.pixelInset;
-			pixelInset.y = (float)Screen.height * 0.5f * (float)(-1);
-			fade_texture.pixelInset = pixelInset;
-			pixelInset = fade_texture.pixelInset;
+			pixelInset.x = Screen.width * 0.5f * -1;
+			pixelInset.y = Screen.height * 0.5f * -1;
 			pixelInset.width = Screen.width;
-			fade_texture.pixelInset = pixelInset;
-			pixelInset = fade_texture.pixelInset;
 			pixelInset.height = Screen.height;
 			fade_texture.pixelInset = pixelInset;
 		}
-		if (Application.isPlaying && (UnityEngine.Object)fade_camera) {
-			((Behaviour)fade_camera).enabled = false;
-			((Component)fade_camera).gameObject.SetActive(false);
+		if (Application.isPlaying && fade_camera) {
+			fade_camera.enabled = false;
+			fade_camera.gameObject.SetActive(false);
 		}
 		if (Application.isPlaying && framerate_guitexts != null) if (FINAL_BUILD) {
-				int index = 0;
-				GUIText[] texts = framerate_guitexts;
-				for (int index2 = texts.Length; index < index2; index++) if ((UnityEngine.Object)texts[index]) UnityEngine.Object.DestroyImmediate(texts[index], true);
+				foreach (GUIText text in framerate_guitexts) if (text) UnityEngine.Object.DestroyImmediate(text, true);
 				framerate_guitexts = null;
 			} else {
-				Vector2 vector = default(Vector2);
-				int num = 0;
-				int index3 = 0;
-				GUIText[] texts2 = framerate_guitexts;
-				for (int length2 = texts2.Length; index3 < length2; index3++) if ((UnityEngine.Object)texts2[index3]) {
-						if (num == 0) vector = texts2[index3].pixelOffset;
-						Vector2 pixelOffset = texts2[index3].pixelOffset;
-						texts2[index3].text = string.Empty;
-						Vector2 offset = texts2[index3].pixelOffset;
-						offset.x = (float)Screen.width * 0.5f * (float)(-1) + 5 + (pixelOffset.x - vector.x);
-						texts2[index3].pixelOffset = offset;
-						offset = texts2[index3].pixelOffset;
-						offset.y = (float)Screen.height * 0.5f - 10 + (pixelOffset.y - vector.y);
-						texts2[index3].pixelOffset = offset;
-						if (num == 0) texts2[index3].material.color = new Color((float)1, (float)1, (float)0, (float)1); else texts2[index3].material.color = new Color((float)0, (float)0, (float)0, (float)1);
-						num++;
+				Vector2 firstOffset = default(Vector2);
+				int index = 0;
+				foreach (GUIText text in framerate_guitexts) if (text) {
+						if (index == 0) firstOffset = text.pixelOffset;
+						Vector2 pixelOffset = text.pixelOffset;
+						text.text = string.Empty;
+						Vector2 offset = text.pixelOffset;
+						offset.x = Screen.width * 0.5f * -1 + 5 + (pixelOffset.x - firstOffset.x);
+						offset.y = Screen.height * 0.5f - 10 + (pixelOffset.y - firstOffset.y);
+						text.pixelOffset = offset;
+						if (index == 0) text.material.color = new Color(1, 1, 0, 1); else text.material.color = new Color(0, 0, 0, 1);
+						index++;
 					}
 			}
-		UnityEngine.Object.DontDestroyOnLoad(((Component)((Component)this).transform).gameObject);
+		UnityEngine.Object.DontDestroyOnLoad(transform.gameObject);
 	}
 
 	public virtual void Start()
 	{
-		object[] all = (TSGame[])UnityEngine.Object.FindObjectsOfType(typeof(TSGame));
-		int index = 0;
-		object[] items = all;
-		for (int length = items.Length; index < length; index++) {
-			object item = items[index];
-			if (!(item is TSGame)) item = RuntimeServices.Coerce(item, typeof(TSGame));
-			if (!(((UnityEngine.Object)((Component)(TSGame)item).gameObject).name == "AutomaticallyCreatedDomoGame")) {
-				object item2 = items[index];
-				if (!(item2 is TSGame)) item2 = RuntimeServices.Coerce(item2, typeof(TSGame));
-				if (!(((UnityEngine.Object)((Component)(TSGame)item2).gameObject).name == "DomoGame.prefab")) {
+		foreach (TSGame item in (TSGame[])UnityEngine.Object.FindObjectsOfType(typeof(TSGame))) {
+			if (!(item.gameObject.name == "AutomaticallyCreatedDomoGame")) {
+				if (!(item.gameObject.name == "DomoGame.prefab")) {
 					continue;
 				}
 			}
-			object item3 = items[index];
-			if (!(item3 is TSGame)) item3 = RuntimeServices.Coerce(item3, typeof(TSGame));
-			if ((UnityEngine.Object)(TSGame)item3 != (UnityEngine.Object)this) {
-				object item4 = items[index];
-				if (!(item4 is TSGame)) item4 = RuntimeServices.Coerce(item4, typeof(TSGame));
-				UnityEngine.Object.DestroyImmediate((TSGame)item4);
+			if (item != this) {
+				UnityEngine.Object.DestroyImmediate(item);
 			}
 		}
-		if ((UnityEngine.Object)busyIcon != (UnityEngine.Object)null) NGUITools.SetActive(busyIcon, false);
+		if (busyIcon != null) NGUITools.SetActive(busyIcon, false);
 		if (IsFreeVersion()) AdBinding.createAdBanner(false);
 	}
 
@@ -200,16 +166,15 @@ public class TSGame : MonoBehaviour
 			lastGUIUpdate = Time.realtimeSinceStartup;
 			lastGUIUpdateValid = true;
 		}
-		if (!RuntimeServices.EqualityOperator(asyncoperation, null) && asyncoperation.isDone) {
+		if (asyncoperation != null && asyncoperation.isDone) {
 			asyncoperation = null;
 			lastGUIUpdateValid = false;
 			guiDelta = 0;
-			if ((object)asyncoperationcallback != null) {
+			if (asyncoperationcallback != null) {
 				asyncoperationcallback();
 				asyncoperationcallback = null;
 			}
 		}
-		CompilerGenerated.ao callback;
 		if (framerate_guitexts != null) {
 			frame_count++;
 			framerate_timer += guiDelta;
@@ -218,15 +183,12 @@ public class TSGame : MonoBehaviour
 				framerate_timer = 0;
 				frame_count = 0;
 				if (!(framerate < 0)) {
-					int index = 0;
-					GUIText[] texts = framerate_guitexts;
-					for (int length = texts.Length; index < length; index++) if ((UnityEngine.Object)texts[index]) texts[index].text = framerate.ToString("f2") + " fps";
+					foreach (GUIText text in framerate_guitexts) if (text) text.text = framerate.ToString("f2") + " fps";
 				}
 			}
 		}
-		if ((UnityEngine.Object)fade_texture) {
-			callback = null;
-			((Behaviour)fade_texture).enabled = curr_fade_alpha > (float)0;
+		if (fade_texture) {
+			fade_texture.enabled = curr_fade_alpha > 0;
 			fade_texture.color = new Color(fade_color.r, fade_color.g, fade_color.b, curr_fade_alpha);
 			if (!(curr_fade_alpha >= dest_fade_alpha)) {
 				curr_fade_alpha += guiDelta * fade_speed;
@@ -236,28 +198,28 @@ public class TSGame : MonoBehaviour
 				curr_fade_alpha -= guiDelta * fade_speed;
 				if (!(curr_fade_alpha >= dest_fade_alpha)) curr_fade_alpha = dest_fade_alpha;
 			}
-			else if (fade_done_counter < FADE_DONE_COUNT && (object)fade_callback != null) {
+			else if (fade_done_counter < FADE_DONE_COUNT && fade_callback != null) {
 				fade_done_counter++;
 				if (fade_done_counter >= FADE_DONE_COUNT) {
-					callback = fade_callback;
+					CompilerGenerated.DoneCallback callback = fade_callback;
 					fade_callback = null;
 					callback();
 				}
 			}
 		}
-		if ((UnityEngine.Object)fade_camera) {
-			((Component)fade_camera).gameObject.SetActive((curr_fade_alpha > 0));
-			((Behaviour)fade_camera).enabled = curr_fade_alpha > (float)0;
+		if (fade_camera) {
+			fade_camera.gameObject.SetActive(curr_fade_alpha > 0);
+			fade_camera.enabled = curr_fade_alpha > 0;
 		}
 	}
 
 	public static Font FixFontScale(Font font)
 	{
 		Font result = font;
-		if ((UnityEngine.Object)font != (UnityEngine.Object)null && guiScale == 0.5f) {
+		if (font != null && guiScale == 0.5f) {
 			string str = font.name + "@half";
 			Font font2 = (Font)Resources.Load(str);
-			if ((UnityEngine.Object)font2 != (UnityEngine.Object)null) {
+			if (font2 != null) {
 				result = font2;
 			}
 		}
@@ -267,7 +229,7 @@ public class TSGame : MonoBehaviour
 	public virtual AudioSource PlayOneShot(AudioClip audioclip, float volume, float pitch)
 	{
 		AudioSource audioSource = PlayGUISound(audioclip, true);
-		if ((UnityEngine.Object)audioSource != (UnityEngine.Object)null) {
+		if (audioSource != null) {
 			audioSource.volume = PlayerPrefs.GetInt("Options_Sound_On", 1) == 0 ? 0 : volume;
 			audioSource.pitch = pitch;
 		}
@@ -276,90 +238,79 @@ public class TSGame : MonoBehaviour
 
 	public virtual AudioSource PlayGUISound(AudioClip audioclip, bool oneshot)
 	{
-		if ((UnityEngine.Object)listener == (UnityEngine.Object)null) {
-			listener = (object)UnityEngine.Object.FindObjectOfType(typeof(AudioListener)) as AudioListener;
-			if ((UnityEngine.Object)listener == (UnityEngine.Object)null) {
+		if (listener == null) {
+			listener = UnityEngine.Object.FindObjectOfType(typeof(AudioListener)) as AudioListener;
+			if (listener == null) {
 				Camera main = Camera.main;
-				if ((UnityEngine.Object)main == (UnityEngine.Object)null) main = (object)UnityEngine.Object.FindObjectOfType(typeof(Camera)) as Camera;
-				if ((UnityEngine.Object)main != (UnityEngine.Object)null) listener = (AudioListener)((Component)main).gameObject.AddComponent(typeof(AudioListener));
+				if (main == null) main = UnityEngine.Object.FindObjectOfType(typeof(Camera)) as Camera;
+				if (main != null) listener = (AudioListener)main.gameObject.AddComponent(typeof(AudioListener));
 			}
 		}
-		if ((UnityEngine.Object)listener != (UnityEngine.Object)null) {
-			gui_audiosource2 = ((Component)listener).audio;
-			if ((UnityEngine.Object)gui_audiosource2 == (UnityEngine.Object)null) gui_audiosource2 = (AudioSource)((Component)listener).gameObject.AddComponent(typeof(AudioSource));
+		if (listener != null) {
+			gui_audiosource2 = listener.audio;
+			if (gui_audiosource2 == null) gui_audiosource2 = (AudioSource)listener.gameObject.AddComponent(typeof(AudioSource));
 		}
-		return (UnityEngine.Object)gui_audiosource2 != (UnityEngine.Object)null ? PlaySound(gui_audiosource2, audioclip, oneshot, true) : (!(bool)(UnityEngine.Object)gui_audiosource ? PlaySound(((Component)this).gameObject, audioclip, oneshot, true, false) : PlaySound(gui_audiosource, audioclip, oneshot, true));
+		return gui_audiosource2 != null ? PlaySound(gui_audiosource2, audioclip, oneshot, true) : (!gui_audiosource ? PlaySound(gameObject, audioclip, oneshot, true, false) : PlaySound(gui_audiosource, audioclip, oneshot, true));
 	}
 
 	public virtual AudioSource PlaySound(GameObject obj, AudioClip audioclip, bool oneshot, bool createnewaudiosource, bool NoStacking)
 	{
-		AudioSource audioSource = (object)obj.GetComponent(typeof(AudioSource)) as AudioSource;
-		if ((UnityEngine.Object)audioSource == (UnityEngine.Object)null || createnewaudiosource) audioSource = (object)obj.AddComponent(typeof(AudioSource)) as AudioSource;
+		AudioSource audioSource = obj.GetComponent(typeof(AudioSource)) as AudioSource;
+		if (audioSource == null || createnewaudiosource) audioSource = obj.AddComponent(typeof(AudioSource)) as AudioSource;
 		return PlaySound(audioSource, audioclip, oneshot, NoStacking);
 	}
 
 	public virtual AudioSource PlaySound(AudioSource audiosource, AudioClip audioclip, bool oneshot, bool NoStacking)
 	{
-		AudioSource audioSource;
-		if (!(bool)(UnityEngine.Object)audiosource) audioSource = null; else {
-			audiosource.volume = PlayerPrefs.GetInt("Options_Sound_On", 1) == 0 ? 0 : (float)1;
+		AudioSource result;
+		if (!audiosource) result = null; else {
+			audiosource.volume = PlayerPrefs.GetInt("Options_Sound_On", 1) == 0 ? 0 : 1;
 			if (oneshot) audiosource.PlayOneShot(audioclip); else if (!NoStacking || !audiosource.isPlaying) {
 				audiosource.clip = audioclip;
 				audiosource.Play();
 			}
-			audioSource = audiosource;
+			result = audiosource;
 		}
-		return audioSource;
+		return result;
 	}
 
 	public virtual void PlaySound(AudioSource audiosource)
 	{
-		if ((bool)(UnityEngine.Object)audiosource) audiosource.Play();
+		if (audiosource) audiosource.Play();
 	}
 
 	public static void PlayRandomSound(GameObject obj, AudioClip[] clips)
 	{
-		if (clips != null && UnityScript.Lang.Extensions.get_length(clips) > 0) GetInstance().PlaySound(obj, clips[GetRandomIndex(UnityScript.Lang.Extensions.get_length(clips))], true, false, false);
+		if (clips != null && clips.Length > 0) GetInstance().PlaySound(obj, clips[GetRandomIndex(clips.Length)], true, false, false);
 	}
 
 	public virtual AudioSource PlayMusic(GameObject obj, AudioClip audioclip)
 	{
-		AudioSource audioSource = (object)obj.GetComponent(typeof(AudioSource)) as AudioSource;
-		if ((UnityEngine.Object)audioSource == (UnityEngine.Object)null) audioSource = (object)obj.AddComponent(typeof(AudioSource)) as AudioSource;
+		AudioSource audioSource = obj.GetComponent(typeof(AudioSource)) as AudioSource;
+		if (audioSource == null) audioSource = obj.AddComponent(typeof(AudioSource)) as AudioSource;
 		return PlayMusic(audioSource, audioclip);
 	}
 
 	public virtual AudioSource PlayMusic(AudioSource audiosource, AudioClip audioclip)
 	{
-		AudioSource audioSource;
-		if (!(bool)(UnityEngine.Object)audiosource) audioSource = null; else {
-			audiosource.volume = PlayerPrefs.GetInt("Options_Music_On", 1) == 0 ? 0 : (float)1;
+		AudioSource result;
+		if (!audiosource) result = null; else {
+			audiosource.volume = PlayerPrefs.GetInt("Options_Music_On", 1) == 0 ? 0 : 1;
 			audiosource.clip = audioclip;
 			audiosource.Play();
-			audioSource = audiosource;
+			result = audiosource;
 		}
-		return audioSource;
+		return result;
 	}
 
 	public static bool DoRectanglesOverlap(Rect r1, Rect r2)
 	{
-		bool flag = !(r1.xMin > r2.xMax);
-		if (flag) {
-			flag = !(r1.xMax < r2.xMin);
-		}
-		if (flag) {
-			flag = !(r1.yMin > r2.yMax);
-		}
-		if (flag) {
-			flag = !(r1.yMax < r2.yMin);
-		}
-		return flag;
+		return !(r1.xMin > r2.xMax) && !(r1.xMax < r2.xMin) && !(r1.yMin > r2.yMax) && !(r1.yMax < r2.yMin);
 	}
 
 	public static bool IsAtomic(Type t)
 	{
-		Type type = t;
-		return !(RuntimeServices.EqualityOperator(type, typeof(char)) || RuntimeServices.EqualityOperator(type, typeof(byte)) || RuntimeServices.EqualityOperator(type, typeof(short)) || RuntimeServices.EqualityOperator(type, typeof(int)) || RuntimeServices.EqualityOperator(type, typeof(long)) || RuntimeServices.EqualityOperator(type, typeof(float)) || RuntimeServices.EqualityOperator(type, typeof(double)) || RuntimeServices.EqualityOperator(type, typeof(string)) || RuntimeServices.EqualityOperator(type, typeof(bool))) ? (false) : (true);
+		return t == typeof(char) || t == typeof(byte) || t == typeof(short) || t == typeof(int) || t == typeof(long) || t == typeof(float) || t == typeof(double) || t == typeof(string) || t == typeof(bool);
 	}
 
 	public static bool IsAtomic(object value)
@@ -386,55 +337,55 @@ public class TSGame : MonoBehaviour
 
 	public virtual void FadeIn()
 	{
-		FadeTo((float)0, DEFAULT_FADE_SPEED, null);
+		FadeTo(0, DEFAULT_FADE_SPEED, null);
 	}
 
-	public virtual void FadeIn(CompilerGenerated.ao callback)
+	public virtual void FadeIn(CompilerGenerated.DoneCallback callback)
 	{
-		FadeTo((float)0, DEFAULT_FADE_SPEED, callback);
+		FadeTo(0, DEFAULT_FADE_SPEED, callback);
 	}
 
 	public virtual void FadeIn(bool instant)
 	{
-		FadeTo(0, instant ? (float)0 : DEFAULT_FADE_SPEED, null);
+		FadeTo(0, instant ? 0 : DEFAULT_FADE_SPEED, null);
 	}
 
 	public virtual void FadeIn(float speed)
 	{
-		FadeTo((float)0, speed, null);
+		FadeTo(0, speed, null);
 	}
 
 	public virtual void FadeOut()
 	{
-		FadeTo((float)1, DEFAULT_FADE_SPEED, null);
+		FadeTo(1, DEFAULT_FADE_SPEED, null);
 	}
 
-	public virtual void FadeOut(CompilerGenerated.ao callback)
+	public virtual void FadeOut(CompilerGenerated.DoneCallback callback)
 	{
-		FadeTo((float)1, DEFAULT_FADE_SPEED, callback);
+		FadeTo(1, DEFAULT_FADE_SPEED, callback);
 	}
 
 	public virtual void FadeOut(bool instant)
 	{
-		FadeTo(1, instant ? (float)0 : DEFAULT_FADE_SPEED, null);
+		FadeTo(1, instant ? 0 : DEFAULT_FADE_SPEED, null);
 	}
 
 	public virtual void FadeOut(float speed)
 	{
-		FadeTo((float)1, speed, null);
+		FadeTo(1, speed, null);
 	}
 
-	public virtual void FadeTo(float alpha, float speed, CompilerGenerated.ao _callback)
+	public virtual void FadeTo(float alpha, float speed, CompilerGenerated.DoneCallback _callback)
 	{
-		Time.timeScale = (float)1;
+		Time.timeScale = 1;
 		dest_fade_alpha = alpha;
 		fade_done_counter = 0;
 		fade_speed = speed;
-		if (!(fade_speed > (float)0)) curr_fade_alpha = alpha;
+		if (!(fade_speed > 0)) curr_fade_alpha = alpha;
 		fade_callback = _callback;
 		if (curr_fade_alpha == dest_fade_alpha) {
 			fade_callback = null;
-			if ((object)_callback != null) _callback();
+			if (_callback != null) _callback();
 		}
 		else {
 			lastGUIUpdateValid = false;
@@ -450,11 +401,7 @@ public class TSGame : MonoBehaviour
 
 	public virtual bool IsScreenFading()
 	{
-		bool flag = !(curr_fade_alpha == dest_fade_alpha);
-		if (flag) {
-			flag = !(fade_speed == 0);
-		}
-		return flag;
+		return !(curr_fade_alpha == dest_fade_alpha) && !(fade_speed == 0);
 	}
 
 	public virtual float GetScreenFadeAlpha()
@@ -469,28 +416,21 @@ public class TSGame : MonoBehaviour
 
 	public static Bounds GetBoundsRecursive(Transform t)
 	{
-		bool flag = true;
-		Bounds bounds = new Bounds(t.position, new Vector3((float)0, (float)0, (float)0));
-		if ((UnityEngine.Object)((Component)t).collider != (UnityEngine.Object)null) if (flag) {
-				bounds = ((Component)t).collider.bounds;
-				if (bounds.size.x > 0 || (bounds.size.y > 0 || !(bounds.size.z <= 0))) flag = false;
-			} else bounds.Encapsulate(((Component)t).collider.bounds);
-		Transform transform;
-		Bounds boundsRecursive;
-		IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(t);
-		while (enumerator.MoveNext()) {
-			object current = enumerator.Current;
-			if (!(current is Transform)) current = RuntimeServices.Coerce(current, typeof(Transform));
-			transform = (Transform)current;
-			if ((UnityEngine.Object)transform != (UnityEngine.Object)null) {
-				boundsRecursive = GetBoundsRecursive(transform);
-				UnityRuntimeServices.Update(enumerator, transform);
+		bool empty = true;
+		Bounds bounds = new Bounds(t.position, new Vector3(0, 0, 0));
+		if (t.collider != null) if (empty) {
+				bounds = t.collider.bounds;
+				if (bounds.size.x > 0 || (bounds.size.y > 0 || !(bounds.size.z <= 0))) empty = false;
+			} else bounds.Encapsulate(t.collider.bounds);
+		foreach (Transform transform in t) {
+			if (transform != null) {
+				Bounds boundsRecursive = GetBoundsRecursive(transform);
 				if (!(boundsRecursive.size.x > 0)) if (!(boundsRecursive.size.y > 0)) if (boundsRecursive.size.z <= 0) {
 							continue;
 						}
-				if (flag) {
+				if (empty) {
 					bounds = boundsRecursive;
-					flag = false;
+					empty = false;
 				}
 				else bounds.Encapsulate(boundsRecursive);
 			}
@@ -500,26 +440,26 @@ public class TSGame : MonoBehaviour
 
 	public static float NormalizeDegrees(float deg)
 	{
-		deg = Mathf.Repeat(deg, (float)360);
+		deg = Mathf.Repeat(deg, 360);
 		if (!(deg <= 180)) deg -= 360;
 		return deg;
 	}
 
 	public static void EnableCamera(Camera cam, bool b)
 	{
-		if ((bool)(UnityEngine.Object)cam) {
-			((Behaviour)cam).enabled = b;
-			AudioListener component = (AudioListener)((Component)cam).gameObject.GetComponent(typeof(AudioListener));
-			if ((bool)(UnityEngine.Object)component) ((Behaviour)component).enabled = b;
+		if (cam) {
+			cam.enabled = b;
+			AudioListener component = (AudioListener)cam.gameObject.GetComponent(typeof(AudioListener));
+			if (component) component.enabled = b;
 		}
 	}
 
 	public virtual void ShowBusyIcon(bool show)
 	{
 		if (show) {
-			if ((UnityEngine.Object)busyIcon != (UnityEngine.Object)null) NGUITools.SetActive(busyIcon, true);
+			if (busyIcon != null) NGUITools.SetActive(busyIcon, true);
 		}
-		else if ((UnityEngine.Object)busyIcon != (UnityEngine.Object)null) NGUITools.SetActive(busyIcon, false);
+		else if (busyIcon != null) NGUITools.SetActive(busyIcon, false);
 	}
 
 	public virtual float GetDownloadProgress()
@@ -532,20 +472,20 @@ public class TSGame : MonoBehaviour
 		scene_assetbundle = bundle;
 	}
 
-	public virtual bool LoadSceneAssets(CompilerGenerated.ap callback, bool load)
+	public virtual bool LoadSceneAssets(CompilerGenerated.SuccessCallback callback, bool load)
 	{
 		string url = StandIn.Settings.SceneBundleUrl;
-		int num = 1;
-		StartCoroutine_Auto(LoadTrackedAssetBundle(url, num, load, new CompilerGenerated.aq(this.SetSceneBundle), callback));
-		return Caching.IsVersionCached(url, num);
+		int version = 1;
+		StartCoroutine(LoadTrackedAssetBundle(url, version, load, SetSceneBundle, callback));
+		return Caching.IsVersionCached(url, version);
 	}
 
-	public virtual IEnumerator LoadTrackedAssetBundle(string url, int version, bool load, CompilerGenerated.aq bundle_callback, CompilerGenerated.ap callback)
+	public virtual IEnumerator LoadTrackedAssetBundle(string url, int version, bool load, CompilerGenerated.BundleCallback bundle_callback, CompilerGenerated.SuccessCallback callback)
 	{
-		if ((object)www_download != null) yield break;
+		if (www_download != null) yield break;
 		www_download = WWW.LoadFromCacheOrDownload(url, version);
 		yield return www_download;
-		if (www_download.error != (string)null) {
+		if (www_download.error != null) {
 			Debug.Log("Download had errors " + www_download.error);
 			www_download.Dispose();
 			www_download = null;
@@ -565,11 +505,9 @@ public class TSGame : MonoBehaviour
 
 	public virtual void ShowExitMessage()
 	{
-		GameObject gameObject = null;
-		LogoSequenceScript logoSequenceScript = null;
-		gameObject = GameObject.Find("Panel");
-		if (!(bool)(UnityEngine.Object)gameObject) Application.Quit(); else {
-			logoSequenceScript = (LogoSequenceScript)gameObject.GetComponent(typeof(LogoSequenceScript));
+		GameObject gameObject = GameObject.Find("Panel");
+		if (!gameObject) Application.Quit(); else {
+			LogoSequenceScript logoSequenceScript = (LogoSequenceScript)gameObject.GetComponent(typeof(LogoSequenceScript));
 			logoSequenceScript.error_go.SetActive(true);
 		}
 	}

@@ -168,8 +168,3 @@ namespace UnityEngine
 		internal override void OnEngineEnable() { if (playOnAwake) Play(); }
 	}
 }
-
-namespace UnityEngine.Internal
-{
-	public class DefaultValueAttribute : Attribute { public DefaultValueAttribute(string value) { } }
-}

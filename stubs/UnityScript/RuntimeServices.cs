@@ -1,4 +1,4 @@
-// Stands in for Boo.Lang.Runtime.RuntimeServices, the UnityScript runtime helpers the decompiled code calls: string + and ==.
+// Stands in for Boo.Lang.Runtime.RuntimeServices, the UnityScript runtime helpers the decompiled code calls: string +.
 using System;
 using System.Globalization;
 
@@ -15,26 +15,6 @@ namespace Boo.Lang.Runtime
 			if (rhs is double d) return lhs + d.ToString("G15", CultureInfo.InvariantCulture);
 			if (rhs is IFormattable x) return lhs + x.ToString(null, CultureInfo.InvariantCulture);
 			return lhs + rhs;
-		}
-
-		public static bool EqualityOperator(object lhs, object rhs)
-		{
-			if (ReferenceEquals(lhs, rhs)) return true;
-			if ((lhs == null || lhs is UnityEngine.Object) && (rhs == null || rhs is UnityEngine.Object))
-				return (UnityEngine.Object)lhs == (UnityEngine.Object)rhs;
-			if (lhs == null || rhs == null) return false;
-			if (IsNumber(lhs) && IsNumber(rhs))
-				return Convert.ToDouble(lhs, CultureInfo.InvariantCulture) == Convert.ToDouble(rhs, CultureInfo.InvariantCulture);
-			return lhs.Equals(rhs);
-		}
-
-		static bool IsNumber(object o)
-		{
-			switch (Type.GetTypeCode(o.GetType())) {
-			case TypeCode.SByte: case TypeCode.Byte: case TypeCode.Int16: case TypeCode.UInt16: case TypeCode.Int32: case TypeCode.UInt32:
-			case TypeCode.Int64: case TypeCode.UInt64: case TypeCode.Single: case TypeCode.Double: case TypeCode.Decimal: return !o.GetType().IsEnum;
-			default: return false;
-			}
 		}
 	}
 }

@@ -456,13 +456,8 @@ public class ResultsFoodSpawnerScript : MonoBehaviour
 																																					}
 																																					else
 																																					{
-																																						// Nothing is spat for this item, so it is tallied here, and the total is saved
-																																						// if it was the last one.
-																																						FoodRemaining-- ;
-																																						if ( FoodRemaining == 0 )
-																																						{
-																																							PlayerPrefs.SetInt ( "PreviousFoodSpat" , (int) (PlayerPrefs.GetInt ( "PreviousFoodSpat" ) + FoodSpat) ) ;
-																																						}
+																																						// Nothing is spat for this item, so it is tallied here.
+																																						TallyItem ( ) ;
 																																					}
 																																				}
 																																			}
@@ -542,11 +537,19 @@ public class ResultsFoodSpawnerScript : MonoBehaviour
 		// previous one is still running.
 		Funnel.animation.Stop ( ) ;
 		Funnel.animation.Play ( ) ;
+		TallyItem ( ) ;
+	}
+	
+	/// <summary>
+	/// Counts one item off FoodRemaining, spat or not, and saves the run's total with the last.
+	/// </summary>
+	public virtual void TallyItem (  )
+	{
 		FoodRemaining-- ;
 		if ( FoodRemaining == 0 )
 		{
-			// The total is saved only once the last item is tallied, here or in Update. Stopping
-			// early leaves this run's amount unsaved, and the int cast drops any fraction.
+			// The total is saved only once the last item is tallied. Stopping early leaves this
+			// run's amount unsaved, and the int cast drops any fraction.
 			PlayerPrefs.SetInt ( "PreviousFoodSpat" , (int) (PlayerPrefs.GetInt ( "PreviousFoodSpat" ) + FoodSpat) ) ;
 		}
 	}
